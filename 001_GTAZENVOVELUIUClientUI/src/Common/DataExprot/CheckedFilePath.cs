@@ -1,0 +1,30 @@
+using System;
+
+namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
+{
+    public class CheckedFilePath
+    {
+        /// <summary>
+        /// 验证文件的合法性
+        /// </summary>
+        /// <param name="_filePath">文件路径</param>
+        /// <returns>返回验证结果</returns>
+        public static bool CheckedFilePathAvailability(string _filePath)
+        {
+            // The path must contain a backslash after the first character, and the folder before
+            // the last one must exist.
+            int index = -1;
+            index = _filePath.LastIndexOf("\\");
+            if (index > 0)
+            {
+                // Only the directory is checked; the file name itself is not validated, so
+                // "C:\dir\" passes if C:\dir exists.
+                if (System.IO.Directory.Exists(_filePath.Substring(0, _filePath.LastIndexOf("\\"))))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+namespace GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse
+{
+    /// <summary>
+    /// Reuses the shared two-operand checks of TokenCompare.
+    /// </summary>
+    public class TokenLessThan : TokenCompare
+    {
+        public TokenLessThan(int Index, int Length)
+            : base(Index, Length)
+        { }
+
+        protected override void SetChildCountError()
+        {
+            this.m_ChildCountErrorInformation = "小于运算的元素数量不合法";
+        }
+
+        public override void Execute()
+        {
+            // The shared compare step must run first, before both children are read.
+            base.Execute();
+
+            TokenRecord _firstToken = base.ChildList[0];
+            TokenRecord _secondToken = base.ChildList[1];
+            // The choice rests on the first operand's type only. String operands are compared
+            // untrimmed; all others are trimmed first.
+            if (_firstToken.TokenValueType == typeof(System.String))
+            {
+                this.TokenValue = _firstToken.ChangeTokenToString().Equals(_secondToken.ChangeTokenToString());
+            }
+            else
+            {
+                this.TokenValue = _firstToken.ChangeTokenToString().Trim().Equals(_secondToken.ChangeTokenToString().Trim());
+            }
+
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Runtime.Serialization.Formatters;
+using System.Runtime.Serialization.Formatters.Binary;
+using ICSharpCode.SharpZipLib;
+using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.BZip2;
+
+namespace GTA.ZENVOVEL.COMM.CommonClass
+{
+    public class WebSerializatior
+    {
+        #region ---GTA.ZENVOVEL.COMM.CommonClass.WebSerializatior.SerialDataSetWithRemotingBinary(DataSet dataset)
+    
+
+    
+        /// <summary>
+        /// 直接将dataset转换为byte形式
+        /// </summary>
+        /// <param name="dataset"></param>
+        /// <returns></returns>
+        public byte[] SerialDataSetWidthRemotingBinary(DataSet dataset)
+        {
+
+          
+
+            TransDateTimeCol(dataset);
+            dataset.RemotingFormat = SerializationFormat.Binary;           
+            BinaryFormatter formatter = new BinaryFormatter();
+            MemoryStream ms = new MemoryStream();
+            formatter.Serialize(ms, dataset);
+            ms.Close();
+            return ms.ToArray();
+        }
+        #endregion
+
+        #region
+        /// <summary>
+        /// 将byte直接转换为dataset
+        /// </summary>
+        /// <param name="dataSetBytes"></param>
+        /// <returns></returns>
+        public T UnSerialDataSetWithRemotingBinary<T>(byte[] dataSetBytes)
+        {
+            MemoryStream ms = new MemoryStream(dataSetBytes);
+            BinaryFormatter formatter = new BinaryFormatter();
+            object obj = formatter.Deserialize(ms);
+            T ds = (T)obj;
+            return ds;
+        }
+        #endregion
+
+        #region  ---GTA.ZENVOVEL.COMM.CommonClass.WebSerializatior.TransDateTimeCol(DataSet _ds)
+    
+
+            /// <summary>
+            /// 转时间类型
+            /// </summary>
+            /// <param name="_ds"></param>
+        private void TransDateTimeCol(DataSet _ds)
+        {
+            foreach (DataTable _dt in _ds.Tables)
+            {
+                TransDataTimeCol(_dt);
+            }
+        }
+    
+
+        #endregion
+
+        #region ---GTA.ZENVOVEL.COMM.CommonClass.WebSerializatior.TransDateTimeCol(DataTable _dt)
+        /// <summary>
+        /// 装换时间类型
+        /// </summary>
+        /// <param name="_dt"></param>
+        private void TransDataTimeCol(DataTable _dt)
+        {
+            foreach (DataColumn _dc in _dt.Columns)
+            {
+                if (_dc.DataType == typeof(DateTime))
+                {
+                    _dc.DateTimeMode = DataSetDateTime.Unspecified;
+                }
+            }
+        }
+        #endregion
+
+    }
+}

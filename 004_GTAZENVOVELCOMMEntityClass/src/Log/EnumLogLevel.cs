@@ -1,0 +1,18 @@
+namespace GTA.ZENVOVEL.COMM.EntityClass.Log
+{
+    /// <summary>
+    /// 日志等级的枚举
+    /// 级别从低到高： INFO，WARN，ERROR,FATL,PREF
+    /// </summary>
+    public enum EnumLogLevel
+    {
+        /// <summary>
+        /// Values rise with severity, so comparing the integers orders levels; PREF ranks highest.
+        /// </summary>
+        INFO = 1,
+        WARN = 2,
+        ERROR = 3,
+        FATL = 4,
+        PREF = 5
+    }
+}

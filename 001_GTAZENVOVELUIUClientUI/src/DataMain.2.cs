@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.UI.UClientUI.ProcessBar;
 using GTA.ZENVOVEL.UI.UClientUI.Properties;
-using GTA.ZENVOVEL.COMM.EntityClass.Client.DsStatData;
+using static GTA.ZENVOVEL.COMM.EntityClass.Client.DsStatData;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
 using GTA.ZENVOVEL.UI.UClientUI.DataExport;

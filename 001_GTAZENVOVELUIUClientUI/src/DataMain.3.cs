@@ -23,7 +23,6 @@ using GTA.ZENVOVEL.UI.UClientUI.CustomQuery;
 
 
 using System.Web.Services;
-using Microsoft.Web.Services3.Messaging;
 
 using DevExpress.XtraCharts;//引用图表控件
 using System.Collections;

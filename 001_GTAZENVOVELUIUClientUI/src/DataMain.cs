@@ -9,16 +9,10 @@ using DevExpress.XtraTab;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.COMM.EntityClass;
-using GTA.ZENVOVEL.COMM.EntityClass.CustomQuery;
-using GTA.ZENVOVEL.COMM.EntityClass.QueryEntity;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
-using GTA.ZENVOVEL.UI.UClientUI.Common.FilterGrid;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery;
-using GTA.ZENVOVEL.COMM.EntityClass.ConvertCenter;
-using GTA.ZENVOVEL.UI.UClientUI.Common.Excel;
-using GTA.ZENVOVEL.UI.UClientUI.OutPut;
 
 namespace GTA.ZENVOVEL.UI.UClientUI
 {

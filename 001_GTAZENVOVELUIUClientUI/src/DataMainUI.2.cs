@@ -10,7 +10,6 @@ using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.UI.UClientUI.ProcessBar;
 using GTA.ZENVOVEL.UI.UClientUI.Properties;
 using GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl;
-using GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserUI;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
 
@@ -18,7 +17,6 @@ using GTA.ZENVOVEL.UI.UClientUI.SystemBonfigureSet;
 using GTA.ZENVOVEL.SERVICE.RalleMex;
 using System.IO;
 using DevExpress.XtraGrid.Columns;
-using GTA.ZENVOVEL.UI.UClientUI.DataSearch.UCTabPageIndexControl;
 using System.Diagnostics;
 
 namespace GTA.ZENVOVEL.UI.UClientUI

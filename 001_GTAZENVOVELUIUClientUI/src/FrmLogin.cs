@@ -11,6 +11,7 @@ using GTA.ZENVOVEL.SERVICE.RalleMex.UserLoginService;
 using GTA.ZENVOVEL.SERVICE.RalleMex.GTAClientUpdateService;
 using GTA.ZENVOVEL.COMM.CommonClass.ConfigManage;
 using System.Configuration;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 
 namespace GTA.ZENVOVEL.UI.UClientUI
 {
@@ -147,12 +148,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             //启动Fmd程序
             try
             {
-                string currentFilePath = Path.Combine(UtilityClass.GetApplicationPath(ServerType.客户端), System.Configuration.ConfigurationManager.AppSettings[EnumClass.SystemUpdateConfigEnum.Config]);
+                string currentFilePath = Path.Combine(UtilityClass.GetApplicationPath((int)ServerType.客户端), System.Configuration.ConfigurationManager.AppSettings[EnumClass.SystemUpdateConfigEnum.Config]);
                 ConfigXml configXml = new ConfigXml(currentFilePath);
                 string fmdProcessPath = configXml.GetTypeVaule("RunFMD");
                 if (string.IsNullOrEmpty(fmdProcessPath))
                 {
-                    string UserClientSystemPath = Path.Combine(UtilityClass.GetApplicationPath(ServerType.客户端), configXml.GetTypeVaule(EnumClass.ClientConfigEnmu.UserClientSystemPath));
+                    string UserClientSystemPath = Path.Combine(UtilityClass.GetApplicationPath((int)ServerType.客户端), configXml.GetTypeVaule(EnumClass.ClientConfigEnmu.UserClientSystemPath));
                     string fmdClientPath = Path.Combine(UserClientSystemPath, @"FmdTerminal\FMDClient.exe");
 
                     if (File.Exists(fmdClientPath))

@@ -13,6 +13,8 @@ using DevExpress.Utils;
 using DevExpress.Utils.WXPaint;
 
 using GTA.ZENVOVEL.SERVICE.RalleMex;
+using GTAUserRightService = GTA.ZENVOVEL.SERVICE.RalleMex.GTAUserRightService;
+using LogWriteService = GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 using GTA.ZENVOVEL.COMM.EntityClass;
@@ -280,7 +282,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             // with suffix 1, are shown.
             if (clientdata == 21 || clientdata == 19)
             {
-                this.menu_selection_single.Caption = "综合查询";
+                this.menu_selection_single1.Caption = "综合查询";
                 this.menu_Help_IntroduceManage.Caption = "数据字典";
 
                 this.menu_help_support.Visibility = BarItemVisibility.Never;
@@ -546,8 +548,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                     EnumLogType.Operate, EnumLogLevel.High,
                     exp.ToString(), string.Empty, "切换风格异常", string.Empty);
                 manage.Wirte(entity1);
-
-                this.OnSwitchStyle_Click(sender, e);
             }
         }
 
@@ -1211,16 +1211,14 @@ namespace GTA.ZENVOVEL.UI.UClientUI
         }
         /// <summary>
         /// Shows the expiry reminder at most once per calendar day. The date it was last shown is
-        /// stored in the config, and an empty stored value skips the check entirely.
+        /// stored in the config; an empty stored value means it has not been shown yet.
         /// </summary>
         private void ShowServiceMessage()
         {
             string strContent = UserDataConfig.configXml.GetTypeVaule(COMM.CommonClass.EnumClass.ClientConfigEnmu.ServiceMessageTime);
-            if (!string.IsNullOrEmpty(strContent))
-            {
                 // DateTime.Parse throws if the stored value cannot be parsed, and that exception
                 // is not caught in this method.
-                DateTime ServerTime = DateTime.Parse(strContent);
+                DateTime ServerTime = string.IsNullOrEmpty(strContent) ? DateTime.MinValue : DateTime.Parse(strContent);
                 // The stored value is compared with today's date at midnight, so it matches only a
                 // value written by DateTime.Now.Date.ToString() on the same day.
                 if (ServerTime != DateTime.Now.Date)
@@ -1276,7 +1274,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                         #endregion
                     }
                 }
-            }
         }
 
         /// <summary>

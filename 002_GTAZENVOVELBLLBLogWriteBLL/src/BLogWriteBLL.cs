@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 
 using GTA.ZENVOVEL.COMM.CommonClass;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
 using GTA.ZENVOVEL.COMM.EntityClass.LogManageTypeDataSet;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL.Log;
@@ -245,7 +246,7 @@ namespace GTA.ZENVOVEL.BLL.BLogWriteBLL
                 {
                     LogManage _Log = new LogManage();
                     _Log.m_logger.AttachTraceListen(new BLogWriteBLL.DbTraceListen(GTA.ZENVOVEL.COMM.CommonClass.EnumClass.ZenvovelSystemEnum.ZenvovelLog));
-                    _Log.Wirte(_Log.CreateErrorLog("GTA.ZENVOVEL.BLL.BLogWriteBLL", "SelectUserLog", EnumLogType.Error, EnumLogLevel.Mediuml, ex.ToString(), "同步日志信息出错。", "Error", "_LoginName= " + _LoginName));
+                    _Log.Wirte(_Log.CreateErrorLog("GTA.ZENVOVEL.BLL.BLogWriteBLL", "GetUpdateTimeByName", EnumLogType.Error, EnumLogLevel.Mediuml, ex.ToString(), "同步日志信息出错。", "Error", "_LoginName= " + _LoginName));
                 }
                 catch (Exception)
                 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Binary;
 using ICSharpCode.SharpZipLib;
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.BZip2;
 
 namespace GTA.ZENVOVEL.COMM.CommonClass

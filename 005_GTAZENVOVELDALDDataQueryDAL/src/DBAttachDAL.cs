@@ -1,5 +1,4 @@
 using System;
-using GTA.ZENVOVEL.COMM.EntityClass.QualityCheck;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 using System.Data.Common;

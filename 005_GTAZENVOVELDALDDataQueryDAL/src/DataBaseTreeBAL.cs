@@ -8,7 +8,8 @@ using System.Data;
 using System.IO;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Microsoft.Practices.EnterpriseLibrary.Data.Sql;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
+using DataQuery = GTA.ZENVOVEL.COMM.CommonClass.DataQuery;
 
 #endregion
 

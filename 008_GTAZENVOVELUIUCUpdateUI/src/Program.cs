@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Threading;
 using System.Net;
-using GTA.ZENVOVEL.BLL.UpdateServiceBLL;
 using System.IO;
 using System.Reflection;
 using System.Configuration;
@@ -19,6 +18,8 @@ using System.Web.Services.Protocols;
 using Microsoft.Web.Services3;
 using System.Net.NetworkInformation;
 using GTA.ZENVOVEL.COMM.CommonClass.ConfigManage;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
+using SoftUpdateTypeDataSet = GTA.ZENVOVEL.COMM.EntityClass.SoftUpdateTypeDataSet;
 
 namespace GTA.ZENVOVEL.UI.UCUpdateUI
 {
@@ -39,7 +40,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             Application.ApplicationExit += new EventHandler(Application_ApplicationExit);
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
             UpdateHandle _UpdateHandle = new UpdateHandle();
-            int languageType = Convert.ToInt32(_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientLanguageType));
+            int.TryParse(_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientLanguageType), out int languageType);
             // Any language value other than English, including 0 for a missing setting, selects
             // Chinese.
             if (languageType == ((int)EnumClass.SystemUpdateEnum.LanguageType.English))//如果配置文件中的语言类型是英文 那么就是英文 否则是中文
@@ -214,7 +215,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             catch (Exception ex)
             {
                 //捕捉异常
-                GTA.ZENVOVEL.BLL.BLogWriteBLL.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "GetProxyClassName", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "下载保存文件");
+                Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "GetProxyClassName", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "下载保存文件");
                 return "GTA.ZENVOVEL.SERVICE.RalleMex";
             }
         }
@@ -346,6 +347,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             {
                 //捕捉异常
                 Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "GetAndSaveFile", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "下载保存文件");
+                throw;
             }
         }
 

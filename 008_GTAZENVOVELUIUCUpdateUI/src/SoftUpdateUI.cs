@@ -9,6 +9,7 @@ using System.IO;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.COMM.CommonClass.ConfigManage;
 using GTA.ZENVOVEL.COMM.EntityClass;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 namespace GTA.ZENVOVEL.UI.UCUpdateUI
 {
     /// <summary>

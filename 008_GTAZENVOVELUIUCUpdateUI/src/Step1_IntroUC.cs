@@ -2,13 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using GTA.ZENVOVEL.UI.UCUpdateUI.Properties;
-using GTA.ZENVOVEL.COMM.CommonClass.CompressFile;
 using System.IO;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using System.Configuration;
 using System.Runtime.Remoting;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.COMM.CommonClass.ConfigManage;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 
 namespace GTA.ZENVOVEL.UI.UCUpdateUI
 {

@@ -6,6 +6,8 @@ using System.Collections;
 using System.Runtime.CompilerServices;
 using GTA.ZENVOVEL.COMM.EntityClass;
 using GTA.ZENVOVEL.COMM.CommonClass;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
+using SoftUpdateTypeDataSet = GTA.ZENVOVEL.COMM.EntityClass.SoftUpdateTypeDataSet;
 
 namespace GTA.ZENVOVEL.UI.UCUpdateUI
 {
@@ -284,10 +286,10 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
                         {
                             item.SubItems[1].Text = UCUpdateUI.Properties.Resources.Downloading;
                             item.ImageIndex = 1;
-                            // A null result marks the file as failed. The loop goes on with the
+                            // An empty result marks the file as failed. The loop goes on with the
                             // next file and does not stop the step.
                             m_result = m_UpdateHandle.DownFile(item.Text);
-                            if (m_result == null)
+                            if (string.IsNullOrEmpty(m_result))
                             {
                                 item.SubItems[1].Text = UCUpdateUI.Properties.Resources.DownloadFail;
                             }
@@ -349,7 +351,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
                         item.SubItems[1].Text = UCUpdateUI.Properties.Resources.Downloading;
                         item.ImageIndex = 1;
                         m_result = m_UpdateHandle.DownFile(item.Text);
-                        if (m_result == null)
+                        if (string.IsNullOrEmpty(m_result))
                         {                            
                             item.SubItems[1].Text = UCUpdateUI.Properties.Resources.DownloadFail;
                         }
@@ -493,7 +495,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
 
                     // The temporary update file is deleted only when at least one item was listed.
                     // SetAttributes clears read-only so Delete does not fail.
-                    _message = m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateTempFile);
+                    _message = System.IO.Path.Combine(System.IO.Path.Combine(UtilityClass.GetApplicationPath(2), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateSystemPath)), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateTempFile));
                     if (System.IO.File.Exists(_message))
                     {
                         System.IO.File.SetAttributes(_message, System.IO.FileAttributes.Normal);

@@ -13,6 +13,7 @@ using GTA.ZENVOVEL.COMM.EntityClass.SoftUpdate;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.COMM.CommonClass.ConfigManage;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 
 
 namespace GTA.ZENVOVEL.UI.UCUpdateUI
@@ -155,7 +156,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
                 TimerCallback timerDelegate = new TimerCallback(Timer_Tick);
                 m_Timer = new System.Threading.Timer(timerDelegate, null, DueTime, 20000);
                 m_Done.WaitOne();
-                m_Done = null;
+                m_Timer.Dispose();
                 return this.versionManage;
             }
             catch (Exception ex)
@@ -182,7 +183,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
                 ReadVersionManageXml();
                 foreach (GTA.ZENVOVEL.COMM.EntityClass.SoftUpdateTypeDataSet.DsSoftSysUpdate.CLIENTVERSIONRow dr in this.versionManage.CLIENTVERSION.Rows)
                 {
-                    if (dr.CLIENTFILEURL != null && dr.CLIENTFILEURL != string.Empty && dr.CLIENTFILEURL != "")
+                    if (!dr.IsCLIENTFILEURLNull() && dr.CLIENTFILEURL != string.Empty && dr.CLIENTFILEURL != "")
                     {
                         al_FileList.Add(dr);
                     }
@@ -310,7 +311,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
                 }
                 catch (Exception ex)
                 {
-                    GTA.ZENVOVEL.BLL.BLogWriteBLL.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "UpdateFile", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "更新文件");
+                    Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "UpdateFile", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "更新文件");
                     FileDirectoryHandle.CopyFiles(UpBackupDirectory, configztNotUpdateDirectory, true);
                     FileDirectoryHandle.DeleteFiles(UpBackupDirectory, true);
                     if (Directory.Exists(powerCenterBackupDirectory))
@@ -334,7 +335,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             }
             catch (Exception ex)
             {
-                GTA.ZENVOVEL.BLL.BLogWriteBLL.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "UpdateFile", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "更新文件");				
+                Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "UpdateFile", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "更新文件");				
             }
             return false;
         }
@@ -643,7 +644,8 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             }
             catch (Exception ex)
             {
-                GTA.ZENVOVEL.BLL.BLogWriteBLL.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "GetRemoteFileThread", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "检测远程更新包列表");				
+                Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "GetRemoteFileThread", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "检测远程更新包列表");				
+                this.versionManage = null;
             }
 
             if (m_Done != null)
@@ -671,7 +673,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             }
             catch (Exception ex)
             {
-                GTA.ZENVOVEL.BLL.BLogWriteBLL.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "ReadConfig", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "读取配置文件内容");				
+                Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "ReadConfig", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "读取配置文件内容");				
                 return "";
             }
         }
@@ -692,7 +694,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             }
             catch (Exception ex)
             {
-                GTA.ZENVOVEL.BLL.BLogWriteBLL.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "SetConfig", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "设置配置文件内容");				
+                Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "SetConfig", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "设置配置文件内容");				
                 return false;
             }
         }
@@ -712,7 +714,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             }
             catch (Exception ex)
             {
-                GTA.ZENVOVEL.BLL.BLogWriteBLL.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "ReadAppConfig", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "取得App.config文件的值");			
+                Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "ReadAppConfig", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", "取得App.config文件的值");			
                 return "";
             }
         }
@@ -729,7 +731,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             }
             catch (Exception ex)
             {
-                GTA.ZENVOVEL.BLL.BLogWriteBLL.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "SetAppConfig", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", " 设置App.config文件的值");				
+                Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UCUpdateUI.UpdateHandle", "SetAppConfig", ex.ToString() + " _ex.StackTrace" + ex.StackTrace.ToString(), "软件更新", " 设置App.config文件的值");				
             }
         }
     }

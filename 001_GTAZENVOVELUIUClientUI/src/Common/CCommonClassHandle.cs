@@ -7,7 +7,6 @@ using System.Data;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
 using GTA.ZENVOVEL.COMM.CommonClass.Zip;
-using GTA.ZENVOVEL.UI.UClientUI.Database.QueryTool;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.Common
 {

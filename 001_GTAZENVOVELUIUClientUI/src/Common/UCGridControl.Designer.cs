@@ -22,7 +22,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Summaries;
 
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.QueryCondition;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.Common

@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using System.Xml;
 
-using GTA.ZENVOVEL.UI.UClientUI.QueryManage;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 
@@ -14,7 +13,6 @@ using GTA.ZENVOVEL.SERVICE.RalleMex;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 using GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.UCtrl;
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
 {
     /// <summary>

@@ -14,13 +14,9 @@ using GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing;
 using System.IO;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using DevExpress.XtraGrid.Views.Base;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SQLQuery;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.xAccessQuery;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.COMM.CommonClass.ConfigManage;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SearchRowItem;
 using DevExpress.XtraEditors;
-using GTA.ZENVOVEL.UI.UClientUI.Common.Dimension;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
 {
@@ -53,7 +49,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                     logBll.Wirte(objLogError);
                     //更改状态栏提示语
                     this.SetStatusStateBarCaption();
-                    GTA.ZENVOVEL.UI.UClientUI.Common.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "DrawingStatistic",
+                    GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "DrawingStatistic",
                         GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.System, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Alert, "获取当前gridcontrol控件失败", string.Empty, "获取当前gridcontrol控件失败", string.Empty);
                     return;
                 }
@@ -236,7 +232,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
 
                 //更改状态栏提示语
                 this.SetStatusStateBarCaption();
-                GTA.ZENVOVEL.UI.UClientUI.Common.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "DrawingStatistic",
+                GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "DrawingStatistic",
                     GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.System, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Alert, ex.ToString(), string.Empty, "获取画图统计的数据源相关信息时异常", string.Empty);
             }
         }
@@ -331,7 +327,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
             }
             catch (Exception error)
             {
-                GTA.ZENVOVEL.UI.UClientUI.Common.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_QDrawing_Item_ItemClick", error.ToString(), "画图统计失败", "画图统计失败");
+                GTA.ZENVOVEL.UI.UClientUI.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_QDrawing_Item_ItemClick", error.ToString(), "画图统计失败", "画图统计失败");
             }
         }
         #endregion
@@ -388,7 +384,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
             {
                 // Errors are only written to the text log. The user gets no message when the
                 // calculation fails.
-                GTA.ZENVOVEL.UI.UClientUI.Common.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UClientUI.CustomQueryMainUI", "menu_QCalt_Item_ItemClick", error.ToString(), "计算统计失败", "计算统计失败");
+                GTA.ZENVOVEL.UI.UClientUI.Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UClientUI.CustomQueryMainUI", "menu_QCalt_Item_ItemClick", error.ToString(), "计算统计失败", "计算统计失败");
             }
         }
         #endregion

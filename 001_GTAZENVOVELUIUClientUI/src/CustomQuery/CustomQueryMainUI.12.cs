@@ -2,15 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using GTA.ZENVOVEL.Common.CMessage;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using GTA.ZENVOVEL.DataStruct;
-using GTA.ZENVOVEL.COMM.CommMethodClass.CustomQueryDataAccess;
 using GTA.ZENVOVEL.SERVICE.RalleMex;
 using GTA.ZENVOVEL.COMM.CommonClass;
-using GTA.ZENVOVEL.UI.factory.view;
-using GTA.ZENVOVEL.UI.UClientUI.QueryDataHelp;
 
 
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery

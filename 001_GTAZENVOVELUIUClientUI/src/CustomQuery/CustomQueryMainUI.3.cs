@@ -19,11 +19,6 @@ using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.UserControls;
 using System.Text.RegularExpressions;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars.Docking;
-using GTA.ZENVOVEL.UI.UClientUI.Login;
-using GTA.ZENVOVEL.UI.UClientUI.DisClosureData.UserControls;
-using GTA.ZENVOVEL.UI.UClientUI.PriceTimeParameter;
-using GTA.ZENVOVEL.UI.UClientUI.CustomFormula.FormulaForm;
-using GTA.ZENVOVEL.UI.UClientUI.CustomFormula;
 
 using System.Text;
 using DevExpress.XtraEditors.Repository;
@@ -334,7 +329,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
         //选择代码
         private void btn_SelectCode_Click(object sender, EventArgs e)
         {
-            SelectCodesUI fmSelectCodes = new SelectCodesUI();
+            CustomQueryNew.CustomCode.CustomCodeSelectsUI fmSelectCodes = new CustomQueryNew.CustomCode.CustomCodeSelectsUI();
             fmSelectCodes.ModelTypeID = m_ModelTypeID;
             // The shared having-view is reset before the dialog opens, so a previous selection
             // cannot leak into this one.

@@ -18,20 +18,15 @@ using GTA.ZENVOVEL.UI.UClientUI.Common;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
-using GTA.ZENVOVEL.SERVICE.RalleMex.QueryDataService;
 using DevExpress.XtraTab;
 using Excel = Microsoft.Office.Interop.Excel;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.UserControls;
 using DevExpress.XtraGrid.Views.Grid;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SetParameter;
 using GTA.ZENVOVEL.UI.UClientUI.ProcessBar;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.Common;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.Entity;
 using DevExpress.XtraPrinting;
 using GTA.ZENVOVEL.UI.UClientUI.DataSearch;
 using DevExpress.XtraBars.Docking;
-using GTA.ZENVOVEL.UI.UClientUI.Chart;
-using GTA.ZENVOVEL.UI.UClientUI.CustomModel;
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
 {
     public partial class CustomQueryMainUI : DevExpress.XtraEditors.XtraForm
@@ -167,7 +162,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                 Log.m_logger.AttachTraceListen(new TextTraceListen());
                 LogEntity ent = Log.CreateErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_plastermodel_ItemClick", EnumLogType.Operation, EnumLogLevel.Warning, ex.ToString(), string.Empty, "粘贴模板异常", string.Empty);
                 Log.Wirte(ent);
-                GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_plastermodel_ItemClick", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, ex.ToString(), "", "粘贴模板异常", "");
+                GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_plastermodel_ItemClick", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, ex.ToString(), "", "粘贴模板异常", "");
             }
         }
 
@@ -193,7 +188,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                 Log.m_logger.AttachTraceListen(new TextTraceListen());
                 LogEntity ent = Log.CreateErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_savemodel_ItemClick", EnumLogType.Operation, EnumLogLevel.Warning, ex.ToString(), string.Empty, "保存模板异常", string.Empty);
                 Log.Wirte(ent);
-                GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_savemodel_ItemClick", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, ex.ToString(), "", "保存模板异常", "");
+                GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_savemodel_ItemClick", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, ex.ToString(), "", "保存模板异常", "");
             }
         }
 
@@ -252,7 +247,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                 Log.m_logger.AttachTraceListen(new TextTraceListen());
                 LogEntity ent = Log.CreateErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_afreshmodelname_ItemClick", EnumLogType.Operation, EnumLogLevel.Warning, ex.ToString(), string.Empty, "重命名模板异常", string.Empty);
                 Log.Wirte(ent);
-                GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_afreshmodelname_ItemClick", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, ex.ToString(), "", "重命名模板异常", "");
+                GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_afreshmodelname_ItemClick", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, ex.ToString(), "", "重命名模板异常", "");
             }
         }
 
@@ -417,7 +412,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                 Log.m_logger.AttachTraceListen(new TextTraceListen());
                 LogEntity ent = Log.CreateErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_distilldata_ItemClick", EnumLogType.Operation, EnumLogLevel.Warning, ex.ToString(), string.Empty, "提取数据异常", string.Empty);
                 Log.Wirte(ent);
-                GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_distilldata_ItemClick", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, ex.ToString(), "", "提取数据异常", "");
+                GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "menu_tool_distilldata_ItemClick", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, ex.ToString(), "", "提取数据异常", "");
             }
         }
 #region 进度显示
@@ -441,7 +436,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                 LogEntity ent = Log.CreateErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "DistillValidate", EnumLogType.Operation, EnumLogLevel.Warning, "获取当前gridcontrol控件失败", string.Empty, "获取当前gridcontrol控件失败", string.Empty);
                 Log.Wirte(ent);
                 SetStatusStateBarCaption();
-                GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "DistillValidate", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, "获取当前gridcontrol控件失败", "", "获取当前gridcontrol控件失败", "");
+                GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.CustomQuery.CustomQueryMainUI", "DistillValidate", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, "获取当前gridcontrol控件失败", "", "获取当前gridcontrol控件失败", "");
                 return;
             }
             CDistillListData distillData = new CDistillListData();
@@ -636,7 +631,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                 LogEntity ent = Log.CreateErrorLog("GTA.ZENVOVEL.UI.UCClientUI.CustomQuery.CustomQueryMainUI", "ShowWaitingMessage", EnumLogType.Operation, EnumLogLevel.Warning, ex.ToString(), string.Empty, "等待显示信息异常", string.Empty);
                 Log.Wirte(ent);
                 SetStatusStateBarCaption();
-                GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UCClientUI.CustomQuery.CustomQueryMainUI", "ShowWaitingMessage", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, ex.ToString(), "", "等待显示信息异常", "");
+                GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UCClientUI.CustomQuery.CustomQueryMainUI", "ShowWaitingMessage", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Operation, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Critical, ex.ToString(), "", "等待显示信息异常", "");
             }
         }
         /// <summary>

@@ -4,6 +4,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid.Columns;
     using GTA.ZENVOVEL.BLL.BLogWriteBLL;
+    using Log = GTA.ZENVOVEL.UI.UClientUI.Log;
     using GTA.ZENVOVEL.COMM.EntityClass.Log;
     using GTA.ZENVOVEL.UI.UClientUI.Common;
     using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SetParameter;

@@ -14,9 +14,7 @@ using DevExpress.XtraTab;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.UI.UClientUI.Properties;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SetParameter;
-using GTA.ZENVOVEL.UI.UClientUI.BasicDataModuleUI.DownLoadData;
 using DevExpress.XtraGrid.Views.Grid;
-using GTA.ZENVOVEL.UI.UClientUI.BasicDataModuleUI;
 using DevExpress.XtraGrid.Columns;
 using GTA.ZENVOVEL.UI.UClientUI.ProcessBar;
 

@@ -154,7 +154,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                     _Exception.ToString(), string.Empty, "新建模板异常", string.Empty);
                 _WriteLog.Wirte(_logEntity);
 
-                GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog(MethodInfo.GetCurrentMethod().ReflectedType.ToString(),
+                GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog(MethodInfo.GetCurrentMethod().ReflectedType.ToString(),
                     MethodInfo.GetCurrentMethod().Name, SERVICE.RalleMex.LogWriteService.EnumLogType.SystemException, SERVICE.RalleMex.LogWriteService.EnumLogLevel.Error,
                     _Exception.ToString(), string.Empty, "新建模板异常", string.Empty);
 
@@ -445,7 +445,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                     _Exception.ToString(), string.Empty, "获取保存的模板的内容异常", string.Empty);
                 _WriteLogException.Wirte(_logEntityException);
 
-                GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog(MethodInfo.GetCurrentMethod().ReflectedType.ToString(),
+                GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog(MethodInfo.GetCurrentMethod().ReflectedType.ToString(),
                    MethodInfo.GetCurrentMethod().Name, SERVICE.RalleMex.LogWriteService.EnumLogType.SystemException, SERVICE.RalleMex.LogWriteService.EnumLogLevel.Error,
                    _Exception.ToString(), string.Empty, "获取保存的模板的内容异常", string.Empty);
                 return null;
@@ -745,7 +745,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                     _Exception.ToString(), string.Empty, "导入代码异常", string.Empty);
                 _WriteLog.Wirte(_logEntity);
 
-                GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog(MethodInfo.GetCurrentMethod().ReflectedType.ToString(),
+                GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog(MethodInfo.GetCurrentMethod().ReflectedType.ToString(),
                     MethodInfo.GetCurrentMethod().Name, SERVICE.RalleMex.LogWriteService.EnumLogType.SystemException, SERVICE.RalleMex.LogWriteService.EnumLogLevel.Error,
                     _Exception.ToString(), string.Empty, "导入代码异常", string.Empty);
             }

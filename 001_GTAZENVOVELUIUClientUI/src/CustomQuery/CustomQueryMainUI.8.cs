@@ -11,27 +11,13 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Export;
 using DevExpress.XtraTab;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
-using GTA.ZENVOVEL.UI.UClientUI.Mightycode.Read;
-using GTA.ZENVOVEL.UI.UClientUI.Common.EventArgsCommon;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SwitchReading;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SelectColumn;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SetParameter;
-using GTA.ZENVOVEL.UI.UClientUI.UserDownLoad;
-using GTA.ZENVOVEL.UI.UClientUI.Common.EventArgsCommon.Args;
-using GTA.ZENVOVEL.CAL.Control;
 using System.Diagnostics;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
-using GTA.ZENVOVEL.BLL.BLClientDataReadBLL;
 
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.UserControls;
-using TableQuery_UC.UserControls.DBcolumn;
-using GTA.ZENVOVEL.UI.UClientUI.UserDownLoad.UserControl;
 
 using System.IO;
-using GTA.ZENVOVEL.UI.UClientUI.Common.Parameter;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.GridChange;
-using GTA.ZENVOVEL.COMM.EntityClass.CalcDataTable;
-using GTA.ZENVOVEL.COMM.EntityClass.CalcTable;
 using GTA.ZENVOVEL.COMM.CommonClass;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
@@ -937,7 +923,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                     "标签页变换事件异常",
                     ""));
 
-                GTA.ZENVOVEL.SERVICE.RalleMex.Log.WriteErrorLog(
+                GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog(
                     "GTA.ZENVOVEL.UI.OSUCClientUI.CustomQuery.CustomQueryMainUI",
                     "xtc_ModelSetting_SelectedPageChanged",
                     GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Normal,

@@ -227,7 +227,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                     , EnumLogType.System, EnumLogLevel.Critical, ex.ToString(), string.Empty, "双击读取节点数据异常", string.Empty);
                 m_LogManage.Wirte(m_LogEntity);
 
-                SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog(this.GetType().FullName, "DoubleClickNodeOperate"
+                UClientUI.Log.WriteErrorLog(this.GetType().FullName, "DoubleClickNodeOperate"
                 , SERVICE.RalleMex.LogWriteService.EnumLogType.System, SERVICE.RalleMex.LogWriteService.EnumLogLevel.Error, ex.ToString(), string.Empty, "双击读取节点数据异常", string.Empty);
             }
         }
@@ -407,7 +407,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                     , EnumLogType.System, EnumLogLevel.Critical, m_Exception.ToString(), string.Empty, "加载模板中的字段数据异常", string.Empty);
                 m_LogManage.Wirte(m_LogEntity);
 
-                SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog(this.GetType().FullName, "LoadFieldsInModel"
+                UClientUI.Log.WriteErrorLog(this.GetType().FullName, "LoadFieldsInModel"
                 , SERVICE.RalleMex.LogWriteService.EnumLogType.System, SERVICE.RalleMex.LogWriteService.EnumLogLevel.Error, m_Exception.ToString(), string.Empty, "加载模板中的字段数据异常", string.Empty);
             }
 
@@ -636,7 +636,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                     , EnumLogType.System, EnumLogLevel.Critical, m_Exception.ToString(), string.Empty, "获取保存的模板的内容异常", string.Empty);
                 m_LogManage.Wirte(m_LogEntity);
 
-                SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog(this.GetType().FullName, "GetModelDataSet"
+                UClientUI.Log.WriteErrorLog(this.GetType().FullName, "GetModelDataSet"
                 , SERVICE.RalleMex.LogWriteService.EnumLogType.System, SERVICE.RalleMex.LogWriteService.EnumLogLevel.Error, m_Exception.ToString(), string.Empty, "获取保存的模板的内容异常", string.Empty);
 
                 return null;

@@ -16,12 +16,8 @@ using GTA.ZENVOVEL.SERVICE.RalleMex;
 using GTA.ZENVOVEL.UI.UClientUI.DataSearch;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.UserControls;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.HavingOperate;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.HelpForm;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SetParameter;
-using GTA.ZENVOVEL.UI.UFilter;
 
-using GTA.ZENVOVEL.UI.UFilter.ConditionExpression;
 using System.Drawing.Imaging;
 using DevExpress.XtraGrid.Views.Base;
 

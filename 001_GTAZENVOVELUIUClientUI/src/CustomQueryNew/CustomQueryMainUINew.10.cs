@@ -9,12 +9,9 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators.Class;
 using GTA.ZENVOVEL.COMM.CommonClass;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators.UserControls.DataBoard;
 using System.Windows.Forms;
 using System.Data;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators.UserControls.CommonBoard;
 using DevExpress.XtraCharts;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
@@ -24,7 +21,6 @@ using GTA.ZENVOVEL.UI.UClientUI.Properties;
 using GTA.ZENVOVEL.UI.UClientUI.DataExport;
 using System.Data.SqlTypes;
 using System.Web.Services.Protocols;
-using Plugin;
 using System.Drawing.Imaging;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew

@@ -10,53 +10,26 @@ using DevExpress.XtraEditors;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.COMM.CommonClass.ConfigManage;
 using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
-using GTA.ZENVOVEL.COMM.CommonClass.GTADataQueryComponent;
-using GTA.ZENVOVEL.COMM.EntityClass.Client.Data;
-using GTA.ZENVOVEL.COMM.EntityClass.Client.DsStatData;
+using static GTA.ZENVOVEL.COMM.EntityClass.Client.DsStatData;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomCode;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing;
 using GTA.ZENVOVEL.UI.UClientUI.Statistics.Calculation;
-using GTA.ZENVOVEL.COMM.EntityClass.Client.GTADataQueryComponent;
 using System.IO;
 using GTA.ZENVOVEL.COMM.CommonClass;
-using GTA.ZENVOVEL.COMM.EntityClass.ZiXuanShuDian;
-using FP.Plugin;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.SampleQuery;
-using GTA.ZENVOVEL.UI.UClientUI.Panels.BasicData;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 using DevExpress.Utils;
-using GTA.ZENVOVEL.COMM.EntityClass.Client.Common;
-using GTA.ZENVOVEL.UI.UClientUI.Panels;
-using GTA.ZENVOVEL.COMM.CommonClass.UserInformationManager;
-using GTA.ZENVOVEL.UI.UClientUI.Panels.Other;
-using GTA.ZENVOVEL.UI.UControls;
-using GTA.ZENVOVEL.COMM.CommonClass.HotKey;
 using System.Xml.Serialization;
-using GTA.ZENVOVEL.UI.UClientUI.Panels.MetaData;
-using GTA.ZENVOVEL.UI.UClientUI.Panels.ExtCoupling;
-using GTA.ZENVOVEL.UI.UClientUI.Common.Upgrade;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuerySetting;
-using GTA.ZENVOVEL.COMM.CommonClass.LableValueClass;
 using DevExpress.XtraGrid.Columns;
-using GTA.ZENVOVEL.UI.UClientUI.Common.UserMessageSetting;
-using GTA.ZENVOVEL.COMM.EntityClass.Client.CustomQuery;
-using WASHInstallguideService;
 
-using GTA.ZENVOVEL.UI.UClientUI.Panels.MyFavorite;
 using GTA.ZENVOVEL.SERVICE.RalleMex;
 using GTA.ZENVOVEL.BLL;
-using GTA.ZENVOVEL.UI.UClientUI.Common.SecurityParameter;
-using GTA.ZENVOVEL.UI.UClientUI.Common.OESqlServerConn;
 using DevExpress.XtraEditors.Repository;
-using Microsoft.Office.Interop.Excel;
 using DataTable = System.Data.DataTable;
 using CheckBox = System.Windows.Forms.CheckBox;
 using Application = System.Windows.Forms.Application;
-using GTA.ZENVOVEL.UI.UClientUI.Panels.DownEngine;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.SchemeReport;
-using GTA.ZENVOVEL.UI.UClientUI.Common.SoapExtension;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
 {
@@ -548,7 +521,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
 
             // The loading message is shown and repainted through DoEvents before the modal dialog
             // opens, so it is already visible while the dialog loads.
-            CustomIndicators customIndicators = new CustomIndicators(this, m_ModelTypeID);
+            CustomIndicators.CustomIndicators customIndicators = new CustomIndicators.CustomIndicators(this, m_ModelTypeID);
 
             lblbtn_message.Text = Properties.Resources.LBLREADDATAMESSAGE;
             lblbtn_message.Visible = true;

@@ -1,19 +1,12 @@
 using System.Data;
 using System.Windows.Forms;
-using FP.Plugin.Common;
-using GTA.ZENVOVEL.COMM.DataAccessLayer;
 using GTA.ZENVOVEL.COMM.EntityClass;
 using GTA.ZENVOVEL.COMM.EntityClass.Client;
-using GTA.ZENVOVEL.COMM.EntityClass.Comm;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomListSelect;
-using GTA.ZENVOVEL.SERVICE.GTADataLoginService;
 using GTA.ZENVOVEL.UI.UClientUI.Statistics;
-using GTA.ZENVOVEL.UI.WebUtility;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
-using GTA.ZENVOVEL.UI.UClientUI.Common.DataDownLoad;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
 {

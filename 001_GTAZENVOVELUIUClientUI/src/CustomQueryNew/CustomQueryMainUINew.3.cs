@@ -9,16 +9,13 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using GTA.ZENVOVEL.BLL.BLogWriteBLL;
+    using Log = GTA.ZENVOVEL.UI.UClientUI.Log;
     using GTA.ZENVOVEL.COMM.CommonClass;
-    using GTA.ZENVOVEL.COMM.CommonClass.WebServer;
     using GTA.ZENVOVEL.COMM.EntityClass.Log;
     using GTA.ZENVOVEL.SERVICE.RalleMex;
-    using GTA.ZENVOVEL.UI.UClientUI.Authority;
     using GTA.ZENVOVEL.UI.UClientUI.Common;
-    using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.Code;
     using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomCode;
     using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect;
-    using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.Excel;
     using GTA.ZENVOVEL.UI.UClientUI.Properties;
     using System;
     using System.Collections.Generic;

@@ -7,26 +7,13 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
-using GTA.ZENVOVEL.UI.UClientUI.MainForm;
-using GTA.ZENVOVEL.UI.UClientUI.Layout;
-using GTA.ZENVOVEL.UI.UClientUI.Export;
-using GTA.ZENVOVEL.UI.UClientUI.CustomStat;
-using GTA.ZENVOVEL.UI.UClientUI.Layout.Card;
 using GTA.ZENVOVEL.SERVICE;
-using GTA.ZENVOVEL.COMM.CommonClass.CommonCode;
 using GTA.ZENVOVEL.UI.UClientUI.ProcessBar;
 using GTA.ZENVOVEL.UI.UClientUI.DataSearch;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery;
 using GTA.ZENVOVEL.COMM.CommonClass;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.WACCControl;
-using GTA.ZENVOVEL.UI.UClientUI.UserInfo;
-using GTA.ZENVOVEL.UI.UClientUI.CommonCalculate;
-using GTA.ZENVOVEL.UI.UClientUI.ControlPanel;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsItems;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsQueryValues;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
-using GTA.ZENVOVEL.UI.UClientUI.Document;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
 {

@@ -15,33 +15,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect;
-using GTA.ZENVOVEL.UCL.Main;
-using GTA.ZENVOVEL.UCL.BasicElements;
-using GTA.ZENVOVEL.UCL.BasicQuery;
-using GTA.ZENVOVEL.UCL.ConditionExpress;
-using GTA.ZENVOVEL.UCL.Common;
-using GTA.ZENVOVEL.UCL.Data;
-using GTA.ZENVOVEL.UCL.Drawing.NetDrawing;
-using GTA.ZENVOVEL.UCL.FunctionAnalyse.StatisticalAnalysis;
-using GTA.ZENVOVEL.UCL.GridProperty;
-using GTA.ZENVOVEL.UCL.Organizetion;
-using GTA.ZENVOVEL.UCL.OutPut.OutPutFile;
-using GTA.ZENVOVEL.UI.UClientUI.Common.GridColumnDataSource;
-using GTA.ZENVOVEL.UI.UClientUI.Common.GridColumnPainter;
-using GTA.ZENVOVEL.UI.UClientUI.Common.GridColumnResourceButton;
-using GTA.ZENVOVEL.UI.UClientUI.Common.GridControlCommon;
-using GTA.ZENVOVEL.UI.UClientUI.ZENVOVELMain;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQueryManage;
-using GTA.ZENVOVEL.UI.UClientUI.DataBrowser;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
-using GTA.ZENVOVEL.UI.UClientUI.CommandSameQuery;
-using GTA.ZENVOVEL.UI.UClientUI.QuickQuery;
 using System.IO;
-using GTA.ZENVOVEL.UI.UClientUI.DateControl;
 using GTA.ZENVOVEL.COMM.CommonClass;
-using GTA.ZENVOVEL.UI.UClientUI.Common.UserTableFilter;
-using GTA.ZENVOVEL.UI.UClientUI.Common.QueryControl;
-using GTA.ZENVOVEL.UI.UClientUI.Common.GridColumnPainter.PainterPopEdit;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
 {
     public partial class CustomQueryMainUINew : DevExpress.XtraEditors.XtraForm
@@ -76,7 +53,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                     LogEntity Log = LoMg.CreateErrorLog(this.GetType().FullName, this.Name, EnumLogType.Application, EnumLogLevel.Application_Error, "导入自定义方案XML文件错误", "", "导入自定义方案XML文件错误", "");
                     LoMg.Wirte(Log);
                     this.SetStatusStateBarCaption();
-                    GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog(this.GetType().FullName, this.Name, SERVICE.RalleMex.LogWriteService.EnumLogType.Application, SERVICE.RalleMex.LogWriteService.EnumLogLevel.Application_Error,
+                    GTA.ZENVOVEL.UI.UClientUI.Log.WriteErrorLog(this.GetType().FullName, this.Name, SERVICE.RalleMex.LogWriteService.EnumLogType.Application, SERVICE.RalleMex.LogWriteService.EnumLogLevel.Application_Error,
                                                                                              "导入自定义方案XML文件错误", "", "导入自定义方案XML文件错误", "");
                 }
                 // A file that failed to parse leaves Dt2 with no tables, so the merge and the

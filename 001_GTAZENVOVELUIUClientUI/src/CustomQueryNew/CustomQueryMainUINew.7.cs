@@ -1,7 +1,6 @@
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
-using GTA.ZENVOVEL.UI.UClientUI.IndicatorQuery;
 using System;
 using System.Collections.Generic;
 using System.Data;

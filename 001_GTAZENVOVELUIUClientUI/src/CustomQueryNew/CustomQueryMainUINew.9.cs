@@ -4,20 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using GTA.ZENVOVEL.BLL.BLPublicBLL;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
-using GTA.ZENVOVEL.COMM.CommonClass.Public;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
-using GTA.ZENVOVEL.COMM.EntityClass.SysMain.GetCode;
-using GTA.ZENVOVEL.COMM.EntityClass.SysMain.GetDataShowInfo;
 using GTA.ZENVOVEL.SERVICE.RalleMex;
-using GTA.ZENVOVEL.UI.UClientBLL.CustomQueryNewBLL;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.UI.UClientUI.Properties;
-using GTA.ZENVOVEL.UI.UClientUI.StockDataNew;
-using GTA.ZENVOVEL.UI.UClientUI.ConvertFWJMultivariateQuery.LogControl;
-using GTA.Framework.UI;
-using FP.Plugin.SDK.App;
 
 using DevExpress.Utils;
 using DevExpress.XtraBars;

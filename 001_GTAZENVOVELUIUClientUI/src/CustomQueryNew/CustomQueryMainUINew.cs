@@ -23,14 +23,12 @@ using GTA.ZENVOVEL.UI.UClientUI.Properties;
 
 using DevExpress.XtraGrid.Views.BandedGrid;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.Common;
 
 using GTA.ZENVOVEL.COMM.CommonClass;
 
 using System.Xml.XPath;
 using GTA.ZENVOVEL.COMM.EntityClass;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.Project;
 
 
 

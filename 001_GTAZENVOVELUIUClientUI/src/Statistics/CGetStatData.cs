@@ -6,14 +6,9 @@ using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.COMM.EntityClass;
 using GTA.ZENVOVEL.COMM.EntityClass.Client;
-using GTA.ZENVOVEL.SERVICE.DataAccessProxy;
-using GTA.ZENVOVEL.COMM.DataAccessLayer;
-using GTA.ZENVOVEL.COMM.EntityClass.Comm;
-using GTA.ZENVOVEL.SERVICE.GTADataServicesProxy;
 using System.Web;
 using System.CodeDom.Compiler;
 using System.Security;
-using Microsoft.Web.Services3;
 using GTA.ZENVOVEL.SERVICE.RalleMex;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.Statistics

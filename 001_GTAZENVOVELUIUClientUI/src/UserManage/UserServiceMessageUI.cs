@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;
-using GTA.ZENVOVEL.COMM.DataAccessLayer;
 using GTA.ZENVOVEL.COMM.EntityClass;
 using GTA.ZENVOVEL.COMM.EntityClass.Client;
 using GTA.ZENVOVEL.COMM.CommonClass;

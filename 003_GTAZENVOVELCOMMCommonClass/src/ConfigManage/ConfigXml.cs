@@ -29,7 +29,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.ConfigManage
 
                 string filter = "Key='" + key.Trim().Replace("'", "''") + "'";
 
-                if (config != null && config.CONFIGINFO.Rows.Count > 0)
+                if (config != null)
                 {
 
 

@@ -26,11 +26,11 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse
             // untrimmed; all others are trimmed first.
             if (_firstToken.TokenValueType == typeof(System.String))
             {
-                this.TokenValue = _firstToken.ChangeTokenToString().Equals(_secondToken.ChangeTokenToString());
+                this.TokenValue = _firstToken.ChangeTokenToString().CompareTo(_secondToken.ChangeTokenToString()) < 0;
             }
             else
             {
-                this.TokenValue = _firstToken.ChangeTokenToString().Trim().Equals(_secondToken.ChangeTokenToString().Trim());
+                this.TokenValue = _firstToken.ChangeTokenToString().Trim().CompareTo(_secondToken.ChangeTokenToString().Trim()) < 0;
             }
 
         }

@@ -158,6 +158,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse {
             if(this.TokenValueType != typeof(double)) {
                 if(double.TryParse(this.TokenValue.ToString(), out tmp)) {
                     this.TokenValueType = typeof(double);
+                    this.TokenValue = tmp;
                 } else {
                     throw new SyntaxException(m_Index, m_Length, ErrorInformation);
                 }

@@ -13,6 +13,20 @@ namespace GTA.ZENVOVEL.COMM.EntityClass.Log
         WARN = 2,
         ERROR = 3,
         FATL = 4,
-        PREF = 5
+        PREF = 5,
+        Mediuml = ERROR,
+        Error = ERROR,
+        High = ERROR,
+        L2Normal = WARN,
+        Warning = WARN,
+        Serious = FATL,
+        ThreeLevel = WARN,
+        Important = ERROR,
+        FATAL = FATL,
+        Critical = FATL,
+        Notice = INFO,
+        Low = INFO,
+        Emergency = FATL,
+        Application_Error = ERROR
     }
 }

@@ -6,6 +6,26 @@ namespace GTA.ZENVOVEL.COMM.EntityClass.Log
    public enum EnumLogType
     {
         Client =1,
-        Server=2
+        Server=2,
+        Error=3,
+        SQLException,
+        BusiLog,
+        System,
+        GTAWeb,
+        BusinessCheckFailure,
+        Operation,
+        Info,
+        Continuance,
+        EmphasisLog,
+        EXCEPTION,
+        Bug,
+        SystemException,
+        LogonInfo,
+        DataAccess,
+        UIOperator,
+        ExceptDetail,
+        Common,
+        Normal,
+        Application
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using GTA.ZENVOVEL.COMM.EntityClass.BaseClass;
 using GTA.ZENVOVEL.COMM.EntityClass.SoftUpdateTypeDataSet;
 
 namespace GTA.ZENVOVEL.COMM.EntityClass.SoftUpdate

@@ -1,5 +1,4 @@
 using System;
-using GTA.ZENVOVEL.COMM.EntityClass.BaseClass;
 namespace GTA.ZENVOVEL.COMM.EntityClass.SystemUpdate
 {
     public class DataUpdateSetType

@@ -5,6 +5,7 @@ using System.Data.Common;
 using System.Data.SqlTypes;
 using System.Data.Sql;
 using GTA.ZENVOVEL.COMM.EntityClass;
+using GTALogManageTypeDataSet = GTA.ZENVOVEL.COMM.EntityClass.GTALogManageTypeDataSet;
 using GTA.ZENVOVEL.COMM.EntityClass.GTALogManage;
 
 using GTA.ZENVOVEL.COMM.CommonClass;
@@ -32,6 +33,7 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.GTALogManage
         public GTALogManageTypeDataSet.CapabiLogDS.TSM_LOG_CAPABILITYDataTable GetAllCapabiLogInfo(CapabiLogParameter capabiLogParameter,int pageNo, int pageSize, out int rowCount)
         {
             GTALogManageTypeDataSet.CapabiLogDS CapabiLogDataSet = new GTALogManageTypeDataSet.CapabiLogDS();
+            string SQL_SELECT_CAPABIALL = this.SQL_SELECT_CAPABIALL;
             // int.MaxValue in LOGTYPEID means no log type filter; any other value, including zero,
             // filters on it.
             if (capabiLogParameter.LOGTYPEID != int.MaxValue)

@@ -6,6 +6,7 @@ using System.Data.Common;
 using System.Data.SqlTypes;
 using System.Data.Sql;
 using GTA.ZENVOVEL.COMM.EntityClass;
+using GTALogManageTypeDataSet = GTA.ZENVOVEL.COMM.EntityClass.GTALogManageTypeDataSet;
 using GTA.ZENVOVEL.COMM.EntityClass.GTALogManage;
 
 using GTA.ZENVOVEL.COMM.CommonClass;
@@ -35,16 +36,17 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.GTALogManage
         public GTALogManageTypeDataSet.ErrorLogDS.TSM_LOG_ERRORDataTable GetAllErrorLogInfo(ErrorLogParameter errorLogParameter, int pageNo, int pageSize, out int rowCount)
         {
             GTALogManageTypeDataSet.ErrorLogDS ErrorLogDataSet = new GTALogManageTypeDataSet.ErrorLogDS();
+            string SQL_SELECT_ERRORLOGALL = this.SQL_SELECT_ERRORLOGALL;
 
             // int.MaxValue in LOGTYPEID or LOGLEVELID means that filter is off. Type and level are
             // independent and can be combined.
             if (errorLogParameter.LOGTYPEID != int.MaxValue)
             {
-                this.SQL_SELECT_ERRORLOGALL+=@" AND (LOGTYPEID=@LOGTYPEID)";
+                SQL_SELECT_ERRORLOGALL+=@" AND (LOGTYPEID=@LOGTYPEID)";
             }
             if (errorLogParameter.LOGLEVELID != int.MaxValue)
             {
-                this.SQL_SELECT_ERRORLOGALL += @" AND (LOGLEVELID=@LOGLEVELID)";
+                SQL_SELECT_ERRORLOGALL += @" AND (LOGLEVELID=@LOGLEVELID)";
             }
 
             // INIT_DATETIME marks a date bound as unset. With both bounds set the query uses
@@ -52,34 +54,34 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.GTALogManage
             // filter.
             if (errorLogParameter.LOGDATESTARTTIME != AppGlobalVariable.INIT_DATETIME && errorLogParameter.LOGDATEENDTIME != AppGlobalVariable.INIT_DATETIME)
             {
-                this.SQL_SELECT_ERRORLOGALL += @" AND (LOGDATETIME BETWEEN  @LOGDATESTARTTIME and  @LOGDATEENDTIME)";
+                SQL_SELECT_ERRORLOGALL += @" AND (LOGDATETIME BETWEEN  @LOGDATESTARTTIME and  @LOGDATEENDTIME)";
             }
             else if (errorLogParameter.LOGDATESTARTTIME != AppGlobalVariable.INIT_DATETIME && errorLogParameter.LOGDATEENDTIME == AppGlobalVariable.INIT_DATETIME)
             {
-                this.SQL_SELECT_ERRORLOGALL += @" AND (LOGDATETIME >= @LOGDATESTARTTIME)";
+                SQL_SELECT_ERRORLOGALL += @" AND (LOGDATETIME >= @LOGDATESTARTTIME)";
             }
             else if (errorLogParameter.LOGDATESTARTTIME == AppGlobalVariable.INIT_DATETIME && errorLogParameter.LOGDATEENDTIME != AppGlobalVariable.INIT_DATETIME)
             {
-                this.SQL_SELECT_ERRORLOGALL += @" AND (LOGDATETIME < @LOGDATEENDTIME)";
+                SQL_SELECT_ERRORLOGALL += @" AND (LOGDATETIME < @LOGDATEENDTIME)";
             }
 
             // Beyond the columns searched in the feature log, the keyword also searches LOGINNAME
             // and ERRORINFO.
             if (errorLogParameter.LIKECONDITION != null && !string.IsNullOrEmpty(errorLogParameter.LIKECONDITION))
             {
-                this.SQL_SELECT_ERRORLOGALL += @" AND (USERLOGINNAME LIKE @LIKECONDITION";
-                this.SQL_SELECT_ERRORLOGALL += @" OR LOGINNAME LIKE @LIKECONDITION";
-                this.SQL_SELECT_ERRORLOGALL += @" OR APPLICATIONNAME LIKE @LIKECONDITION";
-                this.SQL_SELECT_ERRORLOGALL += @" OR MODULECODE LIKE @LIKECONDITION";
-                this.SQL_SELECT_ERRORLOGALL += @" OR FUNCTIONCODE LIKE @LIKECONDITION";
-                this.SQL_SELECT_ERRORLOGALL += @" OR HOSTNAME LIKE @LIKECONDITION";
-                this.SQL_SELECT_ERRORLOGALL += @" OR HOSTIP LIKE @LIKECONDITION";
-                this.SQL_SELECT_ERRORLOGALL += @" OR ERRORINFO LIKE @LIKECONDITION)";
+                SQL_SELECT_ERRORLOGALL += @" AND (USERLOGINNAME LIKE @LIKECONDITION";
+                SQL_SELECT_ERRORLOGALL += @" OR LOGINNAME LIKE @LIKECONDITION";
+                SQL_SELECT_ERRORLOGALL += @" OR APPLICATIONNAME LIKE @LIKECONDITION";
+                SQL_SELECT_ERRORLOGALL += @" OR MODULECODE LIKE @LIKECONDITION";
+                SQL_SELECT_ERRORLOGALL += @" OR FUNCTIONCODE LIKE @LIKECONDITION";
+                SQL_SELECT_ERRORLOGALL += @" OR HOSTNAME LIKE @LIKECONDITION";
+                SQL_SELECT_ERRORLOGALL += @" OR HOSTIP LIKE @LIKECONDITION";
+                SQL_SELECT_ERRORLOGALL += @" OR ERRORINFO LIKE @LIKECONDITION)";
             }
 
 
             Database database = DatabaseFactory.CreateDatabase(ZenvovelSystemEnum.ZenvovelGTALog);
-            DbCommand dbCommand = database.GetSqlStringCommand(this.SQL_SELECT_ERRORLOGALL);
+            DbCommand dbCommand = database.GetSqlStringCommand(SQL_SELECT_ERRORLOGALL);
 
             // These checks mirror the SQL-building checks above so each placeholder gets exactly
             // one parameter.

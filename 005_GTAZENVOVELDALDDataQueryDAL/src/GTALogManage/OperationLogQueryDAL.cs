@@ -1,5 +1,6 @@
 using System;
 using GTA.ZENVOVEL.COMM.CommonClass;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 using GTA.ZENVOVEL.COMM.EntityClass;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data;
@@ -24,6 +25,7 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.GTALogManage
                                                                                                 int pageNo, int pageSize, out int rowCount)
         {
             OperationLogDS opSet = new OperationLogDS();
+            string SQL_SELECT_OPERLOGALL = this.SQL_SELECT_OPERLOGALL;
 
             // int.MaxValue means "no type filter". The same test is repeated when the parameters
             // are added, so the SQL text and the parameter list stay in step.

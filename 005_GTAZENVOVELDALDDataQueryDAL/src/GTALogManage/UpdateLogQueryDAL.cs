@@ -45,6 +45,7 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.GTALogManage
         {
             rowCount = 0;
             UpdateLogDS updateLogDS = new UpdateLogDS();
+            string SQL_SELECT_UPDATEALL = this.SQL_SELECT_UPDATEALL;
 
             if (updateLogParameter.UPDATATYPEID != int.MaxValue)
             {
@@ -103,7 +104,7 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.GTALogManage
             #endregion
 
             CommPager.QueryLogQueryPager(database, dbCommand, SQL_SELECT_UPDATEALL, pageNo,
-             pageSize, ref rowCount, updateLogDS, updateLogDS.TSM_LOG_UPDATE.TableName);
+             pageSize, out rowCount, updateLogDS, updateLogDS.TSM_LOG_UPDATE.TableName);
             return updateLogDS.TSM_LOG_UPDATE;
         }
 
@@ -137,6 +138,7 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.GTALogManage
         public UpdateLogAndDetailDS.tsm_LogUpdataAndDetailDataTable GetUpdateLogAndDetailInfo(UpdateLogParameter updateLogParameter)
         {
             UpdateLogAndDetailDS updateLogAndDetailDS = new UpdateLogAndDetailDS();
+            string SQL_SELECT_GETUPDATAANDDETAIL = this.SQL_SELECT_GETUPDATAANDDETAIL;
 
             #region 组合查询SQL语句
             if (updateLogParameter.UPDATATYPEID != int.MaxValue)

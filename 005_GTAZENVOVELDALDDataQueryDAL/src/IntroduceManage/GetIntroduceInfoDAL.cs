@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Common;
 using GTA.ZENVOVEL.COMM.EntityClass;
 using GTA.ZENVOVEL.COMM.CommonClass;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.IntroduceManage

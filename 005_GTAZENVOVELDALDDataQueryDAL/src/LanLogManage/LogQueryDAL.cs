@@ -6,6 +6,7 @@ using System.Data.Common;
 using System.Data.SqlTypes;
 using System.Data.Sql;
 using GTA.ZENVOVEL.COMM.EntityClass;
+using LogManageTypeDataSet = GTA.ZENVOVEL.COMM.EntityClass.LogManageTypeDataSet;
 using GTA.ZENVOVEL.COMM.EntityClass.LogManage;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
@@ -44,6 +45,7 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.LanLogManage
         public LogManageTypeDataSet.LogUpdateDS.TSM_LogUpdateDataTable  GetLogUpdateInfo(LogUpdateParameter logUpdateParameter,int pageNo,int pageSize,out int rowCount)
         {
             LogManageTypeDataSet.LogUpdateDS LogUpdateInfoDataSet = new LogManageTypeDataSet.LogUpdateDS();
+            string SQL_SELECT_LOGUPDATEANDDETAIL = this.SQL_SELECT_LOGUPDATEANDDETAIL;
 
             // The keyword searches detail text, description, result and both version columns. Rows
             // with no detail can match only through the version columns, since their detail
@@ -121,6 +123,7 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.LanLogManage
             // This overload has no paging: LoadDataSet below fills the table with every matching
             // row.
             LogManageTypeDataSet.LogUpdateDS LogUpdateInfoDataSet = new LogManageTypeDataSet.LogUpdateDS();
+            string SQL_SELECT_LOGUPDATEANDDETAIL = this.SQL_SELECT_LOGUPDATEANDDETAIL;
             // The five checks together build one parenthesised OR group over the detail and
             // version columns. The opening bracket comes from the first check and the closing one
             // from the last.

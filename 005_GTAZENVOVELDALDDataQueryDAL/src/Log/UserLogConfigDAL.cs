@@ -4,6 +4,7 @@ using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 using GTA.ZENVOVEL.COMM.CommonClass;
+using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 using GTA.ZENVOVEL.COMM.EntityClass.LogManageTypeDataSet;
 
 namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.Log

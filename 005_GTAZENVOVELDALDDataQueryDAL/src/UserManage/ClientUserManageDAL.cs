@@ -155,7 +155,8 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.UserManage
             // was appended.
             db.AddInParameter(dbCommand, "KEYWORD", DbType.String, keyWords);
             // The unpaged SQL is also passed to the pager; rowCount is set by the pager as well.
-            return CommPager.QueryPager(db, dbCommand, sql, pageNo, pageSize, out rowCount, "TSM_CLIENTCUSTOMER");
+            rowCount = 0;
+            return CommPager.QueryPager(db, dbCommand, sql, pageNo, pageSize, ref rowCount, "TSM_CLIENTCUSTOMER");
         }
     }
 }

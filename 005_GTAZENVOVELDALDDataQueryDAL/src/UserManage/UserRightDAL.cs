@@ -1,6 +1,5 @@
 using System.Data.Common;
 using System.Data.SqlClient;
-using GTA.ZENVOVEL.COMM.EntityClass.UserManageTypeDataSet;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 

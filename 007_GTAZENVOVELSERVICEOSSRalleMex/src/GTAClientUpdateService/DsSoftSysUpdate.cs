@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace GTA.ZENVOVEL.SERVICE.OSSRalleMex.GTAClientUpdateService {
+namespace GTA.ZENVOVEL.SERVICE.RalleMex.GTAClientUpdateService {
     
     
     /// <summary>

@@ -13,15 +13,14 @@ using System.Text;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SetParameter;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.Parameter;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.SERVICE.RalleMex;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.ShowData;
 
 #endregion
 

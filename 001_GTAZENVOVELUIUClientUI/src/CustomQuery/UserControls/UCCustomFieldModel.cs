@@ -12,9 +12,7 @@ using GTA.ZENVOVEL.COMM.EntityClass.Log;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.SERVICE.RalleMex;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
-using GTA.ZENVOVEL.UI.UClientUI.MainFrame;
 using GTA.ZENVOVEL.UI.UClientUI.Properties;
-using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.UCForm;
 using LogWriteService = GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery.UserControls

@@ -10,7 +10,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using GTA.ZENVOVEL.BLL;
-    using GTA.ZENVOVEL.Common;
     using GTA.ZENVOVEL.COMM.CommonClass;
     using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
     using GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse;

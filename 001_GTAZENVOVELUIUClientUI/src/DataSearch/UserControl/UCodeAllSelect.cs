@@ -11,7 +11,6 @@ using GTA.ZENVOVEL.COMM.EntityClass.Log;
 
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 
-using GTA.ZENVOVEL.UI.UClientUI.SqlConfigDesignUI;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 using GTA.ZENVOVEL.COMM.CommonClass.TreeNodeClass;

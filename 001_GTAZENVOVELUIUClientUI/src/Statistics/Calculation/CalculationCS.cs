@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using COMMLOG = GTA.ZENVOVEL.UI.UClientUI;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Calculation
 {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using GTA.ZENVOVEL.COMM.EntityClass.Client.DsStatData;
+using static GTA.ZENVOVEL.COMM.EntityClass.Client.DsStatData;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.UI.ULib.UDraw;
 

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using GTA.ZENVOVEL.UI.OSUCClientUI.Properties;
 using GTA.ZENVOVEL.SERVICE.RalleMex;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.UI.UClientUI.Properties;
-using GTA.ZENVOVEL.UI.OSUCClientUI.Statistics;
-using GTA.ZENVOVEL.UI.OSUCClientUI.Statistics.Drawing.Tool;
 namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
 {
     /// <summary>

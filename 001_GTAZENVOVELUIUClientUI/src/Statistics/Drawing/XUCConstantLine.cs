@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using GTA.ZENVOVEL.UI.UClientUI.BaseUI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;
 

@@ -1,0 +1,9 @@
+namespace GTA.ZENVOVEL.COMM.EntityClass.OSBBackGround
+{
+    /// <summary>
+    /// 机构收费明细（ChargeQueryEntity 的基类）
+    /// </summary>
+    public class ChargeDetailEntity
+    {
+    }
+}

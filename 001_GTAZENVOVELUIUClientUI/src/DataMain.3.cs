@@ -16,6 +16,7 @@ using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.COMM.EntityClass;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.SERVICE.RalleMex;
+using LogWriteService = GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService;
 using GTA.ZENVOVEL.COMM.EntityClass.Client;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.UI.UClientUI.Properties;

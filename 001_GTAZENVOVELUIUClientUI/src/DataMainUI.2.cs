@@ -500,7 +500,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                     logmanage.m_logger.AttachTraceListen(new GTA.ZENVOVEL.BLL.BLogWriteBLL.TextTraceListen());
                     GTA.ZENVOVEL.COMM.EntityClass.Log.LogEntity log = logmanage.CreateErrorLog("GTA.ZENVOVEL.UI.UClientUI.DataSearch.DataMainUI", "ExportCurrentToExcel", GTA.ZENVOVEL.COMM.EntityClass.Log.EnumLogType.ErrorLog, GTA.ZENVOVEL.COMM.EntityClass.Log.EnumLogLevel.Error, ex.ToString(), string.Empty, "导出成Excel文件异常", string.Empty);
                     logmanage.Wirte(log);
-                    GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.DataSearch.DataMainUI", "ExportCurrentToExcel", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.ErrorLog, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Error, ex.ToString(), string.Empty, "导出成Excel文件异常", string.Empty);
+                    UClientUI.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.DataSearch.DataMainUI", "ExportCurrentToExcel", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.ErrorLog, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Error, ex.ToString(), string.Empty, "导出成Excel文件异常", string.Empty);
 
                 }
                 catch (System.Exception)
@@ -515,6 +515,54 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                 // no data.
                 Cursor.Current = oldCursor;
             }
+        }
+
+        /// <summary>
+        /// 把列表中各列的数据写入临时的Excel文件（第1行为列标题，第2行为物理字段名，其后为数据，值均作文本），返回文件路径
+        /// </summary>
+        private string ExportToExcel(DataTable data, ArrayList _FieldList)
+        {
+            string fileName = CreateTempFileName();
+            System.Xml.XmlWriterSettings settings = new System.Xml.XmlWriterSettings();
+            settings.Indent = true;
+            using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(fileName, settings))
+            {
+                string ss = "urn:schemas-microsoft-com:office:spreadsheet";
+                writer.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
+                writer.WriteStartElement("Workbook", ss);
+                writer.WriteStartElement("Worksheet", ss);
+                writer.WriteAttributeString("ss", "Name", ss, "Sheet1");
+                writer.WriteStartElement("Table", ss);
+                string[][] heads = new string[2][] { new string[_FieldList.Count], new string[_FieldList.Count] };
+                for (int i = 0; i < _FieldList.Count; i++)
+                {
+                    heads[0][i] = ((EncapsulationColumnInfo)_FieldList[i]).ColumnCaption;
+                    heads[1][i] = ((EncapsulationColumnInfo)_FieldList[i]).PhysicsName;
+                }
+                System.Collections.Generic.List<string[]> rows = new System.Collections.Generic.List<string[]>(heads);
+                foreach (DataRow row in data.Rows)
+                {
+                    rows.Add(Array.ConvertAll(heads[1], name => row[name].ToString()));
+                }
+                foreach (string[] cells in rows)
+                {
+                    writer.WriteStartElement("Row", ss);
+                    foreach (string cell in cells)
+                    {
+                        writer.WriteStartElement("Cell", ss);
+                        writer.WriteStartElement("Data", ss);
+                        writer.WriteAttributeString("ss", "Type", ss, "String");
+                        writer.WriteString(cell ?? string.Empty);
+                        writer.WriteEndElement();
+                        writer.WriteEndElement();
+                    }
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+            }
+            return fileName;
         }
 
         /// <summary>

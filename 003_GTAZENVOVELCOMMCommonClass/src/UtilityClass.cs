@@ -1420,7 +1420,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
         public static string GetApplicationPath(int _Layers)
         {
             string _strPath = string.Empty;
-            _strPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;//bin文件夹路径
+            _strPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase.Replace('/', '\\');//bin文件夹路径
             // Drops the trailing backslash of the base path, e.g. "C:\a\b\bin\" becomes
             // "C:\a\b\bin", which is what 0 layers returns.
             _strPath = _strPath.Substring(0, _strPath.LastIndexOf('\\'));//去掉最后一个/

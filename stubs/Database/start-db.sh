@@ -27,3 +27,4 @@ for db in ZENVOVEL ZENVOVEL_LOG GTA_LOG master; do
 done
 for db in ZENVOVEL ZENVOVEL_LOG GTA_LOG; do $sql $db < 005_GTAZENVOVELDALDDataQueryDAL/sql/getdate.sql; done
 for db in ZENVOVEL_LOG GTA_LOG; do $sql $db < 005_GTAZENVOVELDALDDataQueryDAL/sql/log-schema.sql; done
+for f in 005_GTAZENVOVELDALDDataQueryDAL/sql/data-schema.sql stubs/Database/sample-data.sql; do $sql ZENVOVEL < $f; done

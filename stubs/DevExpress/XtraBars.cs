@@ -87,7 +87,12 @@ namespace DevExpress.XtraBars
         public BarAndDockingController GetController() { return BarAndDockingController.Default; }
 
         internal bool Ready { get { return !initializing && form != null; } }
-        internal void Build() { if (Ready) foreach (Bar bar in Bars) bar.Build(); }
+        internal void Build()
+        {
+            if (!Ready) return;
+            foreach (Bar bar in Bars) bar.Build();
+            foreach (BarDockControl d in DockControls) d.Fit();
+        }
         internal void RaiseItemClick(object sender, ItemClickEventArgs e) { ItemClick?.Invoke(sender, e); }
 
         /// <summary>An MDI child with its own BarManager is offered to Merge when it becomes active; earlier merges are undone first.</summary>

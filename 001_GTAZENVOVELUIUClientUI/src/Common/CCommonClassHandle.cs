@@ -207,7 +207,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common
         private static bool GetOneFile(string _fileName)
         {
             bool _IsSuccessed = false;
-            SERVICE.RalleMex.DataQueryService.GetFileResponse rf = new CGetService().GetFile();//通过WebService 下载文件信息
+            SERVICE.RalleMex.DataQueryService.GetFileResponse rf = new CGetService().GetFile(_fileName);//通过WebService 下载文件信息
             if (rf != null)
             {
                 if (rf.fileData != null)//成功下载的情况下

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using GTA.ZENVOVEL.SERVICE.RalleMex.DataQueryService;
 using GTA.ZENVOVEL.COMM.CommonClass;
+using Zip = GTA.ZENVOVEL.COMM.CommonClass.Zip;
 using System.Security.Cryptography;
 using GTA.ZENVOVEL.SERVICE.RalleMex.UserLoginService;
 using System.IO;
@@ -687,7 +688,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common
                 {
                     m_result = objSer.UnSerialDataSetWithRemotingBinary<DataSet>(Zip.ZipHandle.GetUnZipBytes(GetServiceWse().GetTSM_FUNDCONCTREE()));
                     cacheHelper.AddCacheObject("GetTSM_FUNDCONCTREE", m_result);
-                    return null;
                 }
                 return m_result;
             }
@@ -721,7 +721,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common
                 {
                     m_result = objSer.UnSerialDataSetWithRemotingBinary<DataSet>(Zip.ZipHandle.GetUnZipBytes(GetServiceWse().GetTCM_HOLIDAYS()));
                     cacheHelper.AddCacheObject("GetTCM_HOLIDAYS", m_result);
-                    return null;
                 }
                 return m_result;
             }

@@ -39,6 +39,13 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common
         /// 主表前缀标示符
         /// </summary>
         public static int m_DataQueryMID = 9;
+        // 数据单位的倍数（TCM_UNIT.VALUE）
+        public const int m_Unit = 1;
+        public const int m_Thousand = 1000;
+        public const int m_TenThousand = 10000;
+        public const int m_Million = 1000000;
+        public const int m_AHundredMillion = 100000000;
+        public const int m_Billion = 1000000000;
         /// <summary>
         /// 四位日期，用于排序
         /// </summary>

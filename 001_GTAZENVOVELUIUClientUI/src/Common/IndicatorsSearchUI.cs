@@ -11,6 +11,7 @@ using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
 
 using GTA.ZENVOVEL.SERVICE.RalleMex;
+using LogWriteService = GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService;
 using System.Runtime.CompilerServices;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.Common

@@ -9,17 +9,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Scrolling;
-using DevExpress.XtraGrid.Selection;
-using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Summaries;
 
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery;
 using GTA.ZENVOVEL.UI.UClientUI.Common;

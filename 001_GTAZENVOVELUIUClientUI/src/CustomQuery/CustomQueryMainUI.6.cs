@@ -8,6 +8,7 @@ using DevExpress.XtraBars;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
 using GTA.ZENVOVEL.SERVICE.RalleMex;
+using LogWriteService = GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.UserControls;
 using DevExpress.XtraCharts;
 using DevExpress.XtraTab;

@@ -169,7 +169,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                 }
                 //清空代码表
                 m_GetCodeTB.Rows.Clear();
-                this.labelControl_Result.Text = "目前记录数：" + ucGridControl_code.DataSource.Rows.Count.ToString();
+                this.labelControl_Result.Text = "目前记录数：" + ((DataTable)ucGridControl_code.DataSource).Rows.Count.ToString();
                 SetButtonEnable();
             }
             catch (Exception ex)
@@ -269,7 +269,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                         col.Visible = false;
                     }
                 }
-                this.labelControl_Result.Text = "目前记录数：" + ucGridControl_code.DataSource.Rows.Count.ToString();
+                this.labelControl_Result.Text = "目前记录数：" + ((DataTable)ucGridControl_code.DataSource).Rows.Count.ToString();
                 SetButtonEnable();
             }
             catch (Exception ex)
@@ -580,7 +580,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                 // The composite template turns each distinct parameter caption times each data row
                 // into a column, and that product must not exceed 254. For example, 3 captions and
                 // 90 rows give 270, which blocks template one.
-                if (dt.Rows.Count * ucGridControl_code.DataSource.Rows.Count > 254)
+                if (dt.Rows.Count * ((DataTable)ucGridControl_code.DataSource).Rows.Count > 254)
                 {
                     frmEidePic.pictureEdit2.Tag = false;
                     frmEidePic.pictureEdit2.ToolTip = "复合列个数超限，不能切换模板一";

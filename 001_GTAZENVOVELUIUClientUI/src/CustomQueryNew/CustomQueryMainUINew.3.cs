@@ -13,6 +13,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
     using GTA.ZENVOVEL.COMM.CommonClass;
     using GTA.ZENVOVEL.COMM.EntityClass.Log;
     using GTA.ZENVOVEL.SERVICE.RalleMex;
+    using LogWriteService = GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService;
     using GTA.ZENVOVEL.UI.UClientUI.Common;
     using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomCode;
     using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect;

@@ -3,11 +3,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Container;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraTabbedMdi;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.COMM.CommonClass;
@@ -19,9 +16,7 @@ using GTA.ZENVOVEL.UI.UClientUI.CustomQuery;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Repository;
 using GTA.ZENVOVEL.COMM.EntityClass;
-using DevExpress.XtraGrid.Blending;
 
 namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
 {

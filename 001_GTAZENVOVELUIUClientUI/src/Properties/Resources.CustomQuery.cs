@@ -408,6 +408,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Properties {
             }
         }
         
+        internal static string InvalidationCodeInModel {
+            get {
+                return ResourceManager.GetString("InvalidationCodeInModel", resourceCulture);
+            }
+        }
+        
         internal static System.Drawing.Bitmap add_child_sort {
             get {
                 object obj = ResourceManager.GetObject("add_child_sort", resourceCulture);

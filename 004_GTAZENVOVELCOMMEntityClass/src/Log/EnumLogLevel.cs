@@ -27,6 +27,14 @@ namespace GTA.ZENVOVEL.COMM.EntityClass.Log
         Notice = INFO,
         Low = INFO,
         Emergency = FATL,
-        Application_Error = ERROR
+        Application_Error = ERROR,
+        FaultLogLevel = ERROR,
+        Fatal = FATL,
+        Normal = INFO,
+        General = INFO,
+        系统严重 = FATL,
+        m7 = WARN,
+        错误 = ERROR,
+        高级日志 = ERROR
     }
 }

@@ -26,6 +26,22 @@ namespace GTA.ZENVOVEL.COMM.EntityClass.Log
         ExceptDetail,
         Common,
         Normal,
-        Application
+        Application,
+        BusinessLog,
+        Operate,
+        Manage,
+        OperAction,
+        Client_ExceptionLog,
+        错误 = Error,
+        ClientException = Client_ExceptionLog,
+        ErrorLog = Error,
+        ExceptionMessage = EXCEPTION,
+        FailReturnLog = BusinessCheckFailure,
+        Remark = Info,
+        SystemLog = System,
+        SystemRun = System,
+        数据查询 = Operation,
+        系统日志 = System,
+        异常日志
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Customization;
 
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;

@@ -3,7 +3,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraEditors.Mask;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
@@ -14,6 +13,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect
     using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
     using GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse;
     using GTA.ZENVOVEL.SERVICE.RalleMex;
+    using LogWriteService = GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService;
     using System;
     using System.Collections;
     using System.ComponentModel;

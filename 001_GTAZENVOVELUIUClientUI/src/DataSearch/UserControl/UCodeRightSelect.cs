@@ -1110,7 +1110,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
 
                 _manage.Wirte(logentity);
 
-                GTA.ZENVOVEL.SERVICE.RalleMex.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl.UCodeRightSelect", "GetClipboardFormattedData", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Error, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Enforce,
+                UClientUI.Log.WriteErrorLog("GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl.UCodeRightSelect", "GetClipboardFormattedData", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Error, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Enforce,
                                                    ex.ToString(), string.Empty, "获取复制到Windows剪切板内的数据异常", string.Empty);
             }
         }

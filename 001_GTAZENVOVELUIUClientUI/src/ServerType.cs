@@ -5,6 +5,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI
     /// </summary>
     public enum ServerType
     {
-        客户端 = 1
+        客户端 = 2
     }
 }

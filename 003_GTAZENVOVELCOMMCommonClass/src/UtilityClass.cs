@@ -1030,6 +1030,14 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
         /// <returns></returns>
         public static string GetMacAddress()
         {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                // Mono has no WMI (System.Management): the first adapter that is up, in WMI's "00:1A:2B:3C:4D:5E" form
+                foreach (System.Net.NetworkInformation.NetworkInterface ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+                    if (ni.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up && ni.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Loopback)
+                        return BitConverter.ToString(ni.GetPhysicalAddress().GetAddressBytes()).Replace('-', ':');
+                return string.Empty;
+            }
             ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
             ManagementObjectCollection moc = mc.GetInstances();
             foreach (ManagementObject mo in moc)

@@ -254,7 +254,9 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
         {
             try
             {
-                Cancel();
+                // ExitApp hides the form before Application.Exit; a hidden form is already leaving.
+                if (this.Visible)
+                    Cancel();
             }
             catch (System.Exception _ex)
             {
@@ -682,8 +684,8 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             // The form is hidden before exit so it does not stay visible while Application.Exit
             // runs the closing handlers.
             this.Visible = false;
-            // Application.Exit raises Closing again, and that calls Cancel. On steps 4 to 6 this
-            // re-enters ExitApp once more.
+            // Application.Exit raises Closing again; the form is hidden then, so Cancel does not
+            // re-enter ExitApp.
             Application.Exit();
         }
         /// 获取远程文件列表的事件句柄

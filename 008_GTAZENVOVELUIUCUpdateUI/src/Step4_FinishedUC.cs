@@ -20,13 +20,13 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             this.SuspendLayout();
             this.label1.Location = new System.Drawing.Point(132, 10);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(268, 24);
-            this.txtMessage.Location = new System.Drawing.Point(132, 39);
+            this.label1.Size = new System.Drawing.Size(268, 30);
+            this.txtMessage.Location = new System.Drawing.Point(132, 44);
             this.txtMessage.Multiline = true;
             this.txtMessage.Name = "txtMessage";
             this.txtMessage.ReadOnly = true;
             this.txtMessage.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtMessage.Size = new System.Drawing.Size(268, 189);
+            this.txtMessage.Size = new System.Drawing.Size(268, 184);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtMessage);
             this.Name = "Step4_FinishedUC";

@@ -47,7 +47,7 @@ namespace DevExpress.Utils
         public Color ForeColor
         {
             get { return foreColor; }
-            set { foreColor = value; if (owner != null && !value.IsEmpty) owner.ForeColor = value; }
+            set { foreColor = value; if (owner != null && !value.IsEmpty && value.A != 0) owner.ForeColor = value; } // a transparent fore colour (e.g. a panel's) would hide the children's text
         }
         public Font Font
         {

@@ -614,10 +614,16 @@ namespace DevExpress.XtraGrid.Views.Base
                 d.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.ColumnEdit?.ReadOnly == true;
                 d.Visible = c.Visible;
             }
+            // Columns fixed at the left come first and are frozen (a frozen column may not fill).
+            foreach (GridColumn c in Columns) c.Dgv.Frozen = false;
+            var shown = VisibleColumns.Cast<GridColumn>().OrderBy(c => c.Fixed == XtraGrid.Columns.FixedStyle.Left ? 0 : 1).ToList();
             int display = 0;
-            foreach (GridColumn c in VisibleColumns) c.Dgv.DisplayIndex = display++;
+            foreach (GridColumn c in shown) c.Dgv.DisplayIndex = display++;
             foreach (GridColumn c in Columns) if (!c.Visible) c.Dgv.DisplayIndex = display++;
-            foreach (GridColumn c in VisibleColumns) c.Dgv.Frozen = c.Fixed == XtraGrid.Columns.FixedStyle.Left;
+            var lastFixed = shown.LastOrDefault(c => c.Fixed == XtraGrid.Columns.FixedStyle.Left);
+            foreach (GridColumn c in Columns) c.Dgv.AutoSizeMode = lastFixed != null && shown.IndexOf(c) >= 0 && shown.IndexOf(c) <= shown.IndexOf(lastFixed)
+                ? DataGridViewAutoSizeColumnMode.None : DataGridViewAutoSizeColumnMode.NotSet;
+            if (lastFixed != null) lastFixed.Dgv.Frozen = true;
             ApplyOptions();
         }
         internal void RemoveDgv(GridColumn c)

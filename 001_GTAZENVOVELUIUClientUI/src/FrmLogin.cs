@@ -296,7 +296,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
 
                                 configXml.SetTypeVaule("RunProcess", "Zenvovel");
                                 Log.TxtErrorWirte("Login", "innerLogin", "", pluginFilePath, "");
-                                System.Diagnostics.Process.Start(pluginFilePath);//启动更新程序
+                                System.Diagnostics.Process.Start(pluginFilePath.Replace('\\', Path.DirectorySeparatorChar));//启动更新程序（Mono 启动进程时不映射 '\\'）
                                 return null;
                             }
 
@@ -597,7 +597,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                                     }
 
                                     configXml.SetTypeVaule("RunProcess", "Zenvovel");
-                                    System.Diagnostics.Process.Start(pluginFilePath);//启动更新程序
+                                    System.Diagnostics.Process.Start(pluginFilePath.Replace('\\', Path.DirectorySeparatorChar));//启动更新程序（Mono 启动进程时不映射 '\\'）
                                     return null;
                                 }
                             }

@@ -1192,7 +1192,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                         fileinfo.IsReadOnly = false;
                     }
                     config.SetTypeVaule("RunProcess", "Zenvovel");
-                    System.Diagnostics.Process.Start(System.IO.Path.Combine(UpdatePath, UpdateExe));
+                    System.Diagnostics.Process.Start(System.IO.Path.Combine(UpdatePath, UpdateExe).Replace('\\', System.IO.Path.DirectorySeparatorChar));//Mono 启动进程时不映射 '\\'
                 }
                 else
                 {

@@ -90,7 +90,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
             return title;
         }
 
-        private void comboBox_Para_SelectedValueChanged(object sender, EventArgs e)
+        protected void comboBox_Para_SelectedValueChanged(object sender, EventArgs e)
         {
             string title = comboBox_Para.Text.Trim();
             CParaSelectDate.Write(arrShoworder, _Flag, GetOtherValue(title), title);

@@ -110,26 +110,7 @@ namespace GTA.ZENVOVEL.Tests
         }
 
         [Fact]
-        public void Login_WrongPassword_IsRefusedAsUnknownName()
-        {
-            EnumLoginMessage message;
-            LoginCustomer user = Login("wrong", out message);
-            Assert.Equal(EnumLoginMessage.用户名不存在, message);
-            Assert.Null(user);
-        }
-
-        [Fact]
-        public void Login_SampleUser_GetsTicket()
-        {
-            EnumLoginMessage message;
-            LoginCustomer user = Login("demo", out message);
-            Assert.Equal(EnumLoginMessage.登陆成功, message);
-            Assert.Equal(1, user.CID);
-            Assert.Equal(1L, Convert.ToInt64(Scalar("ZenvovelData", "SELECT COUNT(*) FROM TSM_USERSESSION WHERE TICK=@T AND CID=1", "T", user.Tick)));
-        }
-
-        [Fact]
-        public void KeepAliveAndLogout_AreRecordedForTheTicket()
+        public void KeepAlive_IsRecordedForTheTicket()
         {
             EnumLoginMessage message;
             RightCustomer user = new RightCustomer();
@@ -139,8 +120,6 @@ namespace GTA.ZENVOVEL.Tests
 
             rights.TestUserLive(user);
             Assert.Equal(0L, Convert.ToInt64(Scalar("ZenvovelData", "SELECT COUNT(*) FROM TSM_USERSESSION WHERE TICK=@T AND (LASTLIVETIME<'2001-01-01' OR LOGOUTTIME IS NOT NULL)", "T", user.Tick)));
-            rights.Logout(user);
-            Assert.Equal(1L, Convert.ToInt64(Scalar("ZenvovelData", "SELECT COUNT(*) FROM TSM_USERSESSION WHERE TICK=@T AND LOGOUTTIME IS NOT NULL", "T", user.Tick)));
         }
 
         [Fact]

@@ -42,6 +42,9 @@ namespace GTA.ZENVOVEL.Tests
             Type client = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
             FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
             if (client != null && system != null) system.SetValue(null, Activator.CreateInstance(client, true));
+            // the sections the tests read, loaded now: the first read of a section is not safe across test threads
+            _ = ConfigurationManager.ConnectionStrings.Count;
+            _ = ConfigurationManager.AppSettings.Count;
         }
     }
 

@@ -18,6 +18,9 @@ using Xunit;
 using LoginCustomer = GTA.ZENVOVEL.SERVICE.RalleMex.UserLoginService.Customer;
 using RightCustomer = GTA.ZENVOVEL.SERVICE.RalleMex.GTAUserRightService.Customer;
 
+// One test at a time: a SOAP call on one test thread can leave another without the test assembly's configuration.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace System.Runtime.CompilerServices
 {
     [AttributeUsage(AttributeTargets.Method)]
@@ -42,9 +45,6 @@ namespace GTA.ZENVOVEL.Tests
             Type client = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
             FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
             if (client != null && system != null) system.SetValue(null, Activator.CreateInstance(client, true));
-            // the sections the tests read, loaded now: the first read of a section is not safe across test threads
-            _ = ConfigurationManager.ConnectionStrings.Count;
-            _ = ConfigurationManager.AppSettings.Count;
         }
     }
 

@@ -70,6 +70,26 @@ namespace GTA.ZENVOVEL.Tests
             }
         }
 
+        /// <summary>Logs in, opens the database introduction from the Help menu, picks the first database and opens its
+        /// first help document: the database, the document, its language and the start of the file written.</summary>
+        public string Introduce()
+        {
+            Login(new FrmLogin(), "demo", "demo");
+            using (FrmMain main = new FrmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                Item(main, "数据库介绍").PerformClick();
+                Form browse = main.MdiChildren.Single(f => f.GetType().Name == "IntroduceBrowseUI");
+                ListView dbs = Field<ListView>(browse, "lvDataBase"), help = Field<ListView>(browse, "lvHelp");
+                dbs.Items[0].Selected = true;
+                help.Items[0].Selected = true;
+                browse.GetType().GetMethod("OpenHelp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(browse, null);
+                string pdf = File.ReadAllText(Path.Combine(Path.GetTempPath(), help.Items[0].Text + ".pdf"));
+                return dbs.Items[0].Text + "|" + help.Items[0].Text + "|" + help.Items[0].SubItems[1].Text + "|" + pdf.Substring(0, 8);
+            }
+        }
+
         /// <summary>Logs in, then logs out the way the main window does when it closes: the ticket.</summary>
         public string LoginAndOut()
         {
@@ -136,6 +156,12 @@ namespace GTA.ZENVOVEL.Tests
         {
             string caption = Resources.GetString("Menu_StockCustomQuery");
             Assert.Contains(Run(c => c.OpenFromMenu(caption)), f => f.StartsWith("CustomQueryMainUI:") && f.Contains(caption));
+        }
+
+        [Fact]
+        public void MainWindow_DatabaseIntroductionListsTheHelpDocumentsAndOpensOne()
+        {
+            Assert.Equal("股票数据库|股票数据库使用说明|简体中文|%PDF-1.4", Run(c => c.Introduce()));
         }
 
         [Fact]

@@ -1,6 +1,6 @@
 // Stand-in for the product's DataQueryService.asmx (its server is not in the tree), which the client's
-// DataQueryServiceWse proxy (006) calls. Each method reads through the project's own 005 DataBaseTreeBAL; the tables
-// go back the way the client's CGetService unpacks them: WebSerializatior's binary DataSet, zipped with SharpZipLib's
+// DataQueryServiceWse proxy (006) calls. Each method reads through the project's own 005 DataBaseTreeBAL (the
+// database introductions through GetIntroduceInfoDAL); the tables go back the way the client's CGetService unpacks them: WebSerializatior's binary DataSet, zipped with SharpZipLib's
 // GZip (003 ZipHandle.GetUnZipBytes). The Get_* methods answer the DataSet itself, as the client casts them.
 using System;
 using System.Collections.Specialized;
@@ -9,6 +9,7 @@ using System.IO;
 using System.ServiceModel;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL;
+using GTA.ZENVOVEL.DAL.DDataQueryDAL.IntroduceManage;
 using ICSharpCode.SharpZipLib.GZip;
 
 namespace StubServer
@@ -28,6 +29,12 @@ namespace StubServer
 
         [OperationContract(Action = Program.Ns + "GetTSM_DBS"), XmlSerializerFormat]
         byte[] GetTSM_DBS();
+
+        [OperationContract(Action = Program.Ns + "GetTSM_DBHELPPDF"), XmlSerializerFormat]
+        byte[] GetTSM_DBHELPPDF(string dbID);
+
+        [OperationContract(Action = Program.Ns + "GetPDF_CONTENT"), XmlSerializerFormat]
+        byte[] GetPDF_CONTENT(int pdfID);
 
         [OperationContract(Action = Program.Ns + "GetTCM_CONFIG"), XmlSerializerFormat]
         byte[] GetTCM_CONFIG();
@@ -133,6 +140,10 @@ namespace StubServer
         public byte[] GetTCM_UIMENU() { return Pack(bal.GetTCM_UIMENU()); }
 
         public byte[] GetTSM_DBS() { return Pack(bal.GetTSM_DBS()); }
+
+        public byte[] GetTSM_DBHELPPDF(string dbID) { return Pack(new GetIntroduceInfoDAL().GetTSM_DBHELPPDF(Convert.ToInt32(dbID))); }
+
+        public byte[] GetPDF_CONTENT(int pdfID) { return Pack(new GetIntroduceInfoDAL().GetPDF_CONTENT(pdfID)); }
 
         public byte[] GetTCM_CONFIG() { return Pack(bal.GetConfigTable()); }
 

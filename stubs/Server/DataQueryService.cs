@@ -1,7 +1,8 @@
 // Stand-in for the product's DataQueryService.asmx (its server is not in the tree), which the client's
 // DataQueryServiceWse proxy (006) calls. Each method reads through the project's own 005 DataBaseTreeBAL (the
 // database introductions through GetIntroduceInfoDAL); the tables go back the way the client's CGetService unpacks
-// them: WebSerializatior's binary DataSet, zipped with SharpZipLib's GZip (003 ZipHandle.GetUnZipBytes). The Get_* methods answer the DataSet itself, as the client casts them.
+// them: WebSerializatior's binary DataSet, zipped with SharpZipLib's GZip (003 ZipHandle.GetUnZipBytes).
+// The Get_* methods answer the DataSet itself, as the client casts them.
 using System;
 using System.Collections.Specialized;
 using System.Data;

@@ -77,7 +77,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                     //---------
                     obj = new Customer();//为WebService需要所以初始化出一个实体类
                     obj.LOGIN = config.LoginName;
-                    obj.PWD = config.Password;
+                    obj.PWD = GTA.ZENVOVEL.COMM.CommonClass.UtilityClass.MD5Encrypt(config.Password);
                     obj.UserMAC = GTA.ZENVOVEL.COMM.CommonClass.UtilityClass.GetMacAddress();
                     obj.CTYPEID = GetCTYPEID();
                     // innerLogin returns null on every failure, and also on a success whose
@@ -227,11 +227,11 @@ namespace GTA.ZENVOVEL.UI.UClientUI
 
                         if (System.IO.File.Exists(updateExePath))
                         {
-                            // Exit is requested before the updater starts. Application.Exit only
-                            // posts the close to the message loops and does not return early, so
-                            // the updater is still launched.
-                            Application.Exit();
-                            System.Diagnostics.Process.Start(updateExePath);
+                            // The host's application goes on running: the updater is started and
+                            // the login stops here, as FrmLogin's does.
+                            System.Diagnostics.Process.Start(updateExePath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+                            errMsg = Resources.UserLogin_IncorrectVersion;
+                            return null;
                         }
                         //---------------------End;
                     }

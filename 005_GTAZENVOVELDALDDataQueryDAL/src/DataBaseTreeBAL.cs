@@ -148,7 +148,7 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
         private string SQL_GetTSM_INDEXINFO = "SELECT * FROM INDEXINFO_VIEW";
 
         //查询概念字段表
-        private string SQL_GetTRM_CONCFLD = "SELECT * FROM TSM_CONCFLD";
+        private string SQL_GetTRM_CONCFLD = "SELECT * FROM TRM_CONCFLD";
 
         //查询语言类型表
         private string SQL_GetTCM_LANG = "SELECT * FROM TCM_LANG";
@@ -163,7 +163,7 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
         private string SQL_GetTSM_TBS = "SELECT * FROM TSM_TBS";
 
         //查询概念字段对应关系表查询界面辅助表
-        private string SQL_GetTRM_CONCTB = "SELECT * FROM TSM_CONCTB";
+        private string SQL_GetTRM_CONCTB = "SELECT * FROM TRM_CONCTB";
 
         //查询替换码对应关系表查询界面辅助表
         private string SQL_GetTRM_REPLACETYPE = "SELECT * FROM TRM_REPLACETYPE";
@@ -322,11 +322,11 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
                 {
                     if (_strCode == string.Empty)
                     {
-                        _strCode = head;
+                        _strCode = "'" + head.Replace("'", "''") + "'";
                     }
                     else
                     {
-                        _strCode = _strCode + " , " + head;
+                        _strCode = _strCode + " , '" + head.Replace("'", "''") + "'";
                     }
                 }
             }
@@ -360,11 +360,11 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
                 {
                     if (_strCode == string.Empty)
                     {
-                        _strCode = head;
+                        _strCode = "'" + head.Replace("'", "''") + "'";
                     }
                     else
                     {
-                        _strCode = _strCode + " , " + head;
+                        _strCode = _strCode + " , '" + head.Replace("'", "''") + "'";
                     }
                 }
             }
@@ -908,7 +908,7 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
         }
 
         /// <summary>
-        /// 获取TSM_CONCTB的View
+        /// 获取TRM_CONCTB的View
         /// </summary>
         /// <returns>DataSet</returns>
         public DataSet GetTRM_CONCTB()
@@ -974,7 +974,7 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
         public DataSet GetFieldData(int _cTypeID, int _concID, int _langType)
         {
             Database database = DatabaseFactory.CreateDatabase(EnumClass.ZenvovelSystemEnum.ZenvovelData.ToString());
-            DbCommand dbCommand = database.GetSqlStringCommand("");
+            DbCommand dbCommand = database.GetSqlStringCommand("SELECT * FROM FieldData_View WHERE DATATYPEID=@CTYPEID AND CONCID=@CONCID AND LANGTYPEID=@LANGTYPEID");
             //查询数据类型：just listing or adjust listing.
             database.AddInParameter(dbCommand, "CTYPEID", DbType.Int32, _cTypeID);
             //查询主表id
@@ -994,7 +994,7 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
         public DataSet GetUnitData(int _unitID, int _langType)
         {
             Database database = DatabaseFactory.CreateDatabase(EnumClass.ZenvovelSystemEnum.ZenvovelData.ToString());
-            DbCommand dbCommand = database.GetSqlStringCommand("");
+            DbCommand dbCommand = database.GetSqlStringCommand("SELECT * FROM TCM_UNIT_View WHERE UNITID=@UNITID AND LANGTYPEID=@LANGTYPEID");
             //查询单位
             database.AddInParameter(dbCommand, "UNITID", DbType.Int32, _unitID);
             //查询语言

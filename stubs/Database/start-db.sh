@@ -27,4 +27,5 @@ for db in ZENVOVEL ZENVOVEL_LOG GTA_LOG master; do
 done
 for db in ZENVOVEL ZENVOVEL_LOG GTA_LOG; do $sql $db < 005_GTAZENVOVELDALDDataQueryDAL/sql/getdate.sql; done
 for db in ZENVOVEL_LOG GTA_LOG; do $sql $db < 005_GTAZENVOVELDALDDataQueryDAL/sql/log-schema.sql; done
+$sql master < stubs/Database/master.sql
 for f in 005_GTAZENVOVELDALDDataQueryDAL/sql/data-schema.sql stubs/Database/sample-data.sql; do $sql ZENVOVEL < $f; done

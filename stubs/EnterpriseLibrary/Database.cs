@@ -7,9 +7,12 @@
 // - AddInParameter adds "@" to a name only where it is missing, and sends null as DBNull.
 // - Inside an ambient TransactionScope the connections enlist in it (MySqlConnector); otherwise
 //   UpdateBehavior.Transactional runs the update in its own transaction.
-// - Before a command runs, two T-SQL forms MariaDB lacks are rewritten: "SELECT [DISTINCT] TOP n ..." becomes
+// - Before a command runs, the T-SQL forms MariaDB lacks are rewritten: "SELECT [DISTINCT] TOP n ..." becomes
 //   "SELECT [DISTINCT] ... LIMIT n" (LIMIT goes at the end of that SELECT: the closing parenthesis of its sub-query, or
-//   the end of the text), and "1=1AND" (no space; SQL Server splits it, MariaDB reads "1AND" as a name) gets its space.
+//   the end of the text); "1=1AND" (no space; SQL Server splits it, MariaDB reads "1AND" as a name) gets its space;
+//   "+" between a string literal and a parameter becomes "||" (sql_mode=MSSQL joins strings with it); and
+//   "EXEC [db.dbo.]proc @a = x, @b = y" becomes "CALL [db.]proc(x, y)"; the column name CONDITION, a reserved word in
+//   MariaDB only, is quoted.
 using System;
 using System.Configuration;
 using System.Data;
@@ -161,10 +164,14 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
         private static readonly Regex Top = new Regex(@"\bSELECT\s+(DISTINCT\s+)?TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
 
-        /// <summary>T-SQL forms that MariaDB lacks: TOP n → LIMIT n, "1=1AND" → "1=1 AND".</summary>
+        /// <summary>T-SQL forms that MariaDB lacks: TOP n → LIMIT n, "1=1AND" → "1=1 AND", '%'+@p → '%' || @p, EXEC → CALL, CONDITION → [CONDITION].</summary>
         internal static string Rewrite(string sql)
         {
             sql = Regex.Replace(sql, @"1=1(?=AND\b)", "1=1 ", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"('(?:[^']|'')*')\s*\+\s*(?=@)|(@\w+)\s*\+\s*(?=')", "$1$2 || ");
+            sql = Regex.Replace(sql, @"\bEXEC\s+(?:(\w+)\.dbo\.)?(\w+)\s*([^;]*)", m => "CALL " + (m.Groups[1].Success ? m.Groups[1].Value + "." : "")
+                + m.Groups[2].Value + "(" + Regex.Replace(m.Groups[3].Value.Trim(), @"@\w+\s*=\s*", "") + ")", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"(?<![\w@""\[])CONDITION(?![\w""\]])", "[CONDITION]");
             for (Match m = Top.Match(sql); m.Success; m = Top.Match(sql))
             {
                 int end = m.Index + m.Length, depth = 0;

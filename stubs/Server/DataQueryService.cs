@@ -1,7 +1,8 @@
 // Stand-in for the product's DataQueryService.asmx (its server is not in the tree), which the client's
 // DataQueryServiceWse proxy (006) calls. Each method reads through the project's own 005 DataBaseTreeBAL (the
-// database introductions through GetIntroduceInfoDAL); the tables go back the way the client's CGetService unpacks
-// them: WebSerializatior's binary DataSet, zipped with SharpZipLib's GZip (003 ZipHandle.GetUnZipBytes).
+// database introductions through GetIntroduceInfoDAL, the new custom query's data through CustomQueryDAL); the
+// tables go back the way the client's CGetService unpacks them: WebSerializatior's binary DataSet, zipped with
+// SharpZipLib's GZip (003 ZipHandle.GetUnZipBytes).
 // The Get_* methods answer the DataSet itself, as the client casts them.
 using System;
 using System.Collections.Specialized;
@@ -10,6 +11,7 @@ using System.IO;
 using System.ServiceModel;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL;
+using GTA.ZENVOVEL.DAL.DDataQueryDAL.CustomQuery;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL.IntroduceManage;
 using ICSharpCode.SharpZipLib.GZip;
 
@@ -112,6 +114,9 @@ namespace StubServer
         [OperationContract(Action = Program.Ns + "GetDataQueryPager"), XmlSerializerFormat]
         byte[] GetDataQueryPager(string[] fields, string conditions, int pageNo, int pageSize, string tableName, string[] stateFields, out int rowCount);
 
+        [OperationContract(Action = Program.Ns + "GetCustomQueryData"), XmlSerializerFormat]
+        byte[] GetCustomQueryData(DataSet fields, string[] codeList);
+
         [OperationContract(Action = Program.Ns + "Get_TSM_CONCEPTPLATE"), XmlSerializerFormat]
         DataSet Get_TSM_CONCEPTPLATE(int langType);
 
@@ -208,6 +213,8 @@ namespace StubServer
         {
             return Pack(bal.GetDataQueryPager(List(fields), conditions, pageNo, pageSize, out rowCount, tableName, List(stateFields)));
         }
+
+        public byte[] GetCustomQueryData(DataSet fields, string[] codeList) { return Pack(new CustomQueryDAL().GetCustomQueryData(fields, codeList)); }
 
         public DataSet Get_TSM_CONCEPTPLATE(int langType) { return bal.Get_TSM_CONCEPTPLATE(langType); }
 

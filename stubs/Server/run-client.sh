@@ -2,7 +2,8 @@
 # Starts the client (001) the way it is installed: MariaDB (stubs/Database/start-db.sh), the stand-in server, and the
 # client laid out by layout-client.sh at the newest version (no update at login), under Xvfb unless DISPLAY is set.
 # Sign in as demo / demo.
-#   [PORT=N] bash stubs/Server/run-client.sh [ROOT]      (ROOT defaults to /tmp/gta-client-run, PORT to App.config's)
+#   [PORT=N] [EDITION=N] bash stubs/Server/run-client.sh [ROOT]      (ROOT defaults to /tmp/gta-client-run, PORT to
+#   App.config's, EDITION, the client config's SoftEdition, to 3; 19 or 21 open CustomQueryMainUINew as the custom query)
 set -e
 here=$(cd "$(dirname "$0")" && pwd); main=$(cd "$here/../.." && pwd)
 root=${1:-/tmp/gta-client-run}
@@ -10,7 +11,7 @@ bash "$main/stubs/Database/start-db.sh"
 for p in 001_GTAZENVOVELUIUClientUI/GTA.ZENVOVEL.UI.UClientUI.csproj 008_GTAZENVOVELUIUCUpdateUI/GTA.ZENVOVEL.UI.UCUpdateUI.csproj stubs/Server/StubServer.csproj; do
   dotnet build "$main/$p" -c Release -nologo -v q
 done
-bash "$here/layout-client.sh" "$root" "$PORT" 1.0.2
+bash "$here/layout-client.sh" "$root" "$PORT" 1.0.2 "$EDITION"
 (cd "$here/bin/Release" && exec mono StubServer.exe $PORT) > "$root/server.log" 2>&1 & server=$!
 trap 'kill $server' EXIT
 for i in $(seq 50); do grep -q listening "$root/server.log" && break; sleep 0.2; done

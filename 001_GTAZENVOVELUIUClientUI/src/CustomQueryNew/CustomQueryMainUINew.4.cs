@@ -806,9 +806,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                         }
                         if (drarr[dd]["gc_TradeDay"].ToString() == "8")
                         {
-                            // TstatesDrTemp is indexed with the parameter-row index dd, so this
-                            // throws whenever there are more parameter rows than saved state rows.
-                            r["gc_keystatestr"] = TstatesDrTemp[dd]["title"].ToString();
+                            r["gc_keystatestr"] = drarr[dd]["gc_FldParam"].ToString();
                         }
                     }
                 }

@@ -2136,9 +2136,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
                 {
                     foreach (DataRow row in ByNameAndID.Rows)
                     {
-                        // Replace is a plain substring replace. Aliases for "#1" are applied
-                        // inside "#12" too, so the order of ByNameAndID rows matters.
-                        dataBaseExpression = dataBaseExpression.Replace(row["ID"].ToString(), row["ByName"].ToString());
+                        // The ID is replaced only where no digit follows, so "#1" leaves "#12" alone.
+                        string byName = row["ByName"].ToString();
+                        dataBaseExpression = System.Text.RegularExpressions.Regex.Replace(dataBaseExpression, System.Text.RegularExpressions.Regex.Escape(row["ID"].ToString()) + @"(?!\d)", m => byName);
                     }
                     baseRow[5] = dataBaseExpression;
                 }
@@ -2214,8 +2214,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
             catch (Exception ex)
             {
                 Log.TxtErrorWirte("GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators", "ButtonSave_Click", ex.ToString(), "", "");
+                return;
             }
-            // The success message appears even when the try block logged an exception.
             MessageBox.Show("保存成功！", System_Error);
             m_CustomQueryMainUINew.AddTreeViewCustomIndicators();
         }

@@ -1242,6 +1242,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect
                 if (ex is SyntaxException)
                 {
                     SyntaxException exe = (SyntaxException)ex;
+                    this.txtConditionExp.Select(exe.Index, exe.Length);
                 }
                 strresult = null;
             }

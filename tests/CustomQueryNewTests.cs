@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using GTA.ZENVOVEL.UI.UClientUI;
+using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Xunit;
+
+namespace GTA.ZENVOVEL.Tests
+{
+    /// <summary>The new custom-query window of edition 19, opened from the main window's menu in a client laid out under
+    /// ROOT/GTA/Client, and driven through its own handlers.</summary>
+    public class InCustomQueryNew : MarshalByRefObject
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        private FrmMain main;
+        private CustomQueryMainUINew ui;
+        public readonly List<string> Messages = new List<string>();
+
+        private static object Get(object o, string name)
+        {
+            return o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, Any).Invoke(o, args);
+        }
+
+        /// <summary>Runs a job, closing (and noting) each message box that it shows.</summary>
+        private T Dismissing<T>(Func<T> job)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is CustomQueryMainUINew)).ToArray())
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", Any); // Mono's MessageBoxForm draws its text
+                    Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { return job(); } finally { timer.Stop(); }
+        }
+
+        /// <summary>Logs in, opens the main window and the custom query of its menu: the MDI child's type.</summary>
+        public string Open(string user, string caption)
+        {
+            new InClient().Login(new FrmLogin(), user, "demo");
+            main = new FrmMain();
+            main.Show();
+            Application.DoEvents();
+            Func<Control, IEnumerable<ToolStripItem>> items = c => c.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>());
+            Func<ToolStripItem, IEnumerable<ToolStripItem>> all = null;
+            all = i => new[] { i }.Concat(i is ToolStripDropDownItem ? ((ToolStripDropDownItem)i).DropDownItems.Cast<ToolStripItem>().SelectMany(all) : new ToolStripItem[0]);
+            items(main).SelectMany(all).First(i => i.Text == caption).PerformClick();
+            ui = main.MdiChildren.OfType<CustomQueryMainUINew>().SingleOrDefault();
+            return string.Join(",", main.MdiChildren.Select(f => f.GetType().Name));
+        }
+
+        /// <summary>The codes as the code dialog hands them on (a view of CODE, TITLE).</summary>
+        public void AddCodes(params string[] codes)
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("CODE");
+            table.Columns.Add("TITLE");
+            foreach (string code in codes) table.Rows.Add(code, code);
+            Call(ui, "AddCodesToGrid", table);
+        }
+
+        /// <summary>Double-clicks the indicator nodes of these titles: each condition row's id, name and parameter text.</summary>
+        public string[] AddIndicators(params string[] titles)
+        {
+            object select = Get(ui, "ucIndicatorsSelectNew1");
+            TreeView tree = (TreeView)Get(select, "trv_IndicatorsNew");
+            Func<TreeNodeCollection, IEnumerable<TreeNode>> nodes = null;
+            nodes = c => c.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
+            foreach (string title in titles)
+            {
+                select.GetType().GetProperty("SelNode").SetValue(select, nodes(tree.Nodes).First(n => n.Text == title));
+                Call(ui, "ucIndicatorsSelectNew1_OnNodeMouseDoubleClickEvent");
+            }
+            return Conditions();
+        }
+
+        public string[] Conditions()
+        {
+            return CustomQueryMainUINew.m_GetIndicatorsData.Rows.Cast<DataRow>()
+                .Select(r => r["gc_id"] + "|" + r["gc_name"] + "|" + r["gc_parameter"] + "|" + r["gc_operator"] + "|" + r["gc_data"]).ToArray();
+        }
+
+        /// <summary>Picks the operator of a row in its drop-down and types its value, as the condition grid's editors do.</summary>
+        public void SetCondition(int row, string op, string value)
+        {
+            object list = Get(ui, "ucConditionList1");
+            list.GetType().GetField("_inGetRow", Any).SetValue(list, row);
+            ComboBoxEdit combo = new ComboBoxEdit();
+            combo.Properties.Items.Add(op);
+            combo.SelectedIndex = 0;
+            Call(list, "repositoryItemComboBox1_SelectedValueChanged", combo, EventArgs.Empty);
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)list.GetType().GetProperty("GridViewConditionObject").GetValue(list);
+            view.FocusedRowHandle = row;
+            view.SelectRow(row);
+            Call(list, "repositoryItemTextEdit1_EditValueChanged", new TextEdit { Text = value }, EventArgs.Empty);
+            view.GetDataRow(row)["gc_data"] = value; // the cell's own binding
+        }
+
+        /// <summary>The syntax check of the condition expression: its answer, the messages shown and the text selected.</summary>
+        public string Check(string expression)
+        {
+            object list = Get(ui, "ucConditionList1");
+            list.GetType().GetProperty("ConditionExp").SetValue(list, expression);
+            Messages.Clear();
+            bool ok = Dismissing(() => (bool)Call(list, "CheckSyntax"));
+            TextBox text = (TextBox)Get(list, "txtConditionExp");
+            return ok + "|" + string.Join(";", Messages) + "|" + text.SelectionStart + "," + text.SelectionLength;
+        }
+
+        /// <summary>提取: the rows shown, one per code, with the columns of the result.</summary>
+        public string[] Extract()
+        {
+            Messages.Clear();
+            Dismissing(() =>
+            {
+                ui.GetType().GetField("m_GetDataShowDataTB", Any).SetValue(ui, null);
+                Call(ui, "menu_tool_distilldata_ItemClick", null, null);
+                for (int i = 0; i < 300 && Get(ui, "m_GetDataShowDataTB") == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Application.DoEvents();
+                return 0;
+            });
+            DataTable shown = (DataTable)Get(ui, "m_GetDataShowDataTB");
+            if (shown == null) return Messages.ToArray();
+            return new[] { string.Join("|", shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) }
+                .Concat(shown.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.####") : v.ToString())))).ToArray();
+        }
+
+        public void Close()
+        {
+            main.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The new custom-query window (CustomQueryMainUINew, edition 19) against the stand-in server, in a client laid out by
+    /// stubs/Server/layout-client.sh; the test's own user has bought the stock database for 2025 (its own purchase row).
+    /// </summary>
+    public class CustomQueryNewTests : IClassFixture<StubServerFixture>
+    {
+        private static readonly ResourceManager Resources = new ResourceManager("GTA.ZENVOVEL.UI.UClientUI.Properties.Resources", typeof(FrmLogin).Assembly);
+        private readonly string port;
+
+        public CustomQueryNewTests(StubServerFixture server)
+        {
+            port = new Uri(server.BaseUrl).Port.ToString();
+        }
+
+        private static object Sql(string sql, int cid)
+        {
+            Database db = DatabaseFactory.CreateDatabase("ZenvovelData");
+            var cmd = db.GetSqlStringCommand(sql);
+            db.AddInParameter(cmd, "C", DbType.Int32, cid);
+            return db.ExecuteScalar(cmd);
+        }
+
+        private T Run<T>(Func<InCustomQueryNew, T> job)
+        {
+            string main = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
+            string root = Path.Combine(Path.GetTempPath(), "gta-cqnew-test-" + Guid.NewGuid().ToString("N"));
+            string bin = Path.Combine(root, "GTA/Client") + "/";
+            Process layout = Process.Start(new ProcessStartInfo("bash", string.Format("\"{0}\" \"{1}\" {2} 1.0.2 19", Path.Combine(main, "stubs/Server/layout-client.sh"), root, port)) { UseShellExecute = false });
+            layout.WaitForExit();
+            Assert.Equal(0, layout.ExitCode);
+            File.Copy(typeof(InCustomQueryNew).Assembly.Location, bin + Path.GetFileName(typeof(InCustomQueryNew).Assembly.Location));
+            int cid = new Random().Next(100000, int.MaxValue);
+            Sql("INSERT INTO TSM_CLIENTCUSTOMER (CCID, CLOGIN, CPWD, CNAME, SERVERID) VALUES (@C, CONCAT('cq', @C), '3345A578AB6869F76EA3CFAEFC55C4CB', 'cq', 1)", cid);
+            Sql("INSERT INTO TBCUSTOMERDATA (CID, DBID, BTIME, ETIME, STARTTIME, ENDTIME) VALUES (@C, 1, '2025-01-01', '2025-12-31', '2025-01-01', '2030-12-31')", cid);
+            AppDomain domain = AppDomain.CreateDomain("client", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = bin + "GTA.ZENVOVEL.UI.UClientUI.exe.config" });
+            try
+            {
+                InCustomQueryNew client = (InCustomQueryNew)domain.CreateInstanceAndUnwrap(typeof(InCustomQueryNew).Assembly.FullName, typeof(InCustomQueryNew).FullName);
+                Assert.Contains("CustomQueryMainUINew", client.Open("cq" + cid, Resources.GetString("Menu_StockCustomQuery")));
+                try { return job(client); } finally { client.Close(); }
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Sql("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+                Sql("DELETE FROM TSM_CLIENTCUSTOMER WHERE CCID=@C", cid);
+                Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void Conditions_FromTheIndicatorTreeWithTheirKeyParameters()
+        {
+            string[] rows = Run(c => c.AddIndicators("每股收益", "收盘价"));
+            Assert.Equal(new[] { "#1|每股收益|会计期间：最新一期(MRQ)||", "#2|收盘价|交易日期：" + DateTime.Today.ToString("yyyy-MM-dd") + "||" }, rows);
+        }
+
+        [Fact]
+        public void ConditionExpression_PassesTheCheckOrIsRefusedAtItsFault()
+        {
+            string[] answers = Run(c =>
+            {
+                c.AddIndicators("每股收益", "收盘价", "收盘价");
+                c.SetCondition(0, ">", "1");
+                c.SetCondition(1, ">", "11");
+                c.SetCondition(2, "<", "10.3");
+                return new[] { c.Check("#1 and (#2 or not #3)"), c.Check("#1 and (#2") };
+            });
+            Assert.Equal(new[] { "True||0,0", "False|发生错误: 缺少右括号|8,2" }, answers);
+        }
+
+        [Fact]
+        public void Extract_OneRowPerCodeThatMeetsTheExpression()
+        {
+            string[] rows = Run(c =>
+            {
+                c.AddCodes("000001", "600000", "000002");
+                c.AddIndicators("每股收益", "收盘价", "收盘价");
+                c.SetCondition(0, ">", "1");
+                c.SetCondition(1, ">", "11");
+                c.SetCondition(2, "<", "10.3");
+                c.Check("#1 and (#2 or not #3)");
+                return c.Extract();
+            });
+            Assert.Equal(new[] { "STKCD|TITLE|EPS_1|CLSPRC_2|CLSPRC_3", "000001|000001|2.31|11.7|11.7" }, rows);
+        }
+    }
+}

@@ -142,6 +142,43 @@ namespace GTA.ZENVOVEL.Tests
                 .Concat(shown.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.####") : v.ToString())))).ToArray();
         }
 
+        /// <summary>自定义指标: a new indicator; double-clicks on the two fields list them as its items #1, #2; "#1 + #2" is
+        /// checked and saved: the items and the messages shown.</summary>
+        public string[] SaveCustomIndicator(string name, string first, string second)
+        {
+            return Dismissing(() =>
+            {
+                List<string> answers = new List<string>();
+                using (var form = new GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators.CustomIndicators(ui, 1))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    TreeView custom = (TreeView)Get(form, "CustomTreeView");
+                    custom.SelectedNode = custom.Nodes[0];
+                    Call(form, "barButtonItem7_ItemClick", null, null);
+                    ((Control)Get(form, "TBCustomName")).Text = name;
+                    object fields = Get(form, "ucOverrideTreeView1");
+                    TreeView fieldTree = (TreeView)Get(fields, "trv_IndicatorsNew");
+                    Func<TreeNodeCollection, IEnumerable<TreeNode>> nodes = null;
+                    nodes = c => c.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
+                    fields.GetType().GetProperty("SelNode").SetValue(fields, nodes(fieldTree.Nodes).First(n => n.Text == first));
+                    Call(form, "ucOverrideTreeView1_OnNodeMouseDoubleClickEvent");
+                    Call(form, "AddSymbol", Get(form, "SipButoonAdd"), EventArgs.Empty);
+                    fields.GetType().GetProperty("SelNode").SetValue(fields, nodes(fieldTree.Nodes).First(n => n.Text == second));
+                    Call(form, "ucOverrideTreeView1_OnNodeMouseDoubleClickEvent");
+                    object grid = Get(form, "userDataGrid1");
+                    DataView rows = (DataView)((DevExpress.XtraGrid.Views.Grid.GridView)grid.GetType().GetProperty("GridViewataObject").GetValue(grid)).DataSource;
+                    answers.AddRange(rows.Cast<DataRowView>().Select(r => r[1] + "|" + r[2]));
+                    ((Control)Get(form, "MeExpression")).Text = "#1 + #2"; // typed (a double-click on a row inserts its number at the caret)
+                    Messages.Clear();
+                    Call(form, "ButtonAnalyzer_Click", null, EventArgs.Empty);
+                    Call(form, "ButtonSave_Click", null, EventArgs.Empty);
+                    answers.Add(string.Join(";", Messages));
+                }
+                return answers.ToArray();
+            });
+        }
+
         public void Close()
         {
             main.Dispose();
@@ -217,6 +254,13 @@ namespace GTA.ZENVOVEL.Tests
                 return new[] { c.Check("#1 and (#2 or not #3)"), c.Check("#1 and (#2") };
             });
             Assert.Equal(new[] { "True||0,0", "False|发生错误: 缺少右括号|8,2" }, answers);
+        }
+
+        [Fact]
+        public void CustomIndicator_ListsItsFieldsAsNumberedItemsAndWantsTheirKeyParametersBeforeSaving()
+        {
+            string[] answers = Run(c => c.SaveCustomIndicator("EPS加收盘价", "每股收益", "收盘价"));
+            Assert.Equal(new[] { "#1|每股收益", "#2|收盘价", "参数列表中存在错误，请返回修改;参数列表中存在错误，请返回修改！" }, answers);
         }
 
         [Fact]

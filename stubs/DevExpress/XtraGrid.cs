@@ -294,8 +294,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (grid != null && grid.MainView == null) grid.MainView = this;
             }
         }
-        public object DataSource { get { return grid?.DataSource; } }
-        public virtual int RowCount { get { return grid?.Rows.Count ?? 0; } }
+        /// <summary>The list shown: a DataTable source gives its DefaultView, as callers cast it to DataView.</summary>
+        public object DataSource { get { object source = grid?.DataSource; return source is DataTable table ? table.DefaultView : source; } }
+        /// <summary>The data rows: the grid's own new-row line is not one.</summary>
+        public virtual int RowCount { get { return grid == null ? 0 : grid.Rows.Count - (grid.Rows.Count > 0 && grid.Rows[grid.Rows.Count - 1].IsNewRow ? 1 : 0); } }
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseMove;
@@ -474,7 +476,9 @@ namespace DevExpress.XtraGrid.Views.Base
             var cm = (CurrencyManager)Grid.BindingContext[Grid.DataSource, Grid.DataMember];
             cm.AddNew();
             cm.EndCurrentEdit();
-            FocusedRowHandle = Grid.Rows.Count - 1;
+            int added = cm.Position;
+            cm.Refresh(); // Mono's grid can keep a stale line for the committed new item: rebuild its rows
+            FocusedRowHandle = added;
         }
         public void UpdateCurrentRow()
         {
@@ -549,7 +553,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, ColumnOf(g.Columns[e.ColumnIndex]), g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
             };
             g.CurrentCellDirtyStateChanged += (s, e) => { if (g.IsCurrentCellDirty && g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
-            g.CellFormatting += (s, e) => { if (g.MainView == this && e.RowIndex >= 0 && e.ColumnIndex >= 0) FormatCell(e); };
+            g.CellFormatting += (s, e) => { if (g.MainView == this && e.RowIndex >= 0 && e.ColumnIndex >= 0 && (g.DataSource == null || g.Rows[e.RowIndex].DataBoundItem != null)) FormatCell(e); };
             ApplyOptions();
             SyncColumns();
         }

@@ -50,7 +50,7 @@ namespace GTA.ZENVOVEL.Tests
                 Assert.Equal(new[] { "公司全称", "注册资本", "成立日期" }, table.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 // the sample user bought no database: its fields are marked red
                 Assert.All(table.Nodes.Cast<TreeNode>(), n => Assert.Equal(System.Drawing.Color.Red, n.BackColor));
-                Assert.Equal(new[] { "000001", "600000" }, CDataQueryCommon.HavingDataView.Cast<DataRowView>().Select(r => r["CODE"].ToString()).OrderBy(c => c));
+                Assert.Equal(new[] { "000001", "000002", "600000" }, CDataQueryCommon.HavingDataView.Cast<DataRowView>().Select(r => r["CODE"].ToString()).OrderBy(c => c));
             }
         }
     }

@@ -1,10 +1,16 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using GTA.ZENVOVEL.COMM.CommonClass;
+using GTA.ZENVOVEL.SERVICE.RalleMex.UserLoginService;
 using GTA.ZENVOVEL.UI.UClientUI;
+using GTA.ZENVOVEL.UI.UClientUI.Common;
+using Microsoft.Practices.EnterpriseLibrary.Data;
 using Xunit;
 
 namespace GTA.ZENVOVEL.Tests
@@ -12,6 +18,10 @@ namespace GTA.ZENVOVEL.Tests
     /// <summary>Builds the single-query window inside a client laid out by stubs/Server/layout-client.sh.</summary>
     public class InSingleQuery : MarshalByRefObject
     {
+        private DataMain main;
+        private readonly List<string> dialogs = new List<string>();  // texts of the message boxes and row views closed
+        private string file;                                         // the file typed into the next file dialog
+
         /// <summary>The controls of DataMain found by name, the database tree's image count and the code tab's caption.</summary>
         public string Construct()
         {
@@ -23,30 +33,302 @@ namespace GTA.ZENVOVEL.Tests
                 return string.Join("|", names.Select(n => main.Controls.Find(n, true).Length > 0)) + "|" + images.Images.Count + "|" + main.Controls.Find("AllCode", true)[0].Text;
             }
         }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Click(object o, string button)
+        {
+            Field<Button>(o, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Signs in as the given user (as FrmLogin leaves the session), opens DataMain in an MDI parent as FrmMain
+        /// does, and picks the tree node of the table set: the result tabs and the candidate codes.</summary>
+        public string Open(string server, string login, string password)
+        {
+            Type config = typeof(DataMain).Assembly.GetType("GTA.ZENVOVEL.UI.UClientUI.UserDataConfig");
+            object session = config.GetField("Instance").GetValue(null);
+            config.GetField("m_selectServer").SetValue(null, server);
+            config.GetProperty("LanageType").SetValue(session, 1);
+            UserLoginService service = (UserLoginService)config.GetMethod("CreateWebService").Invoke(null, new object[] { typeof(UserLoginService) });
+            EnumLoginMessage message = EnumLoginMessage.服务器时间差异;
+            config.GetProperty("UserInfo").SetValue(session, service.Login(new Customer { LOGIN = login, PWD = UtilityClass.MD5Encrypt(password) }, 0, ref message));
+            // the options FrmMain reads from the client config on loading: page size and new data first (0)
+            config.GetMethod("ReadPageSet").Invoke(session, null);
+            config.GetMethod("ReadNewDataFirst").Invoke(session, null);
+            CDataQueryCommon.PageSize = (int)config.GetProperty("PageSet").GetValue(session);
+            CDataQueryCommon.NewDataFirst = (int)config.GetProperty("NewDataFirst").GetValue(session) == 0;
+            GTA.ZENVOVEL.UI.UClientUI.ProcessBar.CMainProcessBar.ProcessBarItem = new DevExpress.XtraBars.BarEditItem();
+            GTA.ZENVOVEL.UI.UClientUI.ProcessBar.CMainProcessBar.StatusStateBar = new DevExpress.XtraBars.BarStaticItem();
+            Application.Idle += CloseDialogs;
+            Form parent = new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1200, 900) };
+            parent.Show();
+            main = new DataMain { MdiParent = parent, WindowState = FormWindowState.Maximized };
+            main.Show();
+            Application.DoEvents();
+            TreeView tree = Field<TreeView>(Field<object>(main, "ucDataBaseSelect1"), "trv_DataList");
+            TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "股票数据库").Nodes.Cast<TreeNode>().Single(n => n.Text == "股票交易");
+            tree.SelectedNode = node;
+            // a click on the node: the tree answers only selections made by the user
+            typeof(TreeView).GetMethod("OnAfterSelect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
+            Application.DoEvents();
+            DevExpress.XtraTab.XtraTabControl results = Field<DevExpress.XtraTab.XtraTabControl>(main, "xtc_SerachTable");
+            return string.Join(",", results.TabPages.Cast<Control>().Select(p => p.Text)) + "|" + string.Join(",", CDataQueryCommon.HavingDataView.Cast<DataRowView>().Select(r => r["CODE"]));
+        }
+
+        /// <summary>Answers the modal windows the jobs open: the file dialog gets the chosen file, a message box or a
+        /// row view is read and closed.</summary>
+        private void CloseDialogs(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (form is ViewContentUI)
+                {
+                    dialogs.Add(Field<RichTextBox>(form, "richTextBox1").Text.Replace("\r\n", "|").Replace(" ", ""));
+                    form.Close();
+                }
+                else if (form.GetType().Name == "MessageBoxForm")
+                {
+                    dialogs.Add(form.Controls.Count == 0 ? form.Text : string.Join(" ", form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))));
+                    form.DialogResult = DialogResult.OK;
+                }
+            }
+            foreach (string name in new[] { "saveFileDialog1", "openFileDialog1" })
+            {
+                FileDialog dialog = Field<FileDialog>(main, name);
+                ComboBox box = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                if (box != null && box.FindForm() != null && box.FindForm().Visible && file != null)
+                {
+                    box.Text = file;
+                    file = null;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                }
+            }
+        }
+
+        /// <summary>Adds the candidate codes at the given rows, the given fields of the first table, and the condition,
+        /// with the code, field and condition controls' own buttons.</summary>
+        public void Choose(string[] codes, string[] fields, string field, string condition, string value)
+        {
+            object codePage = Field<object>(Field<object>(main, "uCodeAllSelect1"), "uCodeRightSelect1");
+            UCGridControl candidates = Field<UCGridControl>(codePage, "ucGridControl1");
+            foreach (string code in codes)
+            {
+                candidates.DataGridView.ClearSelection();
+                candidates.DataGridView.SelectRow(((DataView)candidates.DataSource).Cast<DataRowView>().ToList().FindIndex(r => r["CODE"].ToString() == code));
+                Field<Control>(codePage, "simpleButton1").Focus();
+                ((DevExpress.XtraEditors.SimpleButton)Field<Control>(codePage, "simpleButton1")).PerformClick();
+            }
+            DevExpress.XtraTab.XtraTabControl tabs = Field<DevExpress.XtraTab.XtraTabControl>(main, "xtraTabControl1");
+            tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(main, "xtraTabPage2");
+            Application.DoEvents();
+            Control fieldPage = ((DevExpress.XtraTab.XtraTabControl)Field<Control>(main, "ucTabPageIndexControl1").Controls[0]).SelectedTabPage.Controls[0];
+            UCGridControl candidateFields = Field<UCGridControl>(fieldPage, "ucGridControl1");
+            foreach (string name in fields)
+            {
+                candidateFields.DataGridView.ClearSelection();
+                candidateFields.DataGridView.SelectRow(((DataView)candidateFields.DataSource).Cast<DataRowView>().ToList().FindIndex(r => r["TITLE"].ToString() == name));
+                ((DevExpress.XtraEditors.SimpleButton)Field<Control>(fieldPage, "simpleButton1")).PerformClick();
+            }
+            tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(main, "xtraTabPage3");
+            Application.DoEvents();
+            object conditions = Field<object>(main, "uConditionSelect1");
+            Field<ComboBox>(conditions, "cmb_Field").SelectedItem = field;
+            Field<ComboBox>(conditions, "cmb_Condition").SelectedItem = condition;
+            Field<TextBox>(conditions, "txt_Value").Text = value;
+            Click(conditions, "btn_Add");
+        }
+
+        /// <summary>Clicks 查询 (or the pager's next page): the page shown, as rows of the grid's columns, and the page count.</summary>
+        public string Query()
+        {
+            ((DevExpress.XtraEditors.SimpleButton)Field<Control>(main, "but_searchdata")).PerformClick();
+            Application.DoEvents();
+            return Shown();
+        }
+
+        public string NextPage()
+        {
+            UCPageNavigation pager = Field<UCPageNavigation>(main, "m_Navigation");
+            pager.CurrentPage = pager.CurrentPage + 1;
+            Application.DoEvents();
+            return Shown();
+        }
+
+        private string Shown()
+        {
+            UCGridControl grid = Field<DevExpress.XtraTab.XtraTabControl>(main, "xtc_SerachTable").TabPages[0].Controls.OfType<UCGridControl>().Single();
+            DataView rows = (DataView)grid.DataSource;
+            string columns = string.Join(",", grid.DataGridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.FieldName));
+            return columns + "|" + Field<UCPageNavigation>(main, "m_Navigation").PageCount + "|" + string.Join(";", rows.Cast<DataRowView>().Select(r => string.Join(" ", r.Row.ItemArray)));
+        }
+
+        /// <summary>Double-clicks the given row of the result grid: the row view's text.</summary>
+        public string ViewRow(int row)
+        {
+            UCGridControl grid = Field<DevExpress.XtraTab.XtraTabControl>(main, "xtc_SerachTable").TabPages[0].Controls.OfType<UCGridControl>().Single();
+            DataGridView view = FindGrid(grid);
+            System.Drawing.Rectangle cell = view.GetCellDisplayRectangle(0, row, false);
+            Cursor.Position = view.PointToScreen(new System.Drawing.Point(cell.X + 5, cell.Y + 5));
+            Control gridControl = Field<Control>(grid, "GridControl_Common");
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gridControl, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+            return dialogs.Last();
+        }
+
+        private static DataGridView FindGrid(Control c)
+        {
+            return c as DataGridView ?? c.Controls.Cast<Control>().Select(FindGrid).FirstOrDefault(g => g != null);
+        }
+
+        /// <summary>Saves the conditions to the file, clears them, loads the file back and queries again.</summary>
+        public string SaveClearLoad(string path)
+        {
+            file = path;
+            Click(main, "but_savedata");
+            ((DevExpress.XtraEditors.SimpleButton)Field<Control>(main, "but_ClearData")).PerformClick();
+            string cleared = Field<DataTable>(main, "CodeList").Select("IsSelect").Length + "," + (Field<object>(main, "uConditionSelect1").GetType().GetProperty("Condition").GetValue(Field<object>(main, "uConditionSelect1")) == null);
+            file = path;
+            ((DevExpress.XtraEditors.SimpleButton)Field<Control>(main, "but_readdata")).PerformClick();
+            Application.DoEvents();
+            return cleared + "|" + Query();
+        }
+
+        public string[] Dialogs()
+        {
+            return dialogs.ToArray();
+        }
+
+        /// <summary>Disposes the windows before the domain goes, so that no control is finalized after it.</summary>
+        public void CloseAll()
+        {
+            Application.Idle -= CloseDialogs;
+            foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToArray()) form.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
     }
 
-    public class SingleQueryTests
+    /// <summary>
+    /// The single-table query window (DataMain) against the stand-in server, for a user of the test's own whose purchase
+    /// of the stock database the test records (TBCUSTOMERDATA) and removes again.
+    /// </summary>
+    public class SingleQueryTests : IClassFixture<StubServerFixture>
     {
-        [Fact]
-        public void DataMain_ConstructsWithItsControls()
+        private readonly string server;
+
+        public SingleQueryTests(StubServerFixture fixture)
+        {
+            server = new Uri(fixture.BaseUrl).Authority;
+        }
+
+        private static object Sql(string sql, string name, object value)
+        {
+            Database db = DatabaseFactory.CreateDatabase("ZenvovelData");
+            var cmd = db.GetSqlStringCommand(sql);
+            db.AddInParameter(cmd, name, DbType.String, value);
+            return db.ExecuteScalar(cmd);
+        }
+
+        private T Run<T>(Func<InSingleQuery, T> job, bool purchase = true)
         {
             string main = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
             string root = Path.Combine(Path.GetTempPath(), "gta-single-query-" + Guid.NewGuid().ToString("N"));
             string bin = Path.Combine(root, "GTA/Client") + "/";
-            Process layout = Process.Start(new ProcessStartInfo("bash", string.Format("\"{0}\" \"{1}\"", Path.Combine(main, "stubs/Server/layout-client.sh"), root)) { UseShellExecute = false });
+            Process layout = Process.Start(new ProcessStartInfo("bash", string.Format("\"{0}\" \"{1}\" {2}", Path.Combine(main, "stubs/Server/layout-client.sh"), root, new Uri("http://" + server).Port)) { UseShellExecute = false });
             layout.WaitForExit();
             File.Copy(typeof(InSingleQuery).Assembly.Location, bin + Path.GetFileName(typeof(InSingleQuery).Assembly.Location));
+            Sql("INSERT INTO TSM_CLIENTCUSTOMER (CLOGIN, CPWD, CNAME) SELECT @L, '" + UtilityClass.MD5Encrypt("sq11") + "', 'single query test' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM TSM_CLIENTCUSTOMER WHERE CLOGIN=@L)", "L", "sq11test");
+            object cid = Sql("SELECT CCID FROM TSM_CLIENTCUSTOMER WHERE CLOGIN=@L", "L", "sq11test");
+            if (purchase)
+                Sql("INSERT INTO TBCUSTOMERDATA (CID, DBID, BTIME, ETIME, STARTTIME, ENDTIME) VALUES (@C, 1, '2025-01-01', '2025-12-31', '2025-01-01', '2025-12-31')", "C", cid);
             AppDomain domain = AppDomain.CreateDomain("client", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = bin + "GTA.ZENVOVEL.UI.UClientUI.exe.config" });
             try
             {
-                var client = (InSingleQuery)domain.CreateInstanceAndUnwrap(typeof(InSingleQuery).Assembly.FullName, typeof(InSingleQuery).FullName);
-                Assert.Equal("True|True|True|True|True|True|8|全部代码", client.Construct());
+                InSingleQuery client = (InSingleQuery)domain.CreateInstanceAndUnwrap(typeof(InSingleQuery).Assembly.FullName, typeof(InSingleQuery).FullName);
+                try
+                {
+                    return job(client);
+                }
+                finally
+                {
+                    client.CloseAll();
+                }
             }
             finally
             {
                 AppDomain.Unload(domain);
+                Sql("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", "C", cid);
                 Directory.Delete(root, true);
             }
+        }
+
+        private string Open(InSingleQuery c)
+        {
+            return c.Open(server, "sq11test", "sq11");
+        }
+
+        [Fact]
+        public void DataMain_ConstructsWithItsControls()
+        {
+            Assert.Equal("True|True|True|True|True|True|8|全部代码", Run(c => c.Construct(), false));
+        }
+
+        [Fact]
+        public void TreeNode_LoadsTheTableSetAndItsCodes()
+        {
+            Assert.Equal("数据查询,日行情,公司基本信息|000001,000002,600000", Run(Open));
+        }
+
+        [Fact]
+        public void Query_ShowsTheMatchingRowsOfTheChosenCodesAndFields()
+        {
+            string page = Run(c => { Open(c); c.Choose(new[] { "000001", "600000" }, new[] { "股票代码", "收盘价" }, "收盘价", "大于", "10"); return c.Query(); });
+            string[] parts = page.Split('|');
+            Assert.Equal("STKCD,CLOSEPRICE", parts[0]);
+            Assert.Equal("2", parts[1]);
+            string[] rows = parts[2].Split(';');
+            Assert.Equal(20, rows.Length);
+            Assert.All(rows, r => Assert.True((r.StartsWith("000001 ") || r.StartsWith("600000 ")) && decimal.Parse(r.Split(' ')[1]) > 10, r));
+        }
+
+        [Fact]
+        public void Pager_ShowsTheNextRows()
+        {
+            string[] rows = Run(c => { Open(c); c.Choose(new[] { "000001", "600000" }, new[] { "股票代码", "收盘价" }, "收盘价", "大于", "10"); c.Query(); return c.NextPage(); }).Split('|')[2].Split(';');
+            Assert.Equal(18, rows.Length);
+            Assert.Equal("000001 11.05", rows[0]);
+            Assert.Equal("600000 11.40", rows[17]);
+        }
+
+        [Fact]
+        public void DoubleClick_ShowsTheRowWithItsCaptions()
+        {
+            Assert.Equal("股票代码|000001|收盘价|10.10|", Run(c => { Open(c); c.Choose(new[] { "000001" }, new[] { "股票代码", "收盘价" }, "收盘价", "大于", "10"); c.Query(); return c.ViewRow(1); }));
+        }
+
+        [Fact]
+        public void Conditions_SavedClearedAndLoadedGiveTheSameQuery()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "sq11-" + Guid.NewGuid().ToString("N") + ".xml");
+            string[] results = Run(c =>
+            {
+                Open(c);
+                c.Choose(new[] { "000001", "600000" }, new[] { "股票代码", "收盘价" }, "收盘价", "大于", "10");
+                return new[] { c.Query(), c.SaveClearLoad(path) };
+            });
+            File.Delete(path);
+            Assert.Equal("0,True|" + results[0], results[1]);
+        }
+
+        [Fact]
+        public void Condition_WithAnEmptyValueIsRefusedWithTheWindowsMessage()
+        {
+            string[] shown = Run(c => { Open(c); c.Choose(new string[0], new[] { "收盘价" }, "收盘价", "大于", ""); return c.Dialogs(); });
+            Assert.Contains(shown, d => d.Contains("条件值不能为空"));
         }
     }
 }

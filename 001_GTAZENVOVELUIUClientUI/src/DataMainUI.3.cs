@@ -648,9 +648,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             this.uConditionSelect1.FieldList = null;
             this.uConditionSelect1.Condition = null;
             this.uConditionSelect1.DataSource = null;
-            for (int i = 0; i < this.ucTabPageIndexControl1.Controls.Count; i++)
+            for (int i = 0; i < ((DevExpress.XtraTab.XtraTabControl)ucTabPageIndexControl1.Controls[0]).TabPages.Count; i++)
             {
-                DataTable GetFieldList = ((UCFieldSelect)((DevExpress.XtraTab.XtraTabControl)ucTabPageIndexControl1.Controls[0]).SelectedTabPage.Controls[0]).FieldCodeList;
+                DataTable GetFieldList = ((UCFieldSelect)((DevExpress.XtraTab.XtraTabControl)ucTabPageIndexControl1.Controls[0]).TabPages[i].Controls[0]).FieldCodeList;
                 if (GetFieldList != null)
                 {
                     for (int j = 0; j < GetFieldList.Rows.Count; j++)
@@ -658,7 +658,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                         GetFieldList.Rows[j]["IsSelect"] = false;
                     }
                 }
-                ((UCFieldSelect)((DevExpress.XtraTab.XtraTabControl)ucTabPageIndexControl1.Controls[0]).SelectedTabPage.Controls[0]).LabelTextCount = "0";
+                ((UCFieldSelect)((DevExpress.XtraTab.XtraTabControl)ucTabPageIndexControl1.Controls[0]).TabPages[i].Controls[0]).LabelTextCount = "0";
             }
             if (CodeList != null)
             {

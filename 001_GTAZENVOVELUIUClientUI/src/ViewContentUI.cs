@@ -19,17 +19,16 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             set { m_DataRowView = value; }
         }
         /// <summary>
-        /// Each field is appended as its caption, then the value indented on the next line; a null
+        /// Each field is shown as its caption, then the value indented on the next line; a null
         /// row leaves the designer's default text in place.
         /// </summary>
         private void ViewContentUI_Load(object sender, EventArgs e)
         {
             if (m_DataRowView != null)
             {
+                richTextBox1.Text = string.Empty;
                 for (int i = 0; i < m_DataRowView.Table.Columns.Count; i++)
                 {
-                    // Appending to Text does not clear it, so the designer's default text stays
-                    // ahead of the first field.
                     richTextBox1.Text += m_DataRowView.Table.Columns[i].Caption + "\r\n       " + m_DataRowView[i] + "\r\n";
                 }
             }

@@ -515,7 +515,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common
                 if (this.GridView_Common.Columns.ColumnByFieldName(gridColumn.FieldName) == null)
                 {
                     if (listData.Value != null) { gridColumn.Caption = listData.Value.ToString(); }
-                    gridColumn.Tag = listData.Value;
+                    gridColumn.Tag = listData.ColumnTagValue ?? listData.Value;
                     gridColumn.Visible = true;
                     gridColumn.Width = 120;
                     gridColumn.Visible = listData.IsVisible;

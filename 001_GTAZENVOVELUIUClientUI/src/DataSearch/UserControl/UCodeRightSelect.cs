@@ -711,9 +711,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
                     MessageBoxService.ShowMessageBox(plasterStr);
                 }
 
-                // An int converted to a string is never empty, so this branch never runs and the
-                // shared view keeps the import filter set above.
-                if (m_ModelTypeID.ToString() == string.Empty)
+                // Without a code model (no code tree) the candidates are the shared view itself, so
+                // its import filter is taken off again.
+                if (m_ModelTypeID == int.MaxValue)
                 {
                     CDataQueryCommon.HavingDataView.RowFilter = string.Format("LANGTYPEID = '{0}'", CDataQueryCommon.m_LangTypeID);
                     ucGridControl1.DataSource = CDataQueryCommon.HavingDataView;

@@ -8,11 +8,17 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
 {
     /// <summary>
     /// 查询条件编辑控件：每行一个条件（字段标题、物理字段、条件符、条件值、与下一行是"并且"(IsNeed=true)还是"或者"）。
-    /// 条件符取自资源中的条件名称（CCommonMethod.GetSqlCode按此翻译）
+    /// 条件符取自资源中的条件名称（CCommonMethod.GetSqlCode按此翻译）。上方选字段、条件符，填条件值后"添加"一行；
+    /// 表格中可改条件值与and，Delete键删行
     /// </summary>
     public class UConditionSelect : System.Windows.Forms.UserControl
     {
         private readonly DataGridView grid = new DataGridView();
+        private readonly ComboBox cmb_Field = new ComboBox();
+        private readonly ComboBox cmb_Condition = new ComboBox();
+        private readonly TextBox txt_Value = new TextBox();
+        private readonly CheckBox chk_IsNeed = new CheckBox();
+        private readonly Button btn_Add = new Button();
         private DataTable m_Condition = null;     //条件表
         private DataView m_FieldList = null;      //可选字段（TITLE, FLDNAME）
         private string m_TableName = string.Empty;
@@ -21,19 +27,66 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
         {
             grid.Dock = DockStyle.Fill;
             grid.AutoGenerateColumns = false;
-            grid.AllowUserToAddRows = true;
-            grid.EditMode = DataGridViewEditMode.EditOnEnter;
-            grid.Columns.Add(new DataGridViewComboBoxColumn { Name = "FieldName", DataPropertyName = "FieldName", HeaderText = Resources.FieldTitle, Width = 160 });
-            DataGridViewComboBoxColumn conditionColumn = new DataGridViewComboBoxColumn { Name = "Condition", DataPropertyName = "Condition", HeaderText = Resources.FilterCondition, Width = 120 };
-            conditionColumn.Items.AddRange(Resources.Equal, Resources.UnEqualTo, Resources.Larger, Resources.LargerAndEqual, Resources.LessThan,
-                Resources.LessAndEqual, Resources.ContainsCharacterString, Resources.NoCharacterString, Resources.DateSelect,
-                CDataQueryCommon.M_EQUALNULL, CDataQueryCommon.M_EQUALNOTNULL);
-            grid.Columns.Add(conditionColumn);
+            grid.AllowUserToAddRows = false;
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "FieldName", DataPropertyName = "FieldName", HeaderText = Resources.FieldTitle, Width = 160, ReadOnly = true });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Condition", DataPropertyName = "Condition", HeaderText = Resources.FilterCondition, Width = 120, ReadOnly = true });
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ConditionValue", DataPropertyName = "ConditionValue", HeaderText = Resources.FilterTitle, Width = 160 });
             grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "IsNeed", DataPropertyName = "IsNeed", HeaderText = "and", Width = 50 });
-            grid.CellValueChanged += grid_CellValueChanged;
             grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+            cmb_Field.DropDownStyle = cmb_Condition.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmb_Field.Name = "cmb_Field";
+            cmb_Condition.Name = "cmb_Condition";
+            txt_Value.Name = "txt_Value";
+            btn_Add.Name = "btn_Add";
+            cmb_Condition.Items.AddRange(new object[] { Resources.Equal, Resources.UnEqualTo, Resources.Larger, Resources.LargerAndEqual, Resources.LessThan,
+                Resources.LessAndEqual, Resources.ContainsCharacterString, Resources.NoCharacterString, Resources.DateSelect,
+                CDataQueryCommon.M_EQUALNULL, CDataQueryCommon.M_EQUALNOTNULL });
+            chk_IsNeed.Text = "and";
+            chk_IsNeed.Checked = true;
+            btn_Add.Text = "添加";
+            btn_Add.Click += btn_Add_Click;
+            Panel editor = new Panel { Dock = DockStyle.Top, Height = 28 };
+            int x = 2;
+            foreach (Control c in new Control[] { cmb_Field, cmb_Condition, txt_Value, chk_IsNeed, btn_Add })
+            {
+                c.SetBounds(x, 3, c == chk_IsNeed ? 50 : c == btn_Add ? 60 : 150, 22);
+                x += c.Width + 4;
+                editor.Controls.Add(c);
+            }
             this.Controls.Add(grid);
+            this.Controls.Add(editor);
+        }
+
+        /// <summary>
+        /// 把上方所选字段、条件符与条件值加为条件表的一行；条件值为空时提示（IS/IS NOT的值为NULL）
+        /// </summary>
+        private void btn_Add_Click(object sender, EventArgs e)
+        {
+            if (m_FieldList == null || cmb_Field.SelectedIndex < 0 || cmb_Condition.SelectedIndex < 0)
+            {
+                MessageBoxService.ShowMessageBox(Resources.PleaseSelectField);
+                return;
+            }
+            string condition = cmb_Condition.SelectedItem.ToString();
+            string value = txt_Value.Text.Trim();
+            if (condition == CDataQueryCommon.M_EQUALNULL || condition == CDataQueryCommon.M_EQUALNOTNULL)
+            {
+                value = "NULL";
+            }
+            if (value == string.Empty)
+            {
+                MessageBoxService.ShowMessageBox(Resources.FilterTitle + Resources.NoIsNull);
+                return;
+            }
+            if (m_Condition == null || !m_Condition.Columns.Contains("Fields"))
+            {
+                m_Condition = null;
+                AddNewClumn();
+            }
+            DataRowView field = m_FieldList[cmb_Field.SelectedIndex];
+            m_Condition.Rows.Add(field["TITLE"].ToString(), field["FLDNAME"].ToString(), condition, value, chk_IsNeed.Checked);
+            grid.DataSource = m_Condition;
+            txt_Value.Text = string.Empty;
         }
 
         /// <summary>
@@ -71,13 +124,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
             set
             {
                 m_FieldList = value;
-                DataGridViewComboBoxColumn fieldColumn = (DataGridViewComboBoxColumn)grid.Columns["FieldName"];
-                fieldColumn.Items.Clear();
+                cmb_Field.Items.Clear();
                 if (m_FieldList != null)
                 {
                     foreach (DataRowView row in m_FieldList)
                     {
-                        fieldColumn.Items.Add(row["TITLE"].ToString());
+                        cmb_Field.Items.Add(row["TITLE"].ToString());
                     }
                     if (m_Condition == null)
                     {
@@ -113,30 +165,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
             m_Condition.Columns.Add("ConditionValue", typeof(string));
             m_Condition.Columns.Add("IsNeed", typeof(bool)).DefaultValue = true;
             grid.DataSource = m_Condition;
-        }
-
-        /// <summary>
-        /// 选了字段标题后填上其物理字段名
-        /// </summary>
-        private void grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex < 0 || m_FieldList == null || grid.Columns[e.ColumnIndex].Name != "FieldName")
-            {
-                return;
-            }
-            DataRowView rowView = grid.Rows[e.RowIndex].DataBoundItem as DataRowView;
-            if (rowView == null)
-            {
-                return;
-            }
-            foreach (DataRowView field in m_FieldList)
-            {
-                if (field["TITLE"].ToString() == rowView["FieldName"].ToString())
-                {
-                    rowView["Fields"] = field["FLDNAME"].ToString();
-                    break;
-                }
-            }
         }
     }
 }

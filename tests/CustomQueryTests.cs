@@ -40,7 +40,7 @@ namespace GTA.ZENVOVEL.Tests
             config.GetProperty("UserInfo").SetValue(session, login.Login(new Customer { LOGIN = "demo", PWD = UtilityClass.MD5Encrypt("demo") }, 0, ref message));
             // CGetService keeps the tables in a file cache under the program folder: start from the server's tables.
             string cache = Path.Combine(Application.StartupPath, ConfigurationManager.AppSettings["IndexDataPath"]);
-            if (Directory.Exists(cache)) foreach (string file in Directory.GetFiles(cache, "*.cache")) File.Delete(file);
+            if (Directory.Exists(cache)) foreach (string file in Directory.GetFiles(cache, "*.cah")) File.Delete(file);
 
             using (CustomQueryMainUI ui = new CustomQueryMainUI("自定义查询", "custom_icon") { ModelTypeID = 1, FieldTypeID = 2 })
             {

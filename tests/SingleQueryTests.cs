@@ -49,20 +49,7 @@ namespace GTA.ZENVOVEL.Tests
         /// does, and picks the tree node of the table set: the result tabs and the candidate codes.</summary>
         public string Open(string server, string login, string password)
         {
-            Type config = typeof(DataMain).Assembly.GetType("GTA.ZENVOVEL.UI.UClientUI.UserDataConfig");
-            object session = config.GetField("Instance").GetValue(null);
-            config.GetField("m_selectServer").SetValue(null, server);
-            config.GetProperty("LanageType").SetValue(session, 1);
-            UserLoginService service = (UserLoginService)config.GetMethod("CreateWebService").Invoke(null, new object[] { typeof(UserLoginService) });
-            EnumLoginMessage message = EnumLoginMessage.服务器时间差异;
-            config.GetProperty("UserInfo").SetValue(session, service.Login(new Customer { LOGIN = login, PWD = UtilityClass.MD5Encrypt(password) }, 0, ref message));
-            // the options FrmMain reads from the client config on loading: page size and new data first (0)
-            config.GetMethod("ReadPageSet").Invoke(session, null);
-            config.GetMethod("ReadNewDataFirst").Invoke(session, null);
-            CDataQueryCommon.PageSize = (int)config.GetProperty("PageSet").GetValue(session);
-            CDataQueryCommon.NewDataFirst = (int)config.GetProperty("NewDataFirst").GetValue(session) == 0;
-            GTA.ZENVOVEL.UI.UClientUI.ProcessBar.CMainProcessBar.ProcessBarItem = new DevExpress.XtraBars.BarEditItem();
-            GTA.ZENVOVEL.UI.UClientUI.ProcessBar.CMainProcessBar.StatusStateBar = new DevExpress.XtraBars.BarStaticItem();
+            SignIn(server, login, password);
             Application.Idle += CloseDialogs;
             Form parent = new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1200, 900) };
             parent.Show();
@@ -77,6 +64,24 @@ namespace GTA.ZENVOVEL.Tests
             Application.DoEvents();
             DevExpress.XtraTab.XtraTabControl results = Field<DevExpress.XtraTab.XtraTabControl>(main, "xtc_SerachTable");
             return string.Join(",", results.TabPages.Cast<Control>().Select(p => p.Text)) + "|" + string.Join(",", CDataQueryCommon.HavingDataView.Cast<DataRowView>().Select(r => r["CODE"]));
+        }
+
+        private static void SignIn(string server, string login, string password)
+        {
+            Type config = typeof(DataMain).Assembly.GetType("GTA.ZENVOVEL.UI.UClientUI.UserDataConfig");
+            object session = config.GetField("Instance").GetValue(null);
+            config.GetField("m_selectServer").SetValue(null, server);
+            config.GetProperty("LanageType").SetValue(session, 1);
+            UserLoginService service = (UserLoginService)config.GetMethod("CreateWebService").Invoke(null, new object[] { typeof(UserLoginService) });
+            EnumLoginMessage message = EnumLoginMessage.服务器时间差异;
+            config.GetProperty("UserInfo").SetValue(session, service.Login(new Customer { LOGIN = login, PWD = UtilityClass.MD5Encrypt(password) }, 0, ref message));
+            // the options FrmMain reads from the client config on loading: page size and new data first (0)
+            config.GetMethod("ReadPageSet").Invoke(session, null);
+            config.GetMethod("ReadNewDataFirst").Invoke(session, null);
+            CDataQueryCommon.PageSize = (int)config.GetProperty("PageSet").GetValue(session);
+            CDataQueryCommon.NewDataFirst = (int)config.GetProperty("NewDataFirst").GetValue(session) == 0;
+            GTA.ZENVOVEL.UI.UClientUI.ProcessBar.CMainProcessBar.ProcessBarItem = new DevExpress.XtraBars.BarEditItem();
+            GTA.ZENVOVEL.UI.UClientUI.ProcessBar.CMainProcessBar.StatusStateBar = new DevExpress.XtraBars.BarStaticItem();
         }
 
         /// <summary>Answers the modal windows the jobs open: the file dialog gets the chosen file, a message box or a
@@ -195,6 +200,26 @@ namespace GTA.ZENVOVEL.Tests
             ((DevExpress.XtraEditors.SimpleButton)Field<Control>(main, "but_readdata")).PerformClick();
             Application.DoEvents();
             return cleared + "|" + Query();
+        }
+
+        /// <summary>The cache sync FrmMain runs on loading (client types other than 19/21), on an empty cache: the files in
+        /// the cache folder afterwards and the tree read back through CGetService.</summary>
+        public string SyncCache(string server)
+        {
+            SignIn(server, "sq11test", "sq11");
+            // the cache folders lie under the program folder (Application.StartupPath): start without a cache
+            foreach (string key in new[] { "IndexDataPath", "CachePath" })
+            {
+                string folder = Path.Combine(Application.StartupPath, System.Configuration.ConfigurationManager.AppSettings[key]);
+                if (Directory.Exists(folder)) foreach (string old in Directory.GetFiles(folder)) File.Delete(old);
+            }
+            bool update;
+            string path, time;
+            CCommonClassHandle.CheckNewCache(out update, out path, out time);
+            CCommonClassHandle.DownNewCache(update, path, time);
+            string cache = Path.Combine(Application.StartupPath, System.Configuration.ConfigurationManager.AppSettings["IndexDataPath"]);
+            return update + "|" + string.Join(",", Directory.GetFiles(cache).Select(Path.GetFileName).OrderBy(f => f)) + "|" + File.Exists(path)
+                + "|" + (new CGetService().GetTreeData()?.Tables[0].Select("MID=9 AND LANGTYPEID=1").Length ?? -1);
         }
 
         public string[] Dialogs()
@@ -322,6 +347,13 @@ namespace GTA.ZENVOVEL.Tests
             });
             File.Delete(path);
             Assert.Equal("0,True|" + results[0], results[1]);
+        }
+
+        [Fact]
+        public void CacheSync_DownloadsTheTablesOfTcmConfigIntoTheCache()
+        {
+            Assert.Equal("True|GetALONE_FLDS_VIEW.cah,GetTableView.cah,GetTCM_CONFIG.cah,GetTreeData.cah,GetTSM_STOCKINFO.cah|True|"
+                + Sql("SELECT COUNT(*) FROM DataTree_View WHERE MID=9 AND LANGTYPEID=@L", "L", 1), Run(c => c.SyncCache(server), false));
         }
 
         [Fact]

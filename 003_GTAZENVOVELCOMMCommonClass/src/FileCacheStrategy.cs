@@ -54,7 +54,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
 
         private string GetFileName(string key)
         {
-            return Path.Combine(m_cacheDirectory, key + ".cache");
+            return Path.Combine(m_cacheDirectory, key + ".cah");
         }
     }
 }

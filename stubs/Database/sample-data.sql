@@ -177,3 +177,8 @@ INSERT IGNORE INTO STK_DAILYQUOTE (STKCD, TRDDATE, CLOSEPRICE, VOLUME, BUSINESST
   ('000002', '2025-02-03', 17.80, 173000, '2025-02-03', 0, 73),
   ('000002', '2025-02-04', 17.70, 174000, '2025-02-04', 0, 74),
   ('000002', '2025-02-05', 17.60, 175000, '2025-02-05', 0, 75);
+-- The client's table cache (TCM_CONFIG; the stand-in's GetFile/GetOneFile serve each VIEWNAME as a cache file):
+-- UPDATEFRE 0 = fetched once, 1 = fetched again whenever its UPDATETIME changes.
+INSERT IGNORE INTO TCM_CONFIG (CONFIGNAME, UPDATEFRE, UPDATETIME, VIEWNAME) VALUES
+  ('DataTree_View', 0, '2025-01-01', 'GetTreeData.cah'), ('Table_View', 0, '2025-01-01', 'GetTableView.cah'),
+  ('ALONEALL_FLDS_VIEW', 0, '2025-01-01', 'GetALONE_FLDS_VIEW.cah'), ('STOCKINFO_VIEW', 1, '2025-01-01', 'GetTSM_STOCKINFO.cah');

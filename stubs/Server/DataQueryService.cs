@@ -2,16 +2,21 @@
 // DataQueryServiceWse proxy (006) calls. Each method reads through the project's own 005 DataBaseTreeBAL (the
 // database introductions through GetIntroduceInfoDAL); the tables go back the way the client's CGetService unpacks
 // them: WebSerializatior's binary DataSet, zipped with SharpZipLib's GZip (003 ZipHandle.GetUnZipBytes).
-// The Get_* methods answer the DataSet itself, as the client casts them.
+// The Get_* methods answer the DataSet itself, as the client casts them. GetOneFile/GetFile answer the client's table
+// cache: a file "<method>.cah" holds that method's DataSet binary-serialized (003 FileCacheStrategy); GetFile zips one
+// file per TCM_CONFIG VIEWNAME and GetTCM_CONFIG.cah.
 using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.ServiceModel;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL.IntroduceManage;
 using ICSharpCode.SharpZipLib.GZip;
+using ICSharpCode.SharpZipLib.Zip;
 
 namespace StubServer
 {
@@ -42,6 +47,12 @@ namespace StubServer
 
         [OperationContract(Action = Program.Ns + "GetSettingCacheData"), XmlSerializerFormat]
         string GetSettingCacheData();
+
+        [OperationContract(Action = Program.Ns + "GetFile"), XmlSerializerFormat]
+        CacheFile GetFile();
+
+        [OperationContract(Action = Program.Ns + "GetOneFile"), XmlSerializerFormat]
+        CacheFile GetOneFile(string fileName);
 
         [OperationContract(Action = Program.Ns + "GetTCM_CODETYPE"), XmlSerializerFormat]
         byte[] GetTCM_CODETYPE();
@@ -131,6 +142,13 @@ namespace StubServer
         DataSet Get_FundByDepName(string[] depNameList);
     }
 
+    /// <summary>The proxy's GetFileResponse: the file's bytes, GZip-packed.</summary>
+    [System.Xml.Serialization.XmlType(Namespace = Program.Ns)]
+    public class CacheFile
+    {
+        public byte[] fileData { get; set; }
+    }
+
     public class DataQueryService : IDataQueryService
     {
         private readonly DataBaseTreeBAL bal = new DataBaseTreeBAL();
@@ -155,6 +173,43 @@ namespace StubServer
             foreach (DataRow row in bal.GetConfigTable().Tables[0].Rows)
                 if (row["UPDATETIME"] is DateTime && (DateTime)row["UPDATETIME"] > last) last = (DateTime)row["UPDATETIME"];
             return last.ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        public CacheFile GetOneFile(string fileName) { return new CacheFile { fileData = GZipBytes(CacheBytes(fileName)) }; }
+
+        public CacheFile GetFile()
+        {
+            MemoryStream zip = new MemoryStream();
+            using (ZipOutputStream stream = new ZipOutputStream(zip) { IsStreamOwner = false })
+            {
+                StringCollection names = List(new[] { "GetTCM_CONFIG.cah" });
+                foreach (DataRow row in bal.GetConfigTable().Tables[0].Rows) names.Add(row["VIEWNAME"].ToString());
+                foreach (string name in names)
+                {
+                    byte[] data = CacheBytes(name);
+                    stream.PutNextEntry(new ZipEntry(name));
+                    stream.Write(data, 0, data.Length);
+                }
+            }
+            return new CacheFile { fileData = GZipBytes(zip.ToArray()) };
+        }
+
+        /// <summary>A cache file of the client: the DataSet of the service method its name names, binary-serialized.</summary>
+        private byte[] CacheBytes(string fileName)
+        {
+            MethodInfo method = GetType().GetMethod(Path.GetFileNameWithoutExtension(fileName), Type.EmptyTypes);
+            MemoryStream unzipped = new MemoryStream();
+            GZip.Decompress(new MemoryStream((byte[])method.Invoke(this, null)), unzipped, true);
+            MemoryStream file = new MemoryStream();
+            new BinaryFormatter().Serialize(file, new WebSerializatior().UnSerialDataSetWithRemotingBinary<DataSet>(unzipped.ToArray()));
+            return file.ToArray();
+        }
+
+        private static byte[] GZipBytes(byte[] data)
+        {
+            MemoryStream zipped = new MemoryStream();
+            GZip.Compress(new MemoryStream(data), zipped, true);
+            return zipped.ToArray();
         }
 
         public byte[] GetTCM_CODETYPE() { return Pack(bal.GetTCM_CODETYPE()); }

@@ -164,6 +164,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
             m_Condition.Columns.Add("Condition", typeof(string));
             m_Condition.Columns.Add("ConditionValue", typeof(string));
             m_Condition.Columns.Add("IsNeed", typeof(bool)).DefaultValue = true;
+            grid.DataSource = null;     //表已绑定时重新绑定，才显示新加的列
             grid.DataSource = m_Condition;
         }
     }

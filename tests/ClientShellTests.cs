@@ -90,6 +90,26 @@ namespace GTA.ZENVOVEL.Tests
             }
         }
 
+        /// <summary>On the given edition, logs in and opens the main window twice: the text of the expiry reminders that
+        /// each start shows.</summary>
+        public string[] Reminders(string edition, string name, string password)
+        {
+            new GTA.ZENVOVEL.COMM.CommonClass.ConfigManage.ConfigXml(AppDomain.CurrentDomain.BaseDirectory + "../../ZenvovelConfig.xml").SetTypeVaule("SoftEdition", edition);
+            return new[] { 1, 2 }.Select(i =>
+            {
+                Login(new FrmLogin(), name, password);
+                using (FrmMain main = new FrmMain())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    Form[] shown = Application.OpenForms.OfType<GTA.ZENVOVEL.UI.UClientUI.UserManage.UserServiceMessageUI>().ToArray();
+                    string texts = string.Join(",", shown.Select(f => Field<Control>(f, "lblServiceMessage").Text));
+                    foreach (Form f in shown) f.Dispose();
+                    return texts;
+                }
+            }).ToArray();
+        }
+
         /// <summary>Logs in, then logs out the way the main window does when it closes: the ticket.</summary>
         public string LoginAndOut()
         {
@@ -162,6 +182,14 @@ namespace GTA.ZENVOVEL.Tests
         public void MainWindow_DatabaseIntroductionListsTheHelpDocumentsAndOpensOne()
         {
             Assert.Equal("股票数据库|股票数据库使用说明|简体中文|%PDF-1.4", Run(c => c.Introduce()));
+        }
+
+        [Fact]
+        public void MainWindow_RemindsAnIndividualOfTheServiceEndOnceADay()
+        {
+            Database db = DatabaseFactory.CreateDatabase("ZenvovelData");
+            DateTime end = Convert.ToDateTime(db.ExecuteScalar(db.GetSqlStringCommand("SELECT ENDSERVICE FROM TSM_CLIENTCUSTOMER WHERE CLOGIN='personal'")));
+            Assert.Equal(new[] { Resources.GetString("UserLogin_ServiceWillExpire") + end.ToShortDateString(), "" }, Run(c => c.Reminders("2", "personal", "personal")));
         }
 
         [Fact]

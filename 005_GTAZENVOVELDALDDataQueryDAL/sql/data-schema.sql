@@ -2,10 +2,13 @@
 -- the given SQL of 005 reads for the sign-in (UserLoginDAL, ClientUserManageDAL) and for the data service's start-up
 -- calls (DataBaseTreeBAL: GetTCM_UIMENU, GetTreeData, GetTableView, GetTSM_DBS, GetConfigTable), with the columns its
 -- callers read; the views are plain tables under the view's name. TBCUSTOMERDATA holds the databases a user bought
--- (004 UserManage/CustomerData), which the user-rights service reads.
+-- (004 UserManage/CustomerData), which the user-rights service reads. TSM_CLIENTCUSTOMER also holds the user's fields
+-- that the client reads from its login's Customer (user info, the expiry reminder): DEPT ... ENDSERVICE.
 CREATE TABLE IF NOT EXISTS TSM_CLIENTCUSTOMER (
   CCID INT NOT NULL AUTO_INCREMENT PRIMARY KEY, CLOGIN NVARCHAR(50) NOT NULL, CPWD NVARCHAR(50),
-  CNAME NVARCHAR(100) NOT NULL DEFAULT '', SERVERID INT NOT NULL DEFAULT 0);
+  CNAME NVARCHAR(100) NOT NULL DEFAULT '', SERVERID INT NOT NULL DEFAULT 0, DEPT NVARCHAR(100) NOT NULL DEFAULT '',
+  PHONE NVARCHAR(50) NOT NULL DEFAULT '', EMAIL NVARCHAR(100) NOT NULL DEFAULT '', CTYPEID INT NOT NULL DEFAULT 0,
+  STARTSERVICE DATETIME, ENDSERVICE DATETIME);
 CREATE TABLE IF NOT EXISTS TCM_UIMENU (
   MENUID INT NOT NULL PRIMARY KEY, SHOWORDER INT, MLANGVALUE NVARCHAR(100), MLANGDESCRIP NVARCHAR(100),
   IMAGESTR NVARCHAR(100), ICONSTR NVARCHAR(100), CODETREEID INT, INDICATORSTREEID INT);

@@ -6,10 +6,17 @@ CREATE TABLE IF NOT EXISTS TSM_USERSESSION (
   LOGOUTTIME DATETIME);
 
 -- Sample rows for runs of the stand-in server (database ZENVOVEL; tables in 005 sql/data-schema.sql). Idempotent.
--- The sample user: name demo, password demo; CPWD holds what the client sends, UtilityClass.MD5Encrypt("demo")
--- (MD5 of the UTF-16LE text, upper-case hex). No purchase rows (TBCUSTOMERDATA): the user has bought nothing.
-INSERT IGNORE INTO TSM_CLIENTCUSTOMER (CCID, CLOGIN, CPWD, CNAME, SERVERID)
-  VALUES (1, 'demo', '3345A578AB6869F76EA3CFAEFC55C4CB', 'Demo User', 1);
+-- The sample users; CPWD holds what the client sends, UtilityClass.MD5Encrypt(password) (MD5 of the UTF-16LE text,
+-- upper-case hex). demo / demo (user type 0), whose service ends a year after the day the data is loaded; personal /
+-- personal, an individual (CTYPEID 1) whose service ends 10 days after it, so that the client's expiry reminder shows.
+-- Each load sets the dates again. No purchase rows (TBCUSTOMERDATA): neither user has bought anything.
+INSERT INTO TSM_CLIENTCUSTOMER (CCID, CLOGIN, CPWD, CNAME, SERVERID, DEPT, PHONE, EMAIL, CTYPEID, STARTSERVICE, ENDSERVICE) VALUES
+  (1, 'demo', '3345A578AB6869F76EA3CFAEFC55C4CB', 'Demo User', 1, 'Research Department', '0755-83000001',
+   'demo@example.com', 0, '2024-01-01', DATE_ADD(CURDATE(), INTERVAL 1 YEAR)),
+  (2, 'personal', '3FB55D1E0071F0F18D61BD7FAB07EB1F', 'Personal User', 1, 'Personal', '13800000002',
+   'personal@example.com', 1, DATE_SUB(CURDATE(), INTERVAL 355 DAY), DATE_ADD(CURDATE(), INTERVAL 10 DAY))
+  ON DUPLICATE KEY UPDATE DEPT = VALUES(DEPT), PHONE = VALUES(PHONE), EMAIL = VALUES(EMAIL), CTYPEID = VALUES(CTYPEID),
+  STARTSERVICE = VALUES(STARTSERVICE), ENDSERVICE = VALUES(ENDSERVICE);
 -- The custom-query menu (captions, hints and icons are Properties.Resources keys of the client).
 INSERT IGNORE INTO TCM_UIMENU (MENUID, SHOWORDER, MLANGVALUE, MLANGDESCRIP, IMAGESTR, ICONSTR, CODETREEID, INDICATORSTREEID)
   VALUES (1, 1, 'Menu_StockCustomQuery', 'Menu_StockCustomQueryHint', 'custom_zb', 'custom_icon', 1, 2);

@@ -1,6 +1,7 @@
 // Stand-in for the product's UserLoginService.asmx (its server is not in the tree): the sign-in that the client's
 // UserLoginService proxy (006) calls. The name and the password hash (as the client sends it) are checked through
-// 005's UserLoginDAL against TSM_CLIENTCUSTOMER; a success gets a new ticket (Tick), kept in TSM_USERSESSION.
+// 005's UserLoginDAL against TSM_CLIENTCUSTOMER; a success answers the user's row (the fields the client reads: user
+// info, the expiry reminder) and a new ticket (Tick), kept in TSM_USERSESSION.
 using System;
 using System.Configuration;
 using System.Data;
@@ -29,6 +30,7 @@ namespace StubServer
 
     public class UserLoginService : IUserLoginService
     {
+        private const string SQL_SELECT_USER = "SELECT DEPT, PHONE, EMAIL, CTYPEID, STARTSERVICE, ENDSERVICE FROM TSM_CLIENTCUSTOMER WHERE CCID=@CCID";
         private const string SQL_INSERT_SESSION = "INSERT INTO TSM_USERSESSION (TICK, CID, CLOGIN, LOGINTIME, LASTLIVETIME) VALUES (@TICK, @CID, @CLOGIN, getdate(), getdate())";
 
         /// <summary>0: the user signs in with name and password.</summary>
@@ -45,9 +47,23 @@ namespace StubServer
                 loginMessage = EnumLoginMessage.用户名不存在;
                 return null;
             }
-            login.Tick = Guid.NewGuid().ToString("N");
             Database db = DatabaseFactory.CreateDatabase();
-            DbCommand cmd = db.GetSqlStringCommand(SQL_INSERT_SESSION);
+            DbCommand cmd = db.GetSqlStringCommand(SQL_SELECT_USER);
+            db.AddInParameter(cmd, "CCID", DbType.Int32, login.CID);
+            using (IDataReader reader = db.ExecuteReader(cmd))
+            {
+                if (reader.Read())
+                {
+                    login.DEPT = reader.GetString(0);
+                    login.PHONE = reader.GetString(1);
+                    login.EMAIL = reader.GetString(2);
+                    login.CTYPEID = reader.GetInt32(3);
+                    login.STARTSERVICE = reader.IsDBNull(4) ? DateTime.MinValue : reader.GetDateTime(4);
+                    login.ENDSERVICE = reader.IsDBNull(5) ? DateTime.MinValue : reader.GetDateTime(5);
+                }
+            }
+            login.Tick = Guid.NewGuid().ToString("N");
+            cmd = db.GetSqlStringCommand(SQL_INSERT_SESSION);
             db.AddInParameter(cmd, "TICK", DbType.String, login.Tick);
             db.AddInParameter(cmd, "CID", DbType.Int32, login.CID);
             db.AddInParameter(cmd, "CLOGIN", DbType.String, login.LOGIN);

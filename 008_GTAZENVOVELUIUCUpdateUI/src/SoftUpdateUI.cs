@@ -629,7 +629,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
                             try
                             {
                                 // A launch failure is ignored so that the updater still exits.
-                                Process.Start(exePath);
+                                Process.Start(exePath.Replace('\\', Path.DirectorySeparatorChar));//Mono 启动进程时不映射 '\\'
                             }
                             catch
                             { }
@@ -664,7 +664,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
                         {
                             try
                             {
-                                Process.Start(fmdPath);
+                                Process.Start(fmdPath.Replace('\\', Path.DirectorySeparatorChar));//Mono 启动进程时不映射 '\\'
                             }
                             catch
                             { }

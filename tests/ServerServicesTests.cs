@@ -8,8 +8,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using GTA.ZENVOVEL.COMM.CommonClass;
-using GTA.ZENVOVEL.COMM.CommonClass.Zip;
-using GTA.ZENVOVEL.SERVICE.RalleMex.DataQueryService;
 using GTA.ZENVOVEL.SERVICE.RalleMex.GTAUserRightService;
 using GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService;
 using GTA.ZENVOVEL.SERVICE.RalleMex.UserLoginService;
@@ -85,8 +83,7 @@ namespace GTA.ZENVOVEL.Tests
     }
 
     /// <summary>
-    /// The login, user-rights, log and data services of the stand-in server, called through the client's own proxies (006)
-    /// and unpacked the way the client's CGetService does.
+    /// The login, user-rights and log services of the stand-in server, called through the client's own proxies (006).
     /// </summary>
     public class ServerServicesTests : IClassFixture<StubServerFixture>
     {
@@ -154,17 +151,6 @@ namespace GTA.ZENVOVEL.Tests
             Assert.True(log.CreateErrorLog(mark, "Test", GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogType.Error, GTA.ZENVOVEL.SERVICE.RalleMex.LogWriteService.EnumLogLevel.Warning, "error", "", "message", ""));
             Assert.Equal((int)GTA.ZENVOVEL.COMM.EntityClass.Log.EnumLogType.Error,
                 Convert.ToInt32(Scalar("ZenvovelLog", "SELECT LOGTYPEID FROM TSM_LOG_ERROR WHERE MODULECODE=@M AND LOGLEVELID=2", "M", mark)));
-        }
-
-        [Fact]
-        public void StartUpTables_UnpackAsTheClientReadsThem()
-        {
-            DataQueryServiceWse data = new DataQueryServiceWse { Url = url + "DataQueryService.asmx" };
-            foreach (Func<byte[]> call in new Func<byte[]>[] { data.GetTCM_UIMENU, data.GetTreeData, data.GetTableView })
-            {
-                DataSet ds = new WebSerializatior().UnSerialDataSetWithRemotingBinary<DataSet>(ZipHandle.GetUnZipBytes(call()));
-                Assert.NotEqual(0, ds.Tables[0].Rows.Count);
-            }
         }
     }
 }

@@ -1,6 +1,6 @@
 // The rest of DsDDCodeInfo: the DataSet body and the DataTable classes that the row classes and events of
-// DsDDCodeInfo.cs and DsDDCodeInfo.Designer.cs call, with the columns those rows name (TCM_CODETYPE and TCM_CODECONFIG:
-// their rows are named by the events only, so they get the table reference and no columns).
+// DsDDCodeInfo.cs and DsDDCodeInfo.Designer.cs call, with the columns those rows name; TSM_CODEINFORow's table field and
+// builder constructor; and rows for TCM_CODETYPE and TCM_CODECONFIG, which only the events name (so no columns).
 #pragma warning disable 1591
 
 namespace GTA.ZENVOVEL.COMM.EntityClass.DataDictionaryTypeDataSet {

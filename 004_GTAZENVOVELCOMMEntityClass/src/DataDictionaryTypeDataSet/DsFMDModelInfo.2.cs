@@ -1,6 +1,6 @@
-// The rest of DsFMDModelInfo: the DataSet body, the DataTable classes and row events that the row classes of
-// DsFMDModelInfo.cs call, with the columns those rows name. DsFMDModelInfo.Designer.cs repeats TRM_MODELMF_FMDRow's
-// table field and stays out of the build (README).
+// The rest of DsFMDModelInfo: the DataSet body, the DataTable classes and the row events that the row classes of
+// DsFMDModelInfo.cs call, with the columns those rows name, and TSM_MS_FMDRow's table field and builder constructor.
+// DsFMDModelInfo.Designer.cs repeats TRM_MODELMF_FMDRow's table field and stays out of the build (README).
 #pragma warning disable 1591
 
 namespace GTA.ZENVOVEL.COMM.EntityClass.DataDictionaryTypeDataSet {

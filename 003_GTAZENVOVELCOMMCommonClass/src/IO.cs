@@ -359,7 +359,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
         {
             string fileName=Path.GetTempFileName();
 
-            fileName=fileName.Substring(fileName.LastIndexOf("\\")+1);
+            fileName=fileName.Substring(fileName.LastIndexOf(Path.DirectorySeparatorChar)+1);
 
             fileName=fileName.Substring(0,fileName.Length-4);
 

@@ -615,7 +615,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
         /// </returns>
         public static DataTable GetData(string _tableName)
         {
-            string _configFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            string _configFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile.Replace('/', '\\');
             // Keeping the last backslash (+1) gives the folder of the config file, e.g.
             // "C:\app\app.exe.config" with "Codes" becomes "C:\app\Codes.xml".
             string _tableFile = _configFile.Substring(0, _configFile.LastIndexOf("\\") + 1) + _tableName + ".xml";
@@ -649,7 +649,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
         /// </returns>
         public static DataTable ReadXmlToTable(string _tableName)
         {
-            string _configFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            string _configFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile.Replace('/', '\\');
             // Same as GetData, but reads from the Config subfolder next to the config file.
             string _tableFile = _configFile.Substring(0, _configFile.LastIndexOf("\\") + 1) + "Config\\" + _tableName + ".xml";
             if (!File.Exists(_tableFile))
@@ -766,7 +766,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
         public static void WriteTableToXml(DataTable _tableName)
         {
 
-            string _Path = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            string _Path = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile.Replace('/', '\\');
             // Writes to the Config folder next to the config file, the same folder the
             // one-argument ReadXmlToTable reads from.
             _Path = _Path.Substring(0, _Path.LastIndexOf("\\") + 1) + "Config\\";
@@ -1301,7 +1301,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
                 if (process.Id != current.Id)
                 {
                     //确保例程从EXE文件运行
-                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\\\") == process.MainModule.FileName)
+                    if (current.MainModule.FileName == process.MainModule.FileName)
                     {
                         //返回另一个例程实例
                         return process;

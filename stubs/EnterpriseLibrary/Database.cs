@@ -7,9 +7,10 @@
 // - AddInParameter adds "@" to a name only where it is missing, and sends null as DBNull.
 // - Inside an ambient TransactionScope the connections enlist in it (MySqlConnector); otherwise
 //   UpdateBehavior.Transactional runs the update in its own transaction.
-// - Before a command runs, two T-SQL forms MariaDB lacks are rewritten: "SELECT [DISTINCT] TOP n ..." becomes
+// - Before a command runs, three T-SQL forms MariaDB lacks are rewritten: "SELECT [DISTINCT] TOP n ..." becomes
 //   "SELECT [DISTINCT] ... LIMIT n" (LIMIT goes at the end of that SELECT: the closing parenthesis of its sub-query, or
-//   the end of the text), and "1=1AND" (no space; SQL Server splits it, MariaDB reads "1AND" as a name) gets its space.
+//   the end of the text), "1=1AND" (no space; SQL Server splits it, MariaDB reads "1AND" as a name) gets its space, and
+//   "CONVERT(VARCHAR(n), x, 120)" (style 120: yyyy-mm-dd hh:mi:ss, MariaDB's own text of a date) becomes "CONVERT(x, CHAR(n))".
 using System;
 using System.Configuration;
 using System.Data;
@@ -161,10 +162,11 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
         private static readonly Regex Top = new Regex(@"\bSELECT\s+(DISTINCT\s+)?TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
 
-        /// <summary>T-SQL forms that MariaDB lacks: TOP n → LIMIT n, "1=1AND" → "1=1 AND".</summary>
+        /// <summary>T-SQL forms that MariaDB lacks: TOP n → LIMIT n, "1=1AND" → "1=1 AND", CONVERT(VARCHAR(n), x, 120) → CONVERT(x, CHAR(n)).</summary>
         internal static string Rewrite(string sql)
         {
             sql = Regex.Replace(sql, @"1=1(?=AND\b)", "1=1 ", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bCONVERT\(\s*N?VARCHAR\((\d+)\)\s*,\s*(.+?)\s*,\s*120\s*\)", "CONVERT($2, CHAR($1))", RegexOptions.IgnoreCase);
             for (Match m = Top.Match(sql); m.Success; m = Top.Match(sql))
             {
                 int end = m.Index + m.Length, depth = 0;

@@ -30,6 +30,7 @@ namespace StubServer
                 host.AddServiceEndpoint(service.GetInterfaces()[0], binding, string.Format("http://127.0.0.1:{0}/ZenvovelService/{1}.asmx", port, service.Name));
                 host.Open();
             }
+            ServiceList.Serve(port, Services);
             Console.WriteLine("StubServer listening on http://127.0.0.1:{0}/ZenvovelService/", port);
             Thread.Sleep(Timeout.Infinite);
         }

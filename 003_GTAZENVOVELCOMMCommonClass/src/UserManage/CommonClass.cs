@@ -13,9 +13,9 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.UserManage
         /// <param name="filename">保存的文件名</param>
         public static void GetServiceList(string filename, int serverType)
         {
-            // Downloads the list as XML from a fixed address on every call. With DTD processing
-            // prohibited, a document carrying a DTD fails to read.
-            string url = "http://www.service-list.example/a.txt";
+            // Downloads the list as XML from the address in the appSetting ServiceListUrl on every
+            // call. With DTD processing prohibited, a document carrying a DTD fails to read.
+            string url = System.Configuration.ConfigurationManager.AppSettings["ServiceListUrl"];
             DataSet ds = new DataSet();
             XmlTextReader reader = new XmlTextReader(url);
             reader.DtdProcessing = DtdProcessing.Prohibit;
@@ -36,7 +36,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.UserManage
         /// <param name="filename">保存的文件名</param>
         public static void GetServiceList(string filename, int serverType, int systemType)
         {
-            string url = "http://www.service-list.example/a.txt";
+            string url = System.Configuration.ConfigurationManager.AppSettings["ServiceListUrl"];
             DataSet ds = new DataSet();
             XmlTextReader reader = new XmlTextReader(url);
             reader.DtdProcessing = DtdProcessing.Prohibit;

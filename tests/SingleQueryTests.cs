@@ -218,7 +218,7 @@ namespace GTA.ZENVOVEL.Tests
             CCommonClassHandle.CheckNewCache(out update, out path, out time);
             CCommonClassHandle.DownNewCache(update, path, time);
             string cache = Path.Combine(Application.StartupPath, System.Configuration.ConfigurationManager.AppSettings["IndexDataPath"]);
-            return update + "|" + string.Join(",", Directory.GetFiles(cache).Select(Path.GetFileName).OrderBy(f => f)) + "|" + File.Exists(path)
+            return update + "|" + string.Join(",", Directory.GetFiles(cache, "*.cah").Select(Path.GetFileName).OrderBy(f => f)) + "|" + File.Exists(path)
                 + "|" + (new CGetService().GetTreeData()?.Tables[0].Select("MID=9 AND LANGTYPEID=1").Length ?? -1);
         }
 

@@ -101,9 +101,9 @@ namespace GTA.ZENVOVEL.Tests
                     form.DialogResult = DialogResult.OK;
                 }
             }
-            foreach (string name in new[] { "saveFileDialog1", "openFileDialog1" })
+            object codePage = Field<object>(Field<object>(main, "uCodeAllSelect1"), "uCodeRightSelect1");
+            foreach (FileDialog dialog in new[] { Field<FileDialog>(main, "saveFileDialog1"), Field<FileDialog>(main, "openFileDialog1"), Field<FileDialog>(codePage, "openFileDialog1") })
             {
-                FileDialog dialog = Field<FileDialog>(main, name);
                 ComboBox box = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
                 if (box != null && box.FindForm() != null && box.FindForm().Visible && file != null)
                 {
@@ -200,6 +200,21 @@ namespace GTA.ZENVOVEL.Tests
             ((DevExpress.XtraEditors.SimpleButton)Field<Control>(main, "but_readdata")).PerformClick();
             Application.DoEvents();
             return cleared + "|" + Query();
+        }
+
+        /// <summary>Searches the candidate codes for the text (code, title or pinyin), then imports the codes of a text
+        /// file (UTF-16, a header line, one "code title" a line) with the import button: the candidates found and the
+        /// codes selected.</summary>
+        public string SearchAndImport(string text, string path)
+        {
+            object codePage = Field<object>(Field<object>(main, "uCodeAllSelect1"), "uCodeRightSelect1");
+            Field<Control>(codePage, "txt_codelike").Text = text;
+            ((DevExpress.XtraEditors.SimpleButton)Field<Control>(codePage, "CodeSearch")).PerformClick();
+            string found = string.Join(",", ((DataView)Field<UCGridControl>(codePage, "ucGridControl1").DataSource).Cast<DataRowView>().Select(r => r["CODE"]));
+            file = path;
+            ((DevExpress.XtraEditors.SimpleButton)Field<Control>(codePage, "btn_ImportCodes")).PerformClick();
+            Application.DoEvents();
+            return found + "|" + string.Join(",", ((DataView)Field<UCGridControl>(codePage, "ucGridControl2").DataSource).Cast<DataRowView>().Select(r => r["CODE"]));
         }
 
         /// <summary>The cache sync FrmMain runs on loading (client types other than 19/21), on an empty cache: the files in
@@ -306,6 +321,21 @@ namespace GTA.ZENVOVEL.Tests
         public void TreeNode_LoadsTheTableSetAndItsCodes()
         {
             Assert.Equal("数据查询,日行情,公司基本信息|000001,000002,600000", Run(Open));
+        }
+
+        [Fact]
+        public void Codes_AreFoundByPinyinAndImportedFromATextFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "sq11-codes-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(path, "代码 简称\r\n000002 万科A\r\n600000 浦发银行\r\n", System.Text.Encoding.Unicode);
+            try
+            {
+                Assert.Equal("600000|000002,600000", Run(c => { Open(c); return c.SearchAndImport("PFYH", path); }));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         [Fact]

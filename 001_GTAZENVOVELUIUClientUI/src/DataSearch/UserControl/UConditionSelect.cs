@@ -29,8 +29,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
             grid.AutoGenerateColumns = false;
             grid.AllowUserToAddRows = false;
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "FieldName", DataPropertyName = "FieldName", HeaderText = Resources.FieldTitle, Width = 160, ReadOnly = true });
-            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Condition", DataPropertyName = "Condition", HeaderText = Resources.FilterCondition, Width = 120, ReadOnly = true });
-            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ConditionValue", DataPropertyName = "ConditionValue", HeaderText = Resources.FilterTitle, Width = 160 });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Condition", DataPropertyName = "Condition", HeaderText = "条件", Width = 120, ReadOnly = true });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ConditionValue", DataPropertyName = "ConditionValue", HeaderText = "条件值", Width = 160 });
             grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "IsNeed", DataPropertyName = "IsNeed", HeaderText = "and", Width = 50 });
             grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             cmb_Field.DropDownStyle = cmb_Condition.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -75,7 +75,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
             }
             if (value == string.Empty)
             {
-                MessageBoxService.ShowMessageBox(Resources.FilterTitle + Resources.NoIsNull);
+                MessageBoxService.ShowMessageBox("条件值" + Resources.NoIsNull);
                 return;
             }
             if (m_Condition == null || !m_Condition.Columns.Contains("Fields"))

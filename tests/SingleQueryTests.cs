@@ -171,6 +171,20 @@ namespace GTA.ZENVOVEL.Tests
             return columns + "|" + Field<UCPageNavigation>(main, "m_Navigation").PageCount + "|" + string.Join(";", rows.Cast<DataRowView>().Select(r => string.Join(" ", r.Row.ItemArray)));
         }
 
+        /// <summary>Focuses the result grid's column and clicks the grid menu's copy-column and hide-column items: the
+        /// start of the clipboard text and the visible columns after.</summary>
+        public string CopyAndHideColumn(string field)
+        {
+            UCGridControl grid = Field<DevExpress.XtraTab.XtraTabControl>(main, "xtc_SerachTable").TabPages[0].Controls.OfType<UCGridControl>().Single();
+            grid.DataGridView.FocusedColumn = grid.DataGridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.FieldName == field);
+            MethodInfo click = typeof(DevExpress.XtraBars.BarItem).GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            click.Invoke(Field<object>(main, "btn_CopySelectColumn"), new object[] { null });
+            string copied = string.Join("|", Clipboard.GetText().Split(new[] { "\r\n", "\n" }, StringSplitOptions.None).Take(3));
+            click.Invoke(Field<object>(main, "btn_DeleteSelectColumn"), new object[] { null });
+            Application.DoEvents();
+            return copied + "|" + string.Join(",", grid.DataGridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).Select(c => c.FieldName));
+        }
+
         /// <summary>Double-clicks the given row of the result grid: the row view's text.</summary>
         public string ViewRow(int row)
         {
@@ -363,6 +377,12 @@ namespace GTA.ZENVOVEL.Tests
         public void DoubleClick_ShowsTheRowWithItsCaptions()
         {
             Assert.Equal("股票代码|000001|收盘价|10.10|", Run(c => { Open(c); c.Choose(new[] { "000001" }, new[] { "股票代码", "收盘价" }, "收盘价", "大于", "10"); c.Query(); return c.ViewRow(1); }));
+        }
+
+        [Fact]
+        public void GridMenu_CopiesTheFocusedColumnWithItsHeadersAndHidesIt()
+        {
+            Assert.Equal("收盘价|CLOSEPRICE|10.05|STKCD", Run(c => { Open(c); c.Choose(new[] { "000001" }, new[] { "股票代码", "收盘价" }, "收盘价", "大于", "10"); c.Query(); return c.CopyAndHideColumn("CLOSEPRICE"); }));
         }
 
         [Fact]

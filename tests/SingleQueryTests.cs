@@ -185,6 +185,25 @@ namespace GTA.ZENVOVEL.Tests
             return copied + "|" + string.Join(",", grid.DataGridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).Select(c => c.FieldName));
         }
 
+        /// <summary>Selects the result tab of the table: its grid's columns, page count and row count.</summary>
+        public string Browse(string title)
+        {
+            DevExpress.XtraTab.XtraTabControl results = Field<DevExpress.XtraTab.XtraTabControl>(main, "xtc_SerachTable");
+            results.SelectedTabPage = results.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == title);
+            Application.DoEvents();
+            UCGridControl grid = results.SelectedTabPage.Controls.OfType<UCGridControl>().Single();
+            return string.Join(",", grid.DataGridView.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.FieldName)) + "|"
+                + Field<UCPageNavigation>(main, "m_Navigation").PageCount + "|" + ((DataView)grid.DataSource).Count;
+        }
+
+        /// <summary>Closes the window as the user does: whether it closed, and the question it asked.</summary>
+        public string CloseWindow()
+        {
+            main.Close();
+            Application.DoEvents();
+            return main.IsDisposed + "|" + string.Join(";", dialogs);
+        }
+
         /// <summary>Double-clicks the given row of the result grid: the row view's text.</summary>
         public string ViewRow(int row)
         {
@@ -383,6 +402,20 @@ namespace GTA.ZENVOVEL.Tests
         public void GridMenu_CopiesTheFocusedColumnWithItsHeadersAndHidesIt()
         {
             Assert.Equal("收盘价|CLOSEPRICE|10.05|STKCD", Run(c => { Open(c); c.Choose(new[] { "000001" }, new[] { "股票代码", "收盘价" }, "收盘价", "大于", "10"); c.Query(); return c.CopyAndHideColumn("CLOSEPRICE"); }));
+        }
+
+        [Fact]
+        public void ResultTab_BrowsesTheWholeTableInPages()
+        {
+            Assert.Equal("STKCD,TRDDATE,CLOSEPRICE,VOLUME|4|20", Run(c => { Open(c); return c.Browse("日行情"); }));
+        }
+
+        [Fact]
+        public void Closing_AsksFirst()
+        {
+            string closed = Run(c => { Open(c); return c.CloseWindow(); });
+            Assert.StartsWith("True|", closed);
+            Assert.Contains("确定要关闭所有窗口吗", closed);
         }
 
         [Fact]

@@ -196,6 +196,25 @@ namespace GTA.ZENVOVEL.Tests
                 + Field<UCPageNavigation>(main, "m_Navigation").PageCount + "|" + ((DataView)grid.DataSource).Count;
         }
 
+        /// <summary>Locates a field with the toolbar's 字段定位: searches the field's title, picks the row of the table and
+        /// clicks 定位: the tree node selected, the condition tab shown and the field tab selected.</summary>
+        public string Locate(string title, int tbid)
+        {
+            typeof(DevExpress.XtraBars.BarItem).GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<object>(main, "menu_operation_searchField"), new object[] { null });
+            Application.DoEvents();
+            IndicatorsSearchUI search = IndicatorsSearchUI.Instance;
+            Field<Control>(search, "txt_IndicatorsSearch").Text = title;
+            ((DevExpress.XtraEditors.SimpleButton)Field<Control>(search, "btn_IndicatorsSearch")).PerformClick();
+            UCGridControl found = Field<UCGridControl>(search, "ucGridControl1");
+            found.DataGridView.ClearSelection();
+            found.DataGridView.SelectRow(((DataView)found.DataSource).Cast<DataRowView>().ToList().FindIndex(r => Convert.ToInt32(r["TBID"]) == tbid));
+            ((DevExpress.XtraEditors.SimpleButton)Field<Control>(search, "btn_Orientation")).PerformClick();
+            Application.DoEvents();
+            TreeView tree = Field<TreeView>(Field<object>(main, "ucDataBaseSelect1"), "trv_DataList");
+            return tree.SelectedNode.Text + "|" + Field<DevExpress.XtraTab.XtraTabControl>(main, "xtraTabControl1").SelectedTabPage.Text + "|"
+                + ((DevExpress.XtraTab.XtraTabControl)Field<Control>(main, "ucTabPageIndexControl1").Controls[0]).SelectedTabPage.Text;
+        }
+
         /// <summary>Closes the window as the user does: whether it closed, and the question it asked.</summary>
         public string CloseWindow()
         {
@@ -408,6 +427,12 @@ namespace GTA.ZENVOVEL.Tests
         public void ResultTab_BrowsesTheWholeTableInPages()
         {
             Assert.Equal("STKCD,TRDDATE,CLOSEPRICE,VOLUME|4|20", Run(c => { Open(c); return c.Browse("日行情"); }));
+        }
+
+        [Fact]
+        public void FieldLocate_OpensTheFirstTableSetOfTheFieldAtItsTable()
+        {
+            Assert.Equal("公司基本信息|字段|公司基本信息", Run(c => { Open(c); return c.Locate("公司全称", 1001); }));
         }
 
         [Fact]

@@ -1,13 +1,19 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GTA.ZENVOVEL.COMM.CommonClass;
 using GTA.ZENVOVEL.SERVICE.RalleMex.UserLoginService;
 using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery;
+using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SetParameter;
+using DevExpress.XtraGrid.Columns;
+using GTA.ZENVOVEL.UI.UClientUI.ProcessBar;
+using Microsoft.Practices.EnterpriseLibrary.Data;
 using Xunit;
 
 namespace GTA.ZENVOVEL.Tests
@@ -27,20 +33,131 @@ namespace GTA.ZENVOVEL.Tests
             return parent.Name == name ? parent : parent.Controls.Cast<Control>().Select(c => Find(c, name)).FirstOrDefault(c => c != null);
         }
 
-        [Fact]
-        public void CustomQueryWindow_LoadsIndicatorTreeAndCodeTypesFromTheServer()
+        /// <summary>
+        /// The session that FrmLogin leaves behind (UserDataConfig is internal): the chosen server, the language, the user
+        /// demo signed in, with a customer id of the test's own (its purchases are the test's rows).
+        /// </summary>
+        private void SignIn(int cid)
         {
-            // The session that FrmLogin leaves behind (UserDataConfig is internal): the chosen server, the language, the user.
             Type config = typeof(CustomQueryMainUI).Assembly.GetType("GTA.ZENVOVEL.UI.UClientUI.UserDataConfig");
             object session = config.GetField("Instance").GetValue(null);
             config.GetField("m_selectServer").SetValue(null, new Uri(url).Authority);
             config.GetProperty("LanageType").SetValue(session, 1);
             UserLoginService login = (UserLoginService)config.GetMethod("CreateWebService").Invoke(null, new object[] { typeof(UserLoginService) });
             EnumLoginMessage message = EnumLoginMessage.服务器时间差异;
-            config.GetProperty("UserInfo").SetValue(session, login.Login(new Customer { LOGIN = "demo", PWD = UtilityClass.MD5Encrypt("demo") }, 0, ref message));
+            Customer user = login.Login(new Customer { LOGIN = "demo", PWD = UtilityClass.MD5Encrypt("demo") }, 0, ref message);
+            user.CID = cid;
+            config.GetProperty("UserInfo").SetValue(session, user);
+            // the main window's status bar, which the query windows write to
+            CMainProcessBar.StatusStateBar = new DevExpress.XtraBars.BarStaticItem();
+            CMainProcessBar.ProcessBarItem = new DevExpress.XtraBars.BarEditItem();
             // CGetService keeps the tables in a file cache under the program folder: start from the server's tables.
             string cache = Path.Combine(Application.StartupPath, ConfigurationManager.AppSettings["IndexDataPath"]);
             if (Directory.Exists(cache)) foreach (string file in Directory.GetFiles(cache, "*.cache")) File.Delete(file);
+        }
+
+        private static void Execute(string sql, int cid)
+        {
+            Database db = DatabaseFactory.CreateDatabase("ZenvovelData");
+            var cmd = db.GetSqlStringCommand(sql);
+            db.AddInParameter(cmd, "C", DbType.Int32, cid);
+            db.ExecuteNonQuery(cmd);
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        /// <summary>Double-clicks the field node of the indicator tree, as UCIndicatorsSelect handles it.</summary>
+        private static void AddIndicator(CustomQueryMainUI ui, string group, string field)
+        {
+            TreeView tree = (TreeView)Find(ui, "trv_Indicators");
+            TreeNode db = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "股票数据库");
+            tree.SelectedNode = db.Nodes.Cast<TreeNode>().Single(n => n.Text == group).Nodes.Cast<TreeNode>().Single(n => n.Text == field);
+            Call(Find(ui, "ucIndicatorsSelect1"), "trv_Indicators_OnNodeMouseDoubleClickEvent");
+        }
+
+        private static DataView Grid(CustomQueryMainUI ui)
+        {
+            return (DataView)((UCGridControl)Find(ui, "ucGridControl1")).DataSource;
+        }
+
+        /// <summary>Pumps the window's messages until the condition holds (the extract answers through BeginInvoke).</summary>
+        private static void WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+        }
+
+        /// <summary>
+        /// The window as FrmMain shows it (an MDI child: the waiting dialog is placed by the main window) for a user who
+        /// bought the stock database for 2025, with the three sample codes in its grid.
+        /// </summary>
+        private static CustomQueryMainUI Open(Form main)
+        {
+            CustomQueryMainUI ui = new CustomQueryMainUI("自定义查询", "custom_icon") { ModelTypeID = 1, FieldTypeID = 2, MdiParent = main };
+            ui.Show();
+            Call(ui, "AddCodeToDataGrid", CDataQueryCommon.HavingDataView.ToTable().DefaultView);
+            return ui;
+        }
+
+        private static Form MainWindow()
+        {
+            Form main = new Form { IsMdiContainer = true };
+            main.Show();
+            return main;
+        }
+
+        private int Buy()
+        {
+            int cid = new Random().Next(100000, int.MaxValue);
+            SignIn(cid);
+            Execute("INSERT INTO TBCUSTOMERDATA (CID, DBID, BTIME, ETIME, STARTTIME, ENDTIME) VALUES (@C, 1, '2025-01-01', '2025-12-31', '2025-01-01', '2030-12-31')", cid);
+            return cid;
+        }
+
+        /// <summary>The indicators 每股收益 of the 2025 annual report and 收盘价 on the day before, as a user picks them.</summary>
+        private static void AddIndicators(CustomQueryMainUI ui)
+        {
+            AddIndicator(ui, "财务指标", "每股收益");
+            GridColumn eps = ((UCGridControl)Find(ui, "ucGridControl1")).DataGridView.Columns["EPS"];
+            UCSetParameter period = ((CCommonClassKeyWords)((ColumnTagCommon)eps.Tag).CustomItem.KeyWordsList[0]).KeyParameterControl;
+            DevExpress.XtraEditors.ComboBoxEdit year = period.Controls.OfType<DevExpress.XtraEditors.ComboBoxEdit>().First();
+            year.SelectedItem = year.Properties.Items.Cast<ComBoBoxItem>().Single(i => i.Title == "2025");
+            AddIndicator(ui, "行情数据", "收盘价");
+        }
+
+        private static string Rows(DataView grid, params string[] columns)
+        {
+            return string.Join(";", grid.Cast<DataRowView>().Select(r => string.Join(" ", columns.Select(c => r[c].ToString()))));
+        }
+
+        [Fact]
+        public void Extract_FillsOneRowPerCodeWithTheIndicatorsInsideThePurchaseWindow()
+        {
+            int cid = Buy();
+            try
+            {
+                using (Form main = MainWindow())
+                {
+                    CustomQueryMainUI ui = Open(main);
+                    AddIndicators(ui);
+                    Call(ui, "menu_tool_distilldata_ItemClick", null, null);
+                    // the close price of 2025-12-31, the last day of the purchase window, not that of 2026-01-05
+                    Assert.Equal("000001 2.3100 11.70;000002 0.5200 6.90;600000 1.8400 10.20", Rows(Grid(ui), "CODE", "EPS", "CLSPRC"));
+                }
+            }
+            finally
+            {
+                Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+            }
+        }
+
+        [Fact]
+        public void CustomQueryWindow_LoadsIndicatorTreeAndCodeTypesFromTheServer()
+        {
+            SignIn(new Random().Next(100000, int.MaxValue));
 
             using (CustomQueryMainUI ui = new CustomQueryMainUI("自定义查询", "custom_icon") { ModelTypeID = 1, FieldTypeID = 2 })
             {
@@ -48,9 +165,9 @@ namespace GTA.ZENVOVEL.Tests
                 TreeView tree = (TreeView)Find(ui, "trv_Indicators");
                 TreeNode table = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "股票数据库").Nodes[0];
                 Assert.Equal(new[] { "公司全称", "注册资本", "成立日期" }, table.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                // the sample user bought no database: its fields are marked red
+                // a user who bought no database: its fields are marked red
                 Assert.All(table.Nodes.Cast<TreeNode>(), n => Assert.Equal(System.Drawing.Color.Red, n.BackColor));
-                Assert.Equal(new[] { "000001", "600000" }, CDataQueryCommon.HavingDataView.Cast<DataRowView>().Select(r => r["CODE"].ToString()).OrderBy(c => c));
+                Assert.Equal(new[] { "000001", "000002", "600000" }, CDataQueryCommon.HavingDataView.Cast<DataRowView>().Select(r => r["CODE"].ToString()).OrderBy(c => c));
             }
         }
     }

@@ -1290,7 +1290,12 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
             DataTable table = new DataTable(tableName);
             set.Tables.Add(table);
             database.LoadDataSet(dbCommand, set, tableName);
-
+            rowCount = table.Rows.Count;
+            for (int i = rowCount - 1; i >= 0; i--)
+            {
+                if (i < (pageNo - 1) * pageSize || i >= pageNo * pageSize)
+                    table.Rows.RemoveAt(i);
+            }
 
             return set;
         }

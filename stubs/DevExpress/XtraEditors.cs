@@ -231,6 +231,12 @@ namespace DevExpress.XtraEditors
                 else if (value != null && DateTime.TryParse(value.ToString(), out d)) Value = d;
             }
         }
+        /// <summary>Text as DevExpress takes it: any date text the culture reads (Mono's picker takes only its own format).</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { DateTime d; if (DateTime.TryParse(value, out d)) Value = d; }
+        }
         public event EventHandler EditValueChanged;
         public event ClosedEventHandler Closed;
         protected override void OnValueChanged(EventArgs e)

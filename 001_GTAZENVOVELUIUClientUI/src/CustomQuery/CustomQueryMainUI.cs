@@ -347,6 +347,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
         private void LoadInitial()
         {
             CodeSelect_Panel.Text = this.Text;
+            // 处理状态栏显示（进度条），如单表查询窗体加载时
+            ProcessBar.CProcessCommonClass.ProgressBar = ProcessBar.CMainProcessBar.ProcessBarItem;
             // Handlers are assigned with '=', replacing any earlier delegate. Running LoadInitial
             // again does not stack duplicate handlers.
             this.ucIndicatorsSelect1.IndicatorsSelectEvent = new UserControls.IndicatorsSelectHander(AddIndicatorsToGridControl);

@@ -154,6 +154,48 @@ namespace GTA.ZENVOVEL.Tests
             }
         }
 
+        /// <summary>Answers the next modal dialog of the type when it shows (the window's ShowDialog blocks).</summary>
+        private static void WhenShown<T>(Action<T> answer) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                Application.Idle -= idle;
+                answer(dialog);
+            };
+            Application.Idle += idle;
+        }
+
+        [Fact]
+        public void AdvancedFilter_KeepsOnlyTheMatchingRows()
+        {
+            int cid = Buy();
+            try
+            {
+                using (Form main = MainWindow())
+                {
+                    CustomQueryMainUI ui = Open(main);
+                    AddIndicators(ui);
+                    Call(ui, "menu_tool_distilldata_ItemClick", null, null);
+                    WhenShown<AdvancedFilterUI>(filter =>
+                    {
+                        DataGridView rows = (DataGridView)Find(filter, "dgv_Condition");
+                        // the field as the drop-down cell of Mono's grid keeps it: its title
+                        ((DataTable)rows.DataSource).Rows.Add("每股收益", "大于", "1", true);
+                        Call(filter, "btn_OK_Click", null, EventArgs.Empty);
+                    });
+                    Call(ui, "menu_tool_advancedfilter_ItemClick", null, null);
+                    Assert.Equal("000001 2.3100;600000 1.8400", Rows(Grid(ui), "CODE", "EPS"));
+                }
+            }
+            finally
+            {
+                Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+            }
+        }
+
         [Fact]
         public void CustomQueryWindow_LoadsIndicatorTreeAndCodeTypesFromTheServer()
         {

@@ -111,6 +111,17 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                     result.ImportRow(row);
                 }
             }
+            // Mono 的下拉单元格可能存入显示的标题而非字段名：按 FieldList 换回字段名
+            foreach (DataRow row in result.Rows)
+            {
+                foreach (DataRow field in this.FieldList.Rows)
+                {
+                    if (row["Fields"].ToString() == field["TITLE"].ToString())
+                    {
+                        row["Fields"] = field["FLDNAME"];
+                    }
+                }
+            }
             this.Tag = result;
             this.DialogResult = DialogResult.OK;
         }

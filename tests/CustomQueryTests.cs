@@ -196,6 +196,81 @@ namespace GTA.ZENVOVEL.Tests
             }
         }
 
+        /// <summary>
+        /// Closes each message box the window shows (Mono's MessageBoxForm) and keeps its text, until disposed.
+        /// </summary>
+        private sealed class MessageBoxes : IDisposable
+        {
+            public readonly List<string> Texts = new List<string>();
+
+            public MessageBoxes() { Application.Idle += Answer; }
+
+            private void Answer(object sender, EventArgs e)
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Texts.AddRange(box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => t != null));
+                    box.Close();
+                }
+            }
+
+            public void Dispose() { Application.Idle -= Answer; }
+        }
+
+        [Fact]
+        public void Extract_WithoutIndicators_ShowsTheWindowsMessage()
+        {
+            SignIn(new Random().Next(100000, int.MaxValue));
+            using (Form main = MainWindow())
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                CustomQueryMainUI ui = Open(main);
+                Call(ui, "menu_tool_distilldata_ItemClick", null, null);
+                Assert.Contains("请先选择字段！", boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void Template_SavedThenOpenedInANewWindow_GivesTheSameFields()
+        {
+            int cid = Buy();
+            string models = Path.Combine(Application.StartupPath, ConfigurationManager.AppSettings["XmlModelPath"]);
+            if (Directory.Exists(models)) Directory.Delete(models, true);
+            try
+            {
+                using (Form main = MainWindow())
+                using (MessageBoxes boxes = new MessageBoxes())
+                {
+                    CustomQueryMainUI ui = Open(main);
+                    AddIndicators(ui);
+                    WhenShown<AfreshModelNameUI>(name =>
+                    {
+                        Find(name, "txt_ModelName").Text = "两个指标";
+                        Call(name, "btn_Sure_Click", null, EventArgs.Empty);
+                    });
+                    Call(ui, "menu_tool_savemodel_ItemClick", null, null);
+                    Assert.Contains("保存成功", boxes.Texts);
+                    ui.Dispose();
+
+                    CustomQueryMainUI again = Open(main);
+                    // the 模板 page, where the template tree loads
+                    ((DevExpress.XtraTab.XtraTabControl)Find(again, "xtc_selectField")).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Find(again, "xtp_customModel");
+                    TreeView tree = (TreeView)Find(again, "trv_FieldModel");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "两个指标");
+                    Call(Find(again, "ucCustomFieldModel1"), "trv_FieldModel_DoubleClick", null, EventArgs.Empty);
+                    DevExpress.XtraTab.XtraTabControl pages = (DevExpress.XtraTab.XtraTabControl)Find(again, "xtc_ModelSetting");
+                    Assert.Equal("两个指标", pages.SelectedTabPage.Text);
+                    UCGridControl grid = pages.SelectedTabPage.Controls.OfType<UCGridControl>().Single();
+                    Assert.Equal(new[] { "CODE", "TITLE", "EPS", "CLSPRC" }, grid.DataGridView.Columns.Cast<GridColumn>().Select(c => c.FieldName));
+                }
+            }
+            finally
+            {
+                Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+            }
+        }
+
         [Fact]
         public void CustomQueryWindow_LoadsIndicatorTreeAndCodeTypesFromTheServer()
         {

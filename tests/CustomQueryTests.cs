@@ -94,11 +94,11 @@ namespace GTA.ZENVOVEL.Tests
         /// The window as FrmMain shows it (an MDI child: the waiting dialog is placed by the main window) for a user who
         /// bought the stock database for 2025, with the three sample codes in its grid.
         /// </summary>
-        private static CustomQueryMainUI Open(Form main)
+        private static CustomQueryMainUI Open(Form main, bool codes = true)
         {
             CustomQueryMainUI ui = new CustomQueryMainUI("自定义查询", "custom_icon") { ModelTypeID = 1, FieldTypeID = 2, MdiParent = main };
             ui.Show();
-            Call(ui, "AddCodeToDataGrid", CDataQueryCommon.HavingDataView.ToTable().DefaultView);
+            if (codes) Call(ui, "AddCodeToDataGrid", CDataQueryCommon.HavingDataView.ToTable().DefaultView);
             return ui;
         }
 
@@ -268,6 +268,30 @@ namespace GTA.ZENVOVEL.Tests
             finally
             {
                 Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+            }
+        }
+
+        [Fact]
+        public void Codes_SavedAsTextAndImportedBack_GiveTheSameCodes()
+        {
+            SignIn(new Random().Next(100000, int.MaxValue));
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                using (Form main = MainWindow())
+                {
+                    CustomQueryMainUI ui = Open(main);
+                    // what the save dialog's file name (.txt) leads to, then the import of that file into a new window
+                    Assert.True(CCommonMethod.SavedCodesCommon(Grid(ui), 1, file));
+                    CustomQueryMainUI again = Open(main, false);
+                    CCommonMethod.ImportCodesFromTXT(file);
+                    Call(again, "GetAvailabilityStockList", CCommonMethod.AvailabilityStr, CCommonMethod.InvalidationStr);
+                    Assert.Equal("000001 平安银行;000002 万科A;600000 浦发银行", Rows(Grid(again), "CODE", "TITLE"));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
 

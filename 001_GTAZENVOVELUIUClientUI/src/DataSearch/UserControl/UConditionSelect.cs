@@ -24,12 +24,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
             grid.AllowUserToAddRows = true;
             grid.EditMode = DataGridViewEditMode.EditOnEnter;
             grid.Columns.Add(new DataGridViewComboBoxColumn { Name = "FieldName", DataPropertyName = "FieldName", HeaderText = Resources.FieldTitle, Width = 160 });
-            DataGridViewComboBoxColumn conditionColumn = new DataGridViewComboBoxColumn { Name = "Condition", DataPropertyName = "Condition", HeaderText = Resources.FilterCondition, Width = 120 };
+            DataGridViewComboBoxColumn conditionColumn = new DataGridViewComboBoxColumn { Name = "Condition", DataPropertyName = "Condition", HeaderText = "条件", Width = 120 };
             conditionColumn.Items.AddRange(Resources.Equal, Resources.UnEqualTo, Resources.Larger, Resources.LargerAndEqual, Resources.LessThan,
                 Resources.LessAndEqual, Resources.ContainsCharacterString, Resources.NoCharacterString, Resources.DateSelect,
                 CDataQueryCommon.M_EQUALNULL, CDataQueryCommon.M_EQUALNOTNULL);
             grid.Columns.Add(conditionColumn);
-            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ConditionValue", DataPropertyName = "ConditionValue", HeaderText = Resources.FilterTitle, Width = 160 });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ConditionValue", DataPropertyName = "ConditionValue", HeaderText = "条件值", Width = 160 });
             grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "IsNeed", DataPropertyName = "IsNeed", HeaderText = "and", Width = 50 });
             grid.CellValueChanged += grid_CellValueChanged;
             grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };

@@ -6,10 +6,17 @@ CREATE TABLE IF NOT EXISTS TSM_USERSESSION (
   LOGOUTTIME DATETIME);
 
 -- Sample rows for runs of the stand-in server (database ZENVOVEL; tables in 005 sql/data-schema.sql). Idempotent.
--- The sample user: name demo, password demo; CPWD holds what the client sends, UtilityClass.MD5Encrypt("demo")
--- (MD5 of the UTF-16LE text, upper-case hex). No purchase rows (TBCUSTOMERDATA): the user has bought nothing.
-INSERT IGNORE INTO TSM_CLIENTCUSTOMER (CCID, CLOGIN, CPWD, CNAME, SERVERID)
-  VALUES (1, 'demo', '3345A578AB6869F76EA3CFAEFC55C4CB', 'Demo User', 1);
+-- The sample users; CPWD holds what the client sends, UtilityClass.MD5Encrypt(password) (MD5 of the UTF-16LE text,
+-- upper-case hex). demo / demo (user type 0), whose service ends a year after the day the data is loaded; personal /
+-- personal, an individual (CTYPEID 1) whose service ends 10 days after it, so that the client's expiry reminder shows.
+-- Each load sets the dates again. No purchase rows (TBCUSTOMERDATA): neither user has bought anything.
+INSERT INTO TSM_CLIENTCUSTOMER (CCID, CLOGIN, CPWD, CNAME, SERVERID, DEPT, PHONE, EMAIL, CTYPEID, STARTSERVICE, ENDSERVICE) VALUES
+  (1, 'demo', '3345A578AB6869F76EA3CFAEFC55C4CB', 'Demo User', 1, 'Research Department', '0755-83000001',
+   'demo@example.com', 0, '2024-01-01', DATE_ADD(CURDATE(), INTERVAL 1 YEAR)),
+  (2, 'personal', '3FB55D1E0071F0F18D61BD7FAB07EB1F', 'Personal User', 1, 'Personal', '13800000002',
+   'personal@example.com', 1, DATE_SUB(CURDATE(), INTERVAL 355 DAY), DATE_ADD(CURDATE(), INTERVAL 10 DAY))
+  ON DUPLICATE KEY UPDATE DEPT = VALUES(DEPT), PHONE = VALUES(PHONE), EMAIL = VALUES(EMAIL), CTYPEID = VALUES(CTYPEID),
+  STARTSERVICE = VALUES(STARTSERVICE), ENDSERVICE = VALUES(ENDSERVICE);
 -- The custom-query menu (captions, hints and icons are Properties.Resources keys of the client).
 INSERT IGNORE INTO TCM_UIMENU (MENUID, SHOWORDER, MLANGVALUE, MLANGDESCRIP, IMAGESTR, ICONSTR, CODETREEID, INDICATORSTREEID)
   VALUES (1, 1, 'Menu_StockCustomQuery', 'Menu_StockCustomQueryHint', 'custom_zb', 'custom_icon', 1, 2);
@@ -65,6 +72,38 @@ INSERT IGNORE INTO TSM_DBHELPPDF (HELPID, DBID, LANGTYPEID, TITLE, UPDATESTATE, 
 '303030303030303039203030303030206E200A30303030303030303538203030303030206E200A3030303030303031313520303030303020',
 '6E200A30303030303030323431203030303030206E200A30303030303030333438203030303030206E200A747261696C65720A3C3C202F53',
 '697A652036202F526F6F74203120302052203E3E0A7374617274787265660A3431380A2525454F460A')));
+-- The rest of 005's data layer (ids from 30 up): the stock database's name; MACRODB (DBID 30) with its table MAC_GDP
+-- (concept 3000), the table's three fields with their data types, the unit of GDP and the tree nodes of concept 3000;
+-- FMD model 30 reads the year and GDP of MAC_GDP (the growth field and one condition are deleted: UPDATESTATE 2); the
+-- fund and index code lists.
+UPDATE TSM_DBS SET DBNAME = 'STOCKDB' WHERE DBID = 1 AND DBNAME IS NULL;
+INSERT IGNORE INTO TSM_DBS (DBID, MLANGID, DBNAME) VALUES (30, NULL, 'MACRODB');
+INSERT IGNORE INTO TSM_TBS (TBID, TBNAME, DBID, SHOWORDER, MLANGID, UPDATEID, UPDATESTATE, UPDATETIME)
+  VALUES (3001, 'MAC_GDP', 30, 1, 3001, 1, 0, '2024-01-02');
+INSERT IGNORE INTO TRM_UIMULLANG (MLANGID, LANGTYPEID, TITLE, DESCRIPTION) VALUES
+  (3001, 1, '国内生产总值', '年度国内生产总值及其增长率'), (3001, 2, 'Gross domestic product', 'Yearly GDP and its growth');
+INSERT IGNORE INTO TRM_CONCTB (CONCID, TBID) VALUES (3000, 3001);
+INSERT IGNORE INTO TCM_DATATYPE (DATATYPEID, TYPENAME) VALUES (301, 'int'), (302, 'decimal');
+INSERT IGNORE INTO TSM_FLDS (FLDID, FLDNAME, TBID, DATATYPEID) VALUES
+  (3011, 'ACCYEAR', 3001, 301), (3012, 'GDP', 3001, 302), (3013, 'GROWTH', 3001, 302);
+INSERT IGNORE INTO TRM_CONCFLD (CONCID, FLDID) VALUES (3000, 3011), (3000, 3012), (3000, 3013);
+INSERT IGNORE INTO FieldData_View (FLDID, LANGTYPEID, CONCID, KID, SHOWORDER, TBID, FLDNAME, TITLE, UNITID, DATATYPEID) VALUES
+  (3011, 1, 3000, 0, 1, 3001, 'ACCYEAR', '会计年度', NULL, 301), (3012, 1, 3000, 0, 2, 3001, 'GDP', '国内生产总值', 3001, 302),
+  (3013, 1, 3000, 0, 3, 3001, 'GROWTH', '增长率', NULL, 302),
+  (3011, 2, 3000, 0, 1, 3001, 'ACCYEAR', 'Year', NULL, 301), (3012, 2, 3000, 0, 2, 3001, 'GDP', 'GDP', 3001, 302),
+  (3013, 2, 3000, 0, 3, 3001, 'GROWTH', 'Growth', NULL, 302);
+INSERT IGNORE INTO TCM_UNIT_View (UNITID, LANGTYPEID, VALUE, DESCRIPTION) VALUES
+  (3001, 1, 100000000, '亿元'), (3001, 2, 100000000, '100 million yuan');
+INSERT IGNORE INTO TSM_NODE (NODEID, PID, MID, CONCID) VALUES (3000, 0, 30, NULL), (3001, 3000, 30, 3000);
+INSERT IGNORE INTO MAC_GDP (ACCYEAR, GDP, GROWTH, UPDATESTATE) VALUES
+  (2019, 98.65, 6.0, 2), (2021, 114.92, 8.4, 0), (2022, 120.47, 3.0, 0), (2023, 126.06, 5.2, 0);
+INSERT IGNORE INTO TRM_MODELMF_FMD (MFLDSID, MID, MFLDNAME, UPDATESTATE) VALUES (3021, 30, 'YEAR', 0), (3022, 30, 'VALUE', 0);
+INSERT IGNORE INTO TRM_MODELFLDS_FMD (MODELFLDSID, MID, FLDID, TYPE, MFLDSID, UPDATESTATE) VALUES
+  (3031, 30, 3011, 1, 3021, 0), (3032, 30, 3012, 2, 3022, 0), (3033, 30, 3013, 2, NULL, 2);
+INSERT IGNORE INTO TRM_MODECONDITION_FMD (MID, `CONDITION`, UPDATESTATE) VALUES (30, 'ACCYEAR>=2022', 0), (30, 'ACCYEAR>=2000', 2);
+INSERT IGNORE INTO TSM_FUNDCONCEPTPLATE (CODE, MCONME, DEPNAME) VALUES
+  ('000001', '华夏基金', '股票型'), ('110011', '易方达基金', '混合型'), ('161725', '招商基金', '股票型');
+INSERT IGNORE INTO TSM_STOCKINDEX (CODE, INDEXCODE) VALUES ('000001', '000300'), ('600000', '000300'), ('600000', '000016');
 -- The custom query's extract (tree 2): 每股收益 of the financial indicators (STK_FININDEX, key 会计期间: year and
 -- report period, TCM_KEYS.KEYTYPE 5) and 收盘价 of the quotes (STK_MKTQUOTE, key 交易日期: the latest day on or
 -- before the date, KEYTYPE 4), both in 元 (unit editor), for three codes and several dates. Rows count only inside the

@@ -12,6 +12,7 @@ using GTA.ZENVOVEL.UI.UClientUI.Common;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SetParameter;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using GTA.ZENVOVEL.UI.UClientUI.ProcessBar;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Xunit;
@@ -197,7 +198,8 @@ namespace GTA.ZENVOVEL.Tests
         }
 
         /// <summary>
-        /// Closes each message box the window shows (Mono's MessageBoxForm) and keeps its text, until disposed.
+        /// Answers each message box the window shows (Mono's MessageBoxForm) with its first button (OK, Yes) and keeps its
+        /// text, until disposed.
         /// </summary>
         private sealed class MessageBoxes : IDisposable
         {
@@ -211,7 +213,8 @@ namespace GTA.ZENVOVEL.Tests
                 {
                     Texts.AddRange(box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                         .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => t != null));
-                    box.Close();
+                    Button first = box.Controls.OfType<Button>().OrderBy(b => b.Left).FirstOrDefault();
+                    if (first != null) first.PerformClick(); else box.Close();
                 }
             }
 
@@ -292,6 +295,55 @@ namespace GTA.ZENVOVEL.Tests
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void FieldSearch_LocatesTheFieldInTheIndicatorTree()
+        {
+            SignIn(new Random().Next(100000, int.MaxValue));
+            using (Form main = MainWindow())
+            {
+                CustomQueryMainUI ui = Open(main);
+                Call(ui, "menu_tool_fieldsearch_ItemClick", null, null);
+                IndicatorsSearchUI search = IndicatorsSearchUI.Instance;
+                try
+                {
+                    DataView found = (DataView)((UCGridControl)Find(search, "ucGridControl1")).DataSource;
+                    // a double click on the row of 注册资本
+                    Call(search, "DoubleOrientation", found.Cast<DataRowView>().First(r => r.Row.ItemArray.Contains("注册资本")).Row);
+                    TreeView tree = (TreeView)Find(ui, "trv_Indicators");
+                    Assert.Equal("注册资本", tree.SelectedNode.Text);
+                    Assert.Equal("公司基本信息", tree.SelectedNode.Parent.Text);
+                }
+                finally
+                {
+                    search.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void DeleteField_RemovesTheFocusedIndicatorColumn()
+        {
+            int cid = Buy();
+            try
+            {
+                using (Form main = MainWindow())
+                using (MessageBoxes boxes = new MessageBoxes())
+                {
+                    CustomQueryMainUI ui = Open(main);
+                    AddIndicators(ui);
+                    GridView view = ((UCGridControl)Find(ui, "ucGridControl1")).DataGridView;
+                    view.FocusedColumn = view.Columns["EPS"];
+                    Call(ui, "menu_tool_deletefields_ItemClick", null, null);
+                    Assert.Contains("确定要删除吗？", boxes.Texts);
+                    Assert.Equal(new[] { "CODE", "TITLE", "CLSPRC" }, view.Columns.Cast<GridColumn>().Select(c => c.FieldName));
+                }
+            }
+            finally
+            {
+                Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
             }
         }
 

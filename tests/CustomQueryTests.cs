@@ -238,8 +238,9 @@ namespace GTA.ZENVOVEL.Tests
         public void Template_SavedThenOpenedInANewWindow_GivesTheSameFields()
         {
             int cid = Buy();
-            string models = Path.Combine(Application.StartupPath, ConfigurationManager.AppSettings["XmlModelPath"]);
-            if (Directory.Exists(models)) Directory.Delete(models, true);
+            // the templates of the indicator tree 2 (FieldTypeID): start from none
+            string models = Path.Combine(Application.StartupPath, ConfigurationManager.AppSettings["XmlModelPath"], "2_ModelData.xml");
+            if (File.Exists(models)) File.Delete(models);
             try
             {
                 using (Form main = MainWindow())

@@ -28,4 +28,8 @@ done
 for db in ZENVOVEL ZENVOVEL_LOG GTA_LOG; do $sql $db < 005_GTAZENVOVELDALDDataQueryDAL/sql/getdate.sql; done
 for db in ZENVOVEL_LOG GTA_LOG; do $sql $db < 005_GTAZENVOVELDALDDataQueryDAL/sql/log-schema.sql; done
 $sql master < stubs/Database/master.sql
-for f in 005_GTAZENVOVELDALDDataQueryDAL/sql/data-schema.sql stubs/Database/sample-data.sql; do $sql ZENVOVEL < $f; done
+# the CONNECT engine (Debian mariadb-plugin-connect) writes the dBase files of p_exportdbf
+[ "$($sql -N -e "SELECT COUNT(*) FROM information_schema.ENGINES WHERE ENGINE='CONNECT'")" = 1 ] || \
+  $sql -e "INSTALL SONAME 'ha_connect'" || echo "start-db.sh: no CONNECT engine (mariadb-plugin-connect): no dbf export" >&2
+for f in 005_GTAZENVOVELDALDDataQueryDAL/sql/data-schema.sql 005_GTAZENVOVELDALDDataQueryDAL/sql/export-procs.sql \
+  stubs/Database/sample-data.sql; do $sql ZENVOVEL < $f; done

@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DevExpress.Data;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -489,8 +490,18 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public BaseExportLink CreateExportLink(IExportProvider provider) { return new GridViewExportLink(this, provider); }
         public void ExportToText(string filePath, string separator, bool quoteStringsWithSeparators, Encoding encoding) { WriteText(filePath, separator, quoteStringsWithSeparators, encoding); }
-        /// <summary>Writes the table tab-separated (Excel opens it).</summary>
-        public void ExportToXls(string filePath) { WriteText(filePath, "\t", false, Encoding.UTF8); }
+        /// <summary>Writes the visible columns' captions and the rows' display texts as an XML spreadsheet (Excel opens it).</summary>
+        public void ExportToXls(string filePath)
+        {
+            var columns = VisibleColumns.Cast<GridColumn>().ToList();
+            var rows = new List<IEnumerable<string>> { columns.Select(c => c.Caption) };
+            for (int r = 0; r < RowCount; r++) { int row = r; rows.Add(columns.Select(c => GetRowCellDisplayText(row, c))); }
+            XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
+            new XDocument(new XProcessingInstruction("mso-application", "progid=\"Excel.Sheet\""),
+                new XElement(ss + "Workbook", new XAttribute(XNamespace.Xmlns + "ss", ss), new XElement(ss + "Worksheet", new XAttribute(ss + "Name", "Sheet1"),
+                    new XElement(ss + "Table", rows.Select(cells => new XElement(ss + "Row", cells.Select(t => new XElement(ss + "Cell",
+                        new XElement(ss + "Data", new XAttribute(ss + "Type", "String"), t ?? ""))))))))).Save(filePath);
+        }
 
         /// <summary>Writes the visible columns' captions and the rows' display texts, one line per row.</summary>
         internal void WriteText(string filePath, string separator, bool quote, Encoding encoding)

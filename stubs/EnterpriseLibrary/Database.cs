@@ -12,7 +12,8 @@
 //   the end of the text); "1=1AND" (no space; SQL Server splits it, MariaDB reads "1AND" as a name) gets its space;
 //   "+" between a string literal and a parameter becomes "||" (sql_mode=MSSQL joins strings with it); and
 //   "EXEC [db.dbo.]proc @a = x, @b = y" becomes "CALL [db.]proc(x, y)"; the column name CONDITION, a reserved word in
-//   MariaDB only, is quoted.
+//   MariaDB only, is quoted. A stored procedure's text parameter that holds a SELECT (SQL that the procedure runs) is
+//   rewritten the same way.
 using System;
 using System.Configuration;
 using System.Data;
@@ -148,6 +149,9 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
         {
             if (command == null) return null;
             command.CommandText = Rewrite(command.CommandText);
+            if (command.CommandType == CommandType.StoredProcedure)
+                foreach (DbParameter p in command.Parameters)
+                    if (p.Value is string text && Regex.IsMatch(text, @"^\s*SELECT\b", RegexOptions.IgnoreCase)) p.Value = Rewrite(text);
             command.Connection = conn;
             command.Transaction = tran;
             command.UpdatedRowSource = UpdateRowSource.None;

@@ -6,9 +6,12 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using GTA.ZENVOVEL.COMM.CommonClass;
+using GTA.ZENVOVEL.COMM.CommonClass.DataQuery;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL.IntroduceManage;
 using ICSharpCode.SharpZipLib.GZip;
@@ -129,6 +132,9 @@ namespace StubServer
 
         [OperationContract(Action = Program.Ns + "Get_FundByDepName"), XmlSerializerFormat]
         DataSet Get_FundByDepName(string[] depNameList);
+
+        [OperationContract(Action = Program.Ns + "ExportDataResult"), XmlSerializerFormat]
+        FileResponse[] ExportDataResult(ExportAttributeParameter exportAttributeParameter, string fileName, string dirPath, string dbtPath);
     }
 
     public class DataQueryService : IDataQueryService
@@ -220,6 +226,29 @@ namespace StubServer
         public DataSet Get_FundByManage(string[] manageList) { return bal.Get_FundByManage(List(manageList)); }
 
         public DataSet Get_FundByDepName(string[] depNameList) { return bal.Get_FundByDepName(List(depNameList)); }
+
+        /// <summary>
+        /// The export of a single query: 005 writes the file named fileName (through the database's export procedures) into
+        /// a folder of its own that the database server may write to; the file, and the memo file dbtPath beside it where
+        /// there is one, go back for the client to write into its folder dirPath.
+        /// </summary>
+        public FileResponse[] ExportDataResult(ExportAttributeParameter exportAttributeParameter, string fileName, string dirPath, string dbtPath)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Process.Start("chmod", "777 " + dir).WaitForExit();
+            try
+            {
+                exportAttributeParameter.FilePath = Path.Combine(dir, fileName);
+                bal.ExportDataResult(exportAttributeParameter);
+                return new[] { exportAttributeParameter.FilePath, Path.Combine(dir, dbtPath ?? string.Empty) }.Where(File.Exists)
+                    .Select(f => new FileResponse { fileData = File.ReadAllBytes(f) }).ToArray();
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
 
         /// <summary>The inverse of the client's ZipHandle.GetUnZipBytes + WebSerializatior.UnSerialDataSetWithRemotingBinary.</summary>
         private static byte[] Pack(DataSet ds)

@@ -434,7 +434,85 @@ namespace GTA.ZENVOVEL.SERVICE.RalleMex.DataQueryService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public partial class ExportAttributeParameter {
         
+        private string dataTableNameField;
+        
+        private string whereConditionField;
+        
+        private string whereSpecialConditionField;
+        
+        private System.Data.DataSet orderKeyDSField;
+        
         private bool isSortNewField;
+        
+        private string[] fieldsListField;
+        
+        private string fieldListStrField;
+        
+        private string backUpFieldListStrField;
+        
+        private string filePathField;
+        
+        private int exportTypeField;
+        
+        private string colCompartField;
+        
+        private string rowCompartField;
+        
+        private string fileTypeField;
+        
+        private int countPageField;
+        
+        private int currentPageField;
+        
+        private int pageSizeField;
+        
+        private int rowCountField;
+        
+        private int lastPageField;
+        
+        private string orderFldNameField;
+        
+        private int isBestrowSuperadditionField;
+        
+        /// <remarks/>
+        public string DataTableName {
+            get {
+                return this.dataTableNameField;
+            }
+            set {
+                this.dataTableNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string WhereCondition {
+            get {
+                return this.whereConditionField;
+            }
+            set {
+                this.whereConditionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string WhereSpecialCondition {
+            get {
+                return this.whereSpecialConditionField;
+            }
+            set {
+                this.whereSpecialConditionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.Data.DataSet OrderKeyDS {
+            get {
+                return this.orderKeyDSField;
+            }
+            set {
+                this.orderKeyDSField = value;
+            }
+        }
         
         /// <remarks/>
         public bool IsSortNew {
@@ -443,6 +521,156 @@ namespace GTA.ZENVOVEL.SERVICE.RalleMex.DataQueryService {
             }
             set {
                 this.isSortNewField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string[] FieldsList {
+            get {
+                return this.fieldsListField;
+            }
+            set {
+                this.fieldsListField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string FieldListStr {
+            get {
+                return this.fieldListStrField;
+            }
+            set {
+                this.fieldListStrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string BackUpFieldListStr {
+            get {
+                return this.backUpFieldListStrField;
+            }
+            set {
+                this.backUpFieldListStrField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string FilePath {
+            get {
+                return this.filePathField;
+            }
+            set {
+                this.filePathField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int ExportType {
+            get {
+                return this.exportTypeField;
+            }
+            set {
+                this.exportTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string ColCompart {
+            get {
+                return this.colCompartField;
+            }
+            set {
+                this.colCompartField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string RowCompart {
+            get {
+                return this.rowCompartField;
+            }
+            set {
+                this.rowCompartField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string FileType {
+            get {
+                return this.fileTypeField;
+            }
+            set {
+                this.fileTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int CountPage {
+            get {
+                return this.countPageField;
+            }
+            set {
+                this.countPageField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int CurrentPage {
+            get {
+                return this.currentPageField;
+            }
+            set {
+                this.currentPageField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int PageSize {
+            get {
+                return this.pageSizeField;
+            }
+            set {
+                this.pageSizeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int RowCount {
+            get {
+                return this.rowCountField;
+            }
+            set {
+                this.rowCountField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int LastPage {
+            get {
+                return this.lastPageField;
+            }
+            set {
+                this.lastPageField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string OrderFldName {
+            get {
+                return this.orderFldNameField;
+            }
+            set {
+                this.orderFldNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int IsBestrowSuperaddition {
+            get {
+                return this.isBestrowSuperadditionField;
+            }
+            set {
+                this.isBestrowSuperadditionField = value;
             }
         }
     }

@@ -11,15 +11,15 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
         /// <returns>返回验证结果</returns>
         public static bool CheckedFilePathAvailability(string _filePath)
         {
-            // The path must contain a backslash after the first character, and the folder before
-            // the last one must exist.
+            // The path must contain a backslash (or the system's separator) after the first character,
+            // and the folder before the last one must exist.
             int index = -1;
-            index = _filePath.LastIndexOf("\\");
+            index = _filePath.LastIndexOfAny(new char[] { '\\', System.IO.Path.DirectorySeparatorChar });
             if (index > 0)
             {
                 // Only the directory is checked; the file name itself is not validated, so
                 // "C:\dir\" passes if C:\dir exists.
-                if (System.IO.Directory.Exists(_filePath.Substring(0, _filePath.LastIndexOf("\\"))))
+                if (System.IO.Directory.Exists(_filePath.Substring(0, index)))
                 {
                     return true;
                 }

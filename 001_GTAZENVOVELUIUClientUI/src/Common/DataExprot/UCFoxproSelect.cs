@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using GTA.ZENVOVEL.UI.UClientUI.Properties;
 using GTA.ZENVOVEL.UI.UClientUI.DataExport;
 
@@ -11,27 +13,40 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
     /// </summary>
     public class UCFoxproSelect : DevExpress.XtraEditors.XtraUserControl, IDataExprot
     {
-        private readonly TextBox FilePath = new TextBox();
-        private readonly Button btn_Browse = new Button();
+        private readonly LabelControl labelControl1 = new LabelControl();
+        private readonly ButtonEdit FilePath = new ButtonEdit();
 
         public UCFoxproSelect()
         {
+            labelControl1.Text = "保存路径：";
+            labelControl1.Location = new Point(10, 10);
             FilePath.Name = "FilePath";
-            FilePath.Location = new Point(10, 10);
-            FilePath.Size = new Size(300, 21);
-            btn_Browse.Text = "...";
-            btn_Browse.Location = new Point(315, 9);
-            btn_Browse.Size = new Size(30, 23);
-            btn_Browse.Click += btn_Browse_Click;
+            FilePath.Location = new Point(100, 7);
+            FilePath.Size = new Size(340, 21);
+            FilePath.Properties.Buttons.Add(new EditorButton());
+            FilePath.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            FilePath.ButtonClick += new ButtonPressedEventHandler(FilePath_ButtonClick);
             this.Controls.Add(FilePath);
-            this.Controls.Add(btn_Browse);
-            this.Size = new Size(360, 45);
+            this.Controls.Add(labelControl1);
+            this.Size = new Size(460, 190);
+            this.Load += new EventHandler(UCFoxproSelect_Load);
+        }
+
+        /// <summary>
+        /// 恢复保存的路径（DataType为4时）
+        /// </summary>
+        private void UCFoxproSelect_Load(object sender, EventArgs e)
+        {
+            if (ExportMainUI.CreateDataSetUpEntity.DataType == 4)
+            {
+                FilePath.Text = ExportMainUI.CreateDataSetUpEntity.FilePath;
+            }
         }
 
         /// <summary>
         /// 选择保存的dbf文件，未以.dbf结尾时补上
         /// </summary>
-        private void btn_Browse_Click(object sender, EventArgs e)
+        private void FilePath_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             using (SaveFileDialog dialog = new SaveFileDialog())
             {

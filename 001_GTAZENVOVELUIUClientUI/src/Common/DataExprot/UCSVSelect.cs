@@ -155,9 +155,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
 				ExportMainUI.CreateDataSetUpEntity.FilePath = this.FilePath.Text;
 			}
 			ExportMainUI.CreateDataSetUpEntity.FileType = this.FileType();
-			// Row and column separators are always CRLF and tab here, whatever encoding is chosen.
+			// Rows end with CRLF; columns are split by commas, by tabs for Unicode (as the label says).
 			ExportMainUI.CreateDataSetUpEntity.RowComparts = "\r\n";
-			ExportMainUI.CreateDataSetUpEntity.ColComparts = "\t";
+			ExportMainUI.CreateDataSetUpEntity.ColComparts = this.FileType() == "1200" ? "\t" : ",";
 			ExportMainUI.CreateDataSetUpEntity.TextSet = null;
 			return true;
 		}

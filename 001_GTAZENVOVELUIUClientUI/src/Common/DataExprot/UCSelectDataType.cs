@@ -134,11 +134,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
             FilePath.Text = ExportMainUI.CreateDataSetUpEntity.FilePath;
             //获得数据库保存的类型，如果去掉事件，会触发radioGroup1.SelectedIndexChanged事件，导致刷新页面，选择文件类似会被重置
             radioGroup1.SelectedIndexChanged -= new EventHandler(radioGroup1_SelectedIndexChanged);
+            // The items exist before the saved selection is restored.
+            this.BindRadioSource();
             radioGroup1.SelectedIndex = ExportMainUI.EXPORTSELECTTYPE;
             radioGroup1.SelectedIndexChanged += new EventHandler(radioGroup1_SelectedIndexChanged);
-            // Items are added only when the group is empty. Adding them sets SelectedIndex to 0
-            // with the handler attached again, which clears FilePath on that first load.
-            this.BindRadioSource();
             // The items from the designer are replaced here, so the list and its order come only
             // from the three lines below.
             cmbCodePage.Properties.Items.Clear();

@@ -311,13 +311,15 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataExport
             }
             else if (setUp.DataType == 4)
             {
+                // 字段宽度：该列最长的值
                 foreach (DataColumn column in data.Columns)
                 {
-                    column.MaxLength = 1;
+                    int length = 1;
                     foreach (DataRow row in data.Rows)
                     {
-                        column.MaxLength = Math.Max(column.MaxLength, Encoding.Default.GetByteCount(row[column].ToString()));
+                        length = Math.Max(length, Encoding.Default.GetByteCount(row[column].ToString()));
                     }
+                    column.MaxLength = length;
                 }
                 new DBFExport(setUp.FilePath, data.CreateDataReader()).Export();
             }

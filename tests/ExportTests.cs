@@ -170,5 +170,55 @@ namespace GTA.ZENVOVEL.Tests
                 Assert.Equal(type == 4 ? new[] { new[] { "CODE", "CLOSEPRICE" } }.Concat(rows.Skip(1)) : rows, written);
             }
         }
+
+        [Fact]
+        public void NewCustomQuery_WizardHandsTheFileToTheWindowWhichWritesItsViewAsTxtCsvXls()
+        {
+            DataTable data = new DataTable();
+            data.Columns.Add("CODE");
+            data.Columns.Add("TITLE");
+            data.Rows.Add("000001", "平安银行");
+            data.Rows.Add("600000", "浦发银行");
+            using (Form holder = new Form())
+            using (GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomQueryMainUINew window = new GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomQueryMainUINew())
+            {
+                DevExpress.XtraGrid.GridControl grid = new DevExpress.XtraGrid.GridControl();
+                DevExpress.XtraGrid.Views.Grid.GridView view = new DevExpress.XtraGrid.Views.Grid.GridView();
+                grid.MainView = view;
+                holder.Controls.Add(grid);
+                holder.Show();
+                grid.DataSource = data;
+                view.Columns["CODE"].Caption = "代码";
+                // as CustomQueryMainUINew.menu_tool_exportdata_ItemClick: its view, and its ExportData on the wizard's event
+                ExportMainUI.ExportView = view;
+                ExportMainUI.UIExportDataDelegate handler = (ExportMainUI.UIExportDataDelegate)Delegate.CreateDelegate(typeof(ExportMainUI.UIExportDataDelegate), window,
+                    window.GetType().GetMethod("ExportData", BindingFlags.NonPublic | BindingFlags.Instance));
+                ExportMainUI.UIExportDataEvent += handler;
+                try
+                {
+                    foreach (int type in new[] { 0, 1, 2 })
+                    {
+                        string file = Path.Combine(dir, "n" + type + new[] { ".txt", ".csv", ".xls" }[type]);
+                        using (ExportMainUI wizard = new ExportMainUI { IsAloneOrCustomQuery = true })
+                        {
+                            wizard.Show();
+                            Application.DoEvents();
+                            Assert.Null(Click(wizard, "下一步"));
+                            ((DevExpress.XtraEditors.RadioGroup)Find(wizard, c => c.Name == "radioGroup1")).SelectedIndex = type;
+                            Find(wizard, c => c.Name == "FilePath").Text = file;
+                            Assert.Null(Click(wizard, "完成"));
+                            for (int i = 0; i < 100 && wizard.DialogResult == DialogResult.None; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+                            Assert.Equal(DialogResult.OK, wizard.DialogResult);
+                        }
+                        string[][] written = type == 2 ? ReadXls(file) : File.ReadAllLines(file, Encoding.GetEncoding(936)).Select(l => l.Split(',')).ToArray();
+                        Assert.Equal(new[] { new[] { "代码", "TITLE" }, new[] { "000001", "平安银行" }, new[] { "600000", "浦发银行" } }, written);
+                    }
+                }
+                finally
+                {
+                    ExportMainUI.UIExportDataEvent -= handler;
+                }
+            }
+        }
     }
 }

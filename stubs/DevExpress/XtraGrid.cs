@@ -495,7 +495,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var columns = VisibleColumns.Cast<GridColumn>().ToList();
             var rows = new List<IEnumerable<string>> { columns.Select(c => c.Caption) };
-            for (int r = 0; r < RowCount; r++) { int row = r; rows.Add(columns.Select(c => GetRowCellDisplayText(row, c))); }
+            for (int r = 0; r < RowCount; r++) { int row = r; rows.Add(columns.Select(c => ExportText(row, c))); }
             XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
             new XDocument(new XProcessingInstruction("mso-application", "progid=\"Excel.Sheet\""),
                 new XElement(ss + "Workbook", new XAttribute(XNamespace.Xmlns + "ss", ss), new XElement(ss + "Worksheet", new XAttribute(ss + "Name", "Sheet1"),
@@ -511,8 +511,15 @@ namespace DevExpress.XtraGrid.Views.Base
             var sb = new StringBuilder();
             sb.AppendLine(string.Join(separator, columns.Select(c => cell(c.Caption))));
             for (int r = 0; r < RowCount; r++)
-                sb.AppendLine(string.Join(separator, columns.Select(c => cell(GetRowCellDisplayText(r, c)))));
+                sb.AppendLine(string.Join(separator, columns.Select(c => cell(ExportText(r, c)))));
             File.WriteAllText(filePath, sb.ToString(), encoding);
+        }
+
+        /// <summary>A cell's display text, or its value where the grid column shows none (a column added to a grid already bound).</summary>
+        private string ExportText(int rowHandle, GridColumn column)
+        {
+            string text = GetRowCellDisplayText(rowHandle, column);
+            return string.IsNullOrEmpty(text) ? Convert.ToString(GetRowCellValue(rowHandle, column)) : text;
         }
 
         internal GridColumn ColumnOf(DataGridViewColumn c) { return Columns.Cast<GridColumn>().FirstOrDefault(g => g.Dgv == c); }

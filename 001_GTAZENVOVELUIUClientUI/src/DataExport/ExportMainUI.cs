@@ -95,8 +95,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataExport
             this.MinimizeBox = false;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new Size(480, 275);
-            pnlPage.SetBounds(0, 0, 480, 235);
+            this.ClientSize = new Size(480, 320);
+            pnlPage.SetBounds(0, 0, 480, 280);
             this.Controls.Add(pnlPage);
             btnBack = AddButton("上一步", 150, btnBack_Click);
             btnNext = AddButton("下一步", 230, btnNext_Click);
@@ -110,7 +110,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataExport
         {
             SimpleButton button = new SimpleButton();
             button.Text = text;
-            button.SetBounds(x, 243, 75, 25);
+            button.SetBounds(x, 288, 75, 25);
             button.Click += click;
             this.Controls.Add(button);
             return button;

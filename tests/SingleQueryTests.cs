@@ -68,6 +68,10 @@ namespace GTA.ZENVOVEL.Tests
 
         private static void SignIn(string server, string login, string password)
         {
+            // CGetService keeps the tables in a file cache under the program folder (shared by the test runs): start
+            // from the server's tables
+            string cache = Path.Combine(Application.StartupPath, System.Configuration.ConfigurationManager.AppSettings["IndexDataPath"]);
+            if (Directory.Exists(cache)) foreach (string file in Directory.GetFiles(cache, "*.cah")) File.Delete(file);
             Type config = typeof(DataMain).Assembly.GetType("GTA.ZENVOVEL.UI.UClientUI.UserDataConfig");
             object session = config.GetField("Instance").GetValue(null);
             config.GetField("m_selectServer").SetValue(null, server);

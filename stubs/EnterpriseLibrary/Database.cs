@@ -13,7 +13,8 @@
 //   "+" between a string literal and a parameter becomes "||" (sql_mode=MSSQL joins strings with it);
 //   "EXEC [db.dbo.]proc @a = x, @b = y" becomes "CALL [db.]proc(x, y)"; the column name CONDITION, a reserved word in
 //   MariaDB only, is quoted; and "CONVERT(VARCHAR(n), x, 120)" (style 120: yyyy-mm-dd hh:mi:ss, MariaDB's own text of a
-//   date) becomes "CONVERT(x, CHAR(n))".
+//   date) becomes "CONVERT(x, CHAR(n))". A stored procedure's text parameter that holds a SELECT (SQL that the procedure
+//   runs) is rewritten the same way.
 using System;
 using System.Configuration;
 using System.Data;
@@ -149,6 +150,9 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
         {
             if (command == null) return null;
             command.CommandText = Rewrite(command.CommandText);
+            if (command.CommandType == CommandType.StoredProcedure)
+                foreach (DbParameter p in command.Parameters)
+                    if (p.Value is string text && Regex.IsMatch(text, @"^\s*SELECT\b", RegexOptions.IgnoreCase)) p.Value = Rewrite(text);
             command.Connection = conn;
             command.Transaction = tran;
             command.UpdatedRowSource = UpdateRowSource.None;

@@ -8,11 +8,14 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Linq;
 using System.ServiceModel;
 using GTA.ZENVOVEL.COMM.CommonClass;
+using GTA.ZENVOVEL.COMM.CommonClass.DataQuery;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL.IntroduceManage;
 using ICSharpCode.SharpZipLib.GZip;
@@ -49,10 +52,10 @@ namespace StubServer
         string GetSettingCacheData();
 
         [OperationContract(Action = Program.Ns + "GetFile"), XmlSerializerFormat]
-        CacheFile GetFile();
+        FileResponse GetFile();
 
         [OperationContract(Action = Program.Ns + "GetOneFile"), XmlSerializerFormat]
-        CacheFile GetOneFile(string fileName);
+        FileResponse GetOneFile(string fileName);
 
         [OperationContract(Action = Program.Ns + "GetTCM_CODETYPE"), XmlSerializerFormat]
         byte[] GetTCM_CODETYPE();
@@ -140,13 +143,9 @@ namespace StubServer
 
         [OperationContract(Action = Program.Ns + "Get_FundByDepName"), XmlSerializerFormat]
         DataSet Get_FundByDepName(string[] depNameList);
-    }
 
-    /// <summary>The proxy's GetFileResponse: the file's bytes, GZip-packed.</summary>
-    [System.Xml.Serialization.XmlType(Namespace = Program.Ns)]
-    public class CacheFile
-    {
-        public byte[] fileData { get; set; }
+        [OperationContract(Action = Program.Ns + "ExportDataResult"), XmlSerializerFormat]
+        FileResponse[] ExportDataResult(ExportAttributeParameter exportAttributeParameter, string fileName, string dirPath, string dbtPath);
     }
 
     public class DataQueryService : IDataQueryService
@@ -175,9 +174,9 @@ namespace StubServer
             return last.ToString("yyyy-MM-dd HH:mm:ss");
         }
 
-        public CacheFile GetOneFile(string fileName) { return new CacheFile { fileData = GZipBytes(CacheBytes(fileName)) }; }
+        public FileResponse GetOneFile(string fileName) { return new FileResponse { fileData = GZipBytes(CacheBytes(fileName)) }; }
 
-        public CacheFile GetFile()
+        public FileResponse GetFile()
         {
             MemoryStream zip = new MemoryStream();
             using (ZipOutputStream stream = new ZipOutputStream(zip) { IsStreamOwner = false })
@@ -191,7 +190,7 @@ namespace StubServer
                     stream.Write(data, 0, data.Length);
                 }
             }
-            return new CacheFile { fileData = GZipBytes(zip.ToArray()) };
+            return new FileResponse { fileData = GZipBytes(zip.ToArray()) };
         }
 
         /// <summary>A cache file of the client: the DataSet of the service method its name names, binary-serialized.</summary>
@@ -275,6 +274,29 @@ namespace StubServer
         public DataSet Get_FundByManage(string[] manageList) { return bal.Get_FundByManage(List(manageList)); }
 
         public DataSet Get_FundByDepName(string[] depNameList) { return bal.Get_FundByDepName(List(depNameList)); }
+
+        /// <summary>
+        /// The export of a single query: 005 writes the file named fileName (through the database's export procedures) into
+        /// a folder of its own that the database server may write to; the file, and the memo file dbtPath beside it where
+        /// there is one, go back for the client to write into its folder dirPath.
+        /// </summary>
+        public FileResponse[] ExportDataResult(ExportAttributeParameter exportAttributeParameter, string fileName, string dirPath, string dbtPath)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Process.Start("chmod", "777 " + dir).WaitForExit();
+            try
+            {
+                exportAttributeParameter.FilePath = Path.Combine(dir, fileName);
+                bal.ExportDataResult(exportAttributeParameter);
+                return new[] { exportAttributeParameter.FilePath, Path.Combine(dir, dbtPath ?? string.Empty) }.Where(File.Exists)
+                    .Select(f => new FileResponse { fileData = File.ReadAllBytes(f) }).ToArray();
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
 
         /// <summary>The inverse of the client's ZipHandle.GetUnZipBytes + WebSerializatior.UnSerialDataSetWithRemotingBinary.</summary>
         private static byte[] Pack(DataSet ds)

@@ -6,10 +6,17 @@ CREATE TABLE IF NOT EXISTS TSM_USERSESSION (
   LOGOUTTIME DATETIME);
 
 -- Sample rows for runs of the stand-in server (database ZENVOVEL; tables in 005 sql/data-schema.sql). Idempotent.
--- The sample user: name demo, password demo; CPWD holds what the client sends, UtilityClass.MD5Encrypt("demo")
--- (MD5 of the UTF-16LE text, upper-case hex). No purchase rows (TBCUSTOMERDATA): the user has bought nothing.
-INSERT IGNORE INTO TSM_CLIENTCUSTOMER (CCID, CLOGIN, CPWD, CNAME, SERVERID)
-  VALUES (1, 'demo', '3345A578AB6869F76EA3CFAEFC55C4CB', 'Demo User', 1);
+-- The sample users; CPWD holds what the client sends, UtilityClass.MD5Encrypt(password) (MD5 of the UTF-16LE text,
+-- upper-case hex). demo / demo (user type 0), whose service ends a year after the day the data is loaded; personal /
+-- personal, an individual (CTYPEID 1) whose service ends 10 days after it, so that the client's expiry reminder shows.
+-- Each load sets the dates again. No purchase rows (TBCUSTOMERDATA): neither user has bought anything.
+INSERT INTO TSM_CLIENTCUSTOMER (CCID, CLOGIN, CPWD, CNAME, SERVERID, DEPT, PHONE, EMAIL, CTYPEID, STARTSERVICE, ENDSERVICE) VALUES
+  (1, 'demo', '3345A578AB6869F76EA3CFAEFC55C4CB', 'Demo User', 1, 'Research Department', '0755-83000001',
+   'demo@example.com', 0, '2024-01-01', DATE_ADD(CURDATE(), INTERVAL 1 YEAR)),
+  (2, 'personal', '3FB55D1E0071F0F18D61BD7FAB07EB1F', 'Personal User', 1, 'Personal', '13800000002',
+   'personal@example.com', 1, DATE_SUB(CURDATE(), INTERVAL 355 DAY), DATE_ADD(CURDATE(), INTERVAL 10 DAY))
+  ON DUPLICATE KEY UPDATE DEPT = VALUES(DEPT), PHONE = VALUES(PHONE), EMAIL = VALUES(EMAIL), CTYPEID = VALUES(CTYPEID),
+  STARTSERVICE = VALUES(STARTSERVICE), ENDSERVICE = VALUES(ENDSERVICE);
 -- The custom-query menu (captions, hints and icons are Properties.Resources keys of the client).
 INSERT IGNORE INTO TCM_UIMENU (MENUID, SHOWORDER, MLANGVALUE, MLANGDESCRIP, IMAGESTR, ICONSTR, CODETREEID, INDICATORSTREEID)
   VALUES (1, 1, 'Menu_StockCustomQuery', 'Menu_StockCustomQueryHint', 'custom_zb', 'custom_icon', 1, 2);
@@ -97,6 +104,158 @@ INSERT IGNORE INTO TRM_MODECONDITION_FMD (MID, `CONDITION`, UPDATESTATE) VALUES 
 INSERT IGNORE INTO TSM_FUNDCONCEPTPLATE (CODE, MCONME, DEPNAME) VALUES
   ('000001', '华夏基金', '股票型'), ('110011', '易方达基金', '混合型'), ('161725', '招商基金', '股票型');
 INSERT IGNORE INTO TSM_STOCKINDEX (CODE, INDEXCODE) VALUES ('000001', '000300'), ('600000', '000300'), ('600000', '000016');
+-- The custom query's extract (tree 2): 每股收益 of the financial indicators (STK_FININDEX, key 会计期间: year and
+-- report period, TCM_KEYS.KEYTYPE 5) and 收盘价 of the quotes (STK_MKTQUOTE, key 交易日期: the latest day on or
+-- before the date, KEYTYPE 4), both in 元 (unit editor), for three codes and several dates. Rows count only inside the
+-- purchase window (BUSINESSTIME between BTIME and ETIME of a TBCUSTOMERDATA row; sample-data.sql records none).
+INSERT IGNORE INTO STOCKINFO_VIEW (CODE, LANGTYPEID, TITLE, PY) VALUES ('000002', 1, '万科A', 'WKA'), ('000002', 2, 'Vanke A', 'WKA');
+INSERT IGNORE INTO DataTree_View (NODEID, PID, TITLE, MID, LANGTYPEID, ISVIEW, SHOWORDER, CONCID, CODETYPEID, FLAG, NODETYPE, UPDATEID) VALUES
+  (26, 21, '财务指标', 2, 1, 1, 2, NULL, 1, 0, 2, 0), (27, 26, '每股收益', 2, 1, 1, 1, 204, 1, 0, 3, 0),
+  (28, 21, '行情数据', 2, 1, 1, 3, NULL, 1, 0, 2, 0), (29, 28, '收盘价', 2, 1, 1, 1, 205, 1, 0, 3, 0),
+  (26, 21, 'Financial indicators', 2, 2, 1, 2, NULL, 1, 0, 2, 0), (27, 26, 'Earnings per share', 2, 2, 1, 1, 204, 1, 0, 3, 0),
+  (28, 21, 'Quotes', 2, 2, 1, 3, NULL, 1, 0, 2, 0), (29, 28, 'Close price', 2, 2, 1, 1, 205, 1, 0, 3, 0);
+INSERT IGNORE INTO Table_View (CONCID, LANGTYPEID, SHOWORDER, TITLE, TBID, TBNAME, DBNAME, ISHASTIMEKEY, DBID) VALUES
+  (141, 1, 3, '财务指标', 1041, 'STK_FININDEX', 'STOCKDB', 0, 1), (142, 1, 4, '行情数据', 1042, 'STK_MKTQUOTE', 'STOCKDB', 0, 1),
+  (141, 2, 3, 'Financial indicators', 1041, 'STK_FININDEX', 'STOCKDB', 0, 1), (142, 2, 4, 'Quotes', 1042, 'STK_MKTQUOTE', 'STOCKDB', 0, 1);
+INSERT IGNORE INTO FieldData_View (FLDID, LANGTYPEID, CONCID, KID, SHOWORDER, TBID, FLDNAME, TITLE, UNITID, DATATYPEID) VALUES
+  (43, 1, 204, 0, 1, 1041, 'EPS', '每股收益', 1401, 2), (46, 1, 205, 0, 1, 1042, 'CLSPRC', '收盘价', 1401, 2),
+  (43, 2, 204, 0, 1, 1041, 'EPS', 'Earnings per share', 1401, 2), (46, 2, 205, 0, 1, 1042, 'CLSPRC', 'Close price', 1401, 2);
+INSERT IGNORE INTO ALONEALL_FLDS_VIEW (FLDID, LANGTYPEID, TBID, KID, SHOWORDER, FLDNAME, ISCODE, TITLE, DATATYPEID, UNITID) VALUES
+  (41, 1, 1041, 1, 1, 'STKCD', 0, '股票代码', 1, NULL), (42, 1, 1041, 5, 2, 'ACCPER', 0, '会计期间', 3, NULL),
+  (43, 1, 1041, 0, 3, 'EPS', 0, '每股收益', 2, 1401), (44, 1, 1042, 1, 1, 'STKCD', 0, '股票代码', 1, NULL),
+  (45, 1, 1042, 4, 2, 'TRDDT', 0, '交易日期', 3, NULL), (46, 1, 1042, 0, 3, 'CLSPRC', 0, '收盘价', 2, 1401),
+  (41, 2, 1041, 1, 1, 'STKCD', 0, 'Stock code', 1, NULL), (42, 2, 1041, 5, 2, 'ACCPER', 0, 'Accounting period', 3, NULL),
+  (43, 2, 1041, 0, 3, 'EPS', 0, 'Earnings per share', 2, 1401), (44, 2, 1042, 1, 1, 'STKCD', 0, 'Stock code', 1, NULL),
+  (45, 2, 1042, 4, 2, 'TRDDT', 0, 'Trading date', 3, NULL), (46, 2, 1042, 0, 3, 'CLSPRC', 0, 'Close price', 2, 1401);
+INSERT IGNORE INTO TCM_KEYS (KID, KEYTYPE) VALUES (1, 1), (4, 4), (5, 5);
+INSERT INTO TCM_DATATYPE (DATATYPEID, TYPENAME, LENGTH) VALUES (1, 'NVARCHAR', NULL), (2, 'DECIMAL', NULL), (3, 'DATETIME', 10)
+  ON DUPLICATE KEY UPDATE LENGTH = VALUES(LENGTH);
+INSERT IGNORE INTO TCM_UNIT_View (UNITID, LANGTYPEID, TITLE, VALUE, DESCRIPTION) VALUES (1401, 1, '元', 1, '元'), (1401, 2, 'Yuan', 1, 'yuan');
+INSERT IGNORE INTO STK_FININDEX (STKCD, ACCPER, EPS, BUSINESSTIME) VALUES
+  ('000001', '2024-12-31', 2.2500, '2024-12-31'), ('000001', '2025-06-30', 1.1800, '2025-06-30'), ('000001', '2025-12-31', 2.3100, '2025-12-31'),
+  ('600000', '2024-12-31', 1.7900, '2024-12-31'), ('600000', '2025-06-30', 0.9100, '2025-06-30'), ('600000', '2025-12-31', 1.8400, '2025-12-31'),
+  ('000002', '2024-12-31', 1.1000, '2024-12-31'), ('000002', '2025-06-30', 0.3200, '2025-06-30'), ('000002', '2025-12-31', 0.5200, '2025-12-31');
+INSERT IGNORE INTO STK_MKTQUOTE (STKCD, TRDDT, CLSPRC, BUSINESSTIME) VALUES
+  ('000001', '2025-12-29', 11.50, '2025-12-29'), ('000001', '2025-12-30', 11.62, '2025-12-30'), ('000001', '2025-12-31', 11.70, '2025-12-31'), ('000001', '2026-01-05', 12.05, '2026-01-05'),
+  ('600000', '2025-12-29', 10.10, '2025-12-29'), ('600000', '2025-12-30', 10.05, '2025-12-30'), ('600000', '2025-12-31', 10.20, '2025-12-31'), ('600000', '2026-01-05', 10.48, '2026-01-05'),
+  ('000002', '2025-12-29', 6.80, '2025-12-29'), ('000002', '2025-12-30', 6.75, '2025-12-30'), ('000002', '2025-12-31', 6.90, '2025-12-31'), ('000002', '2026-01-05', 7.12, '2026-01-05');
+-- The single-table query window (DataMain): the table set 股票交易 (CONCID 103, tree node 5) holds the daily quotes
+-- (STK_DAILYQUOTE: 3 codes x 25 trading days, more than one page at 20 rows) and the company profiles (STK_COMPANYINFO),
+-- with text, number and date fields; code tree MID 1 (TCM_CODETYPE 1) splits the stock codes by market (TRM_CONCCODE).
+-- A purchase for a try (as root: mariadb ZENVOVEL) is one TBCUSTOMERDATA row, e.g. for demo (CID 1) and the stock
+-- database (DBID 1): INSERT INTO TBCUSTOMERDATA (CID, DBID, BTIME, ETIME, STARTTIME, ENDTIME)
+--   VALUES (1, 1, '2025-01-01', '2025-12-31', '2025-01-01', '2025-12-31');
+INSERT IGNORE INTO STOCKINFO_VIEW (CODE, LANGTYPEID, TITLE, PY) VALUES ('000002', 1, '万科A', 'WKA'), ('000002', 2, 'Vanke A', 'WKA');
+INSERT IGNORE INTO DataTree_View (NODEID, PID, TITLE, MID, LANGTYPEID, ISVIEW, SHOWORDER, CONCID, CODETYPEID, FLAG, NODETYPE, UPDATEID) VALUES
+  (5, 1, '股票交易', 9, 1, 1, 2, 103, 1, 0, 3, 0), (5, 1, 'Stock trading', 9, 2, 1, 2, 103, 1, 0, 3, 0),
+  (101, 0, '股票', 1, 1, 1, 1, NULL, 1, 0, 1, 0), (102, 101, '深市A股', 1, 1, 1, 1, 301, 1, 0, 3, 0),
+  (103, 101, '沪市A股', 1, 1, 1, 2, 302, 1, 0, 3, 0), (101, 0, 'Stocks', 1, 2, 1, 1, NULL, 1, 0, 1, 0),
+  (102, 101, 'Shenzhen A', 1, 2, 1, 1, 301, 1, 0, 3, 0), (103, 101, 'Shanghai A', 1, 2, 1, 2, 302, 1, 0, 3, 0);
+INSERT IGNORE INTO TRM_CONCCODE (CONCID, CODETYPEID, CODETYPEFLD, ASSIGNMENTTYPE, CODETYPEVALUE, CONDRELATION) VALUES
+  (301, 1, 'CODE', 'like', '0%', NULL), (302, 1, 'CODE', 'like', '6%', NULL);
+INSERT IGNORE INTO Table_View (CONCID, LANGTYPEID, SHOWORDER, TITLE, TBID, TBNAME, DBNAME, ISHASTIMEKEY, DBID) VALUES
+  (103, 1, 1, '日行情', 1003, 'STK_DAILYQUOTE', 'STOCKDB', 0, 1), (103, 1, 2, '公司基本信息', 1001, 'STK_COMPANYINFO', 'STOCKDB', 0, 1),
+  (103, 2, 1, 'Daily quotes', 1003, 'STK_DAILYQUOTE', 'STOCKDB', 0, 1), (103, 2, 2, 'Company profile', 1001, 'STK_COMPANYINFO', 'STOCKDB', 0, 1);
+INSERT IGNORE INTO TCM_DATATYPE (DATATYPEID, TYPENAME) VALUES (1, 'NVARCHAR'), (2, 'DECIMAL'), (3, 'DATETIME');
+INSERT IGNORE INTO TCM_KEYS (KID, KEYTYPE) VALUES (1, 1), (2, 2), (3, 3);
+INSERT INTO ALONEALL_FLDS_VIEW (FLDID, LANGTYPEID, TBID, KID, SHOWORDER, FLDNAME, ISCODE, TITLE, DATATYPEID) VALUES
+  (1, 1, 1001, 0, 2, 'FULLNAME', 0, '公司全称', 1), (2, 1, 1001, 0, 3, 'REGCAPITAL', 0, '注册资本', 2),
+  (3, 1, 1001, 0, 4, 'FOUNDDATE', 0, '成立日期', 3), (4, 1, 1001, 1, 1, 'STKCD', 0, '股票代码', 1),
+  (1, 2, 1001, 0, 2, 'FULLNAME', 0, 'Full name', 1), (2, 2, 1001, 0, 3, 'REGCAPITAL', 0, 'Registered capital', 2),
+  (3, 2, 1001, 0, 4, 'FOUNDDATE', 0, 'Founding date', 3), (4, 2, 1001, 1, 1, 'STKCD', 0, 'Stock code', 1),
+  (5, 1, 1003, 1, 1, 'STKCD', 0, '股票代码', 1), (6, 1, 1003, 2, 2, 'TRDDATE', 0, '交易日期', 3),
+  (7, 1, 1003, 0, 3, 'CLOSEPRICE', 0, '收盘价', 2), (8, 1, 1003, 0, 4, 'VOLUME', 0, '成交量', 2),
+  (5, 2, 1003, 1, 1, 'STKCD', 0, 'Stock code', 1), (6, 2, 1003, 2, 2, 'TRDDATE', 0, 'Trading date', 3),
+  (7, 2, 1003, 0, 3, 'CLOSEPRICE', 0, 'Close price', 2), (8, 2, 1003, 0, 4, 'VOLUME', 0, 'Volume', 2)
+  ON DUPLICATE KEY UPDATE TITLE = VALUES(TITLE), DATATYPEID = VALUES(DATATYPEID);
+INSERT IGNORE INTO FLDS_TYPE_View (TBID, FLDNAME, TYPENAME) VALUES
+  (1001, 'STKCD', 'NVARCHAR'), (1001, 'FULLNAME', 'NVARCHAR'), (1001, 'REGCAPITAL', 'DECIMAL'), (1001, 'FOUNDDATE', 'DATETIME'),
+  (1003, 'STKCD', 'NVARCHAR'), (1003, 'TRDDATE', 'DATETIME'), (1003, 'CLOSEPRICE', 'DECIMAL'), (1003, 'VOLUME', 'DECIMAL');
+INSERT IGNORE INTO STK_COMPANYINFO (STKCD, FULLNAME, REGCAPITAL, FOUNDDATE, BUSINESSTIME, UPDATESTATE, UPDATEID) VALUES
+  ('000001', '平安银行股份有限公司', 19405918198.00, '1987-12-22', '2025-01-02', 0, 1),
+  ('600000', '上海浦东发展银行股份有限公司', 29352080397.00, '1992-10-19', '2025-01-02', 0, 2),
+  ('000002', '万科企业股份有限公司', 11039152001.00, '1984-05-30', '2025-01-02', 0, 3);
+INSERT IGNORE INTO STK_DAILYQUOTE (STKCD, TRDDATE, CLOSEPRICE, VOLUME, BUSINESSTIME, UPDATESTATE, UPDATEID) VALUES
+  ('000001', '2025-01-02', 10.00, 101000, '2025-01-02', 0, 1),
+  ('000001', '2025-01-03', 10.05, 102000, '2025-01-03', 0, 2),
+  ('000001', '2025-01-06', 10.10, 103000, '2025-01-06', 0, 3),
+  ('000001', '2025-01-07', 10.15, 104000, '2025-01-07', 0, 4),
+  ('000001', '2025-01-08', 10.20, 105000, '2025-01-08', 0, 5),
+  ('000001', '2025-01-09', 10.25, 106000, '2025-01-09', 0, 6),
+  ('000001', '2025-01-10', 10.30, 107000, '2025-01-10', 0, 7),
+  ('000001', '2025-01-13', 10.35, 108000, '2025-01-13', 0, 8),
+  ('000001', '2025-01-14', 10.40, 109000, '2025-01-14', 0, 9),
+  ('000001', '2025-01-15', 10.45, 110000, '2025-01-15', 0, 10),
+  ('000001', '2025-01-16', 10.50, 111000, '2025-01-16', 0, 11),
+  ('000001', '2025-01-17', 10.55, 112000, '2025-01-17', 0, 12),
+  ('000001', '2025-01-20', 10.60, 113000, '2025-01-20', 0, 13),
+  ('000001', '2025-01-21', 10.65, 114000, '2025-01-21', 0, 14),
+  ('000001', '2025-01-22', 10.70, 115000, '2025-01-22', 0, 15),
+  ('000001', '2025-01-23', 10.75, 116000, '2025-01-23', 0, 16),
+  ('000001', '2025-01-24', 10.80, 117000, '2025-01-24', 0, 17),
+  ('000001', '2025-01-27', 10.85, 118000, '2025-01-27', 0, 18),
+  ('000001', '2025-01-28', 10.90, 119000, '2025-01-28', 0, 19),
+  ('000001', '2025-01-29', 10.95, 120000, '2025-01-29', 0, 20),
+  ('000001', '2025-01-30', 11.00, 121000, '2025-01-30', 0, 21),
+  ('000001', '2025-01-31', 11.05, 122000, '2025-01-31', 0, 22),
+  ('000001', '2025-02-03', 11.10, 123000, '2025-02-03', 0, 23),
+  ('000001', '2025-02-04', 11.15, 124000, '2025-02-04', 0, 24),
+  ('000001', '2025-02-05', 11.20, 125000, '2025-02-05', 0, 25),
+  ('600000', '2025-01-02', 9.00, 126000, '2025-01-02', 0, 26),
+  ('600000', '2025-01-03', 9.10, 127000, '2025-01-03', 0, 27),
+  ('600000', '2025-01-06', 9.20, 128000, '2025-01-06', 0, 28),
+  ('600000', '2025-01-07', 9.30, 129000, '2025-01-07', 0, 29),
+  ('600000', '2025-01-08', 9.40, 130000, '2025-01-08', 0, 30),
+  ('600000', '2025-01-09', 9.50, 131000, '2025-01-09', 0, 31),
+  ('600000', '2025-01-10', 9.60, 132000, '2025-01-10', 0, 32),
+  ('600000', '2025-01-13', 9.70, 133000, '2025-01-13', 0, 33),
+  ('600000', '2025-01-14', 9.80, 134000, '2025-01-14', 0, 34),
+  ('600000', '2025-01-15', 9.90, 135000, '2025-01-15', 0, 35),
+  ('600000', '2025-01-16', 10.00, 136000, '2025-01-16', 0, 36),
+  ('600000', '2025-01-17', 10.10, 137000, '2025-01-17', 0, 37),
+  ('600000', '2025-01-20', 10.20, 138000, '2025-01-20', 0, 38),
+  ('600000', '2025-01-21', 10.30, 139000, '2025-01-21', 0, 39),
+  ('600000', '2025-01-22', 10.40, 140000, '2025-01-22', 0, 40),
+  ('600000', '2025-01-23', 10.50, 141000, '2025-01-23', 0, 41),
+  ('600000', '2025-01-24', 10.60, 142000, '2025-01-24', 0, 42),
+  ('600000', '2025-01-27', 10.70, 143000, '2025-01-27', 0, 43),
+  ('600000', '2025-01-28', 10.80, 144000, '2025-01-28', 0, 44),
+  ('600000', '2025-01-29', 10.90, 145000, '2025-01-29', 0, 45),
+  ('600000', '2025-01-30', 11.00, 146000, '2025-01-30', 0, 46),
+  ('600000', '2025-01-31', 11.10, 147000, '2025-01-31', 0, 47),
+  ('600000', '2025-02-03', 11.20, 148000, '2025-02-03', 0, 48),
+  ('600000', '2025-02-04', 11.30, 149000, '2025-02-04', 0, 49),
+  ('600000', '2025-02-05', 11.40, 150000, '2025-02-05', 0, 50),
+  ('000002', '2025-01-02', 20.00, 151000, '2025-01-02', 0, 51),
+  ('000002', '2025-01-03', 19.90, 152000, '2025-01-03', 0, 52),
+  ('000002', '2025-01-06', 19.80, 153000, '2025-01-06', 0, 53),
+  ('000002', '2025-01-07', 19.70, 154000, '2025-01-07', 0, 54),
+  ('000002', '2025-01-08', 19.60, 155000, '2025-01-08', 0, 55),
+  ('000002', '2025-01-09', 19.50, 156000, '2025-01-09', 0, 56),
+  ('000002', '2025-01-10', 19.40, 157000, '2025-01-10', 0, 57),
+  ('000002', '2025-01-13', 19.30, 158000, '2025-01-13', 0, 58),
+  ('000002', '2025-01-14', 19.20, 159000, '2025-01-14', 0, 59),
+  ('000002', '2025-01-15', 19.10, 160000, '2025-01-15', 0, 60),
+  ('000002', '2025-01-16', 19.00, 161000, '2025-01-16', 0, 61),
+  ('000002', '2025-01-17', 18.90, 162000, '2025-01-17', 0, 62),
+  ('000002', '2025-01-20', 18.80, 163000, '2025-01-20', 0, 63),
+  ('000002', '2025-01-21', 18.70, 164000, '2025-01-21', 0, 64),
+  ('000002', '2025-01-22', 18.60, 165000, '2025-01-22', 0, 65),
+  ('000002', '2025-01-23', 18.50, 166000, '2025-01-23', 0, 66),
+  ('000002', '2025-01-24', 18.40, 167000, '2025-01-24', 0, 67),
+  ('000002', '2025-01-27', 18.30, 168000, '2025-01-27', 0, 68),
+  ('000002', '2025-01-28', 18.20, 169000, '2025-01-28', 0, 69),
+  ('000002', '2025-01-29', 18.10, 170000, '2025-01-29', 0, 70),
+  ('000002', '2025-01-30', 18.00, 171000, '2025-01-30', 0, 71),
+  ('000002', '2025-01-31', 17.90, 172000, '2025-01-31', 0, 72),
+  ('000002', '2025-02-03', 17.80, 173000, '2025-02-03', 0, 73),
+  ('000002', '2025-02-04', 17.70, 174000, '2025-02-04', 0, 74),
+  ('000002', '2025-02-05', 17.60, 175000, '2025-02-05', 0, 75);
+-- The client's table cache (TCM_CONFIG; the stand-in's GetFile/GetOneFile serve each VIEWNAME as a cache file):
+-- UPDATEFRE 0 = fetched once, 1 = fetched again whenever its UPDATETIME changes.
+INSERT IGNORE INTO TCM_CONFIG (CONFIGNAME, UPDATEFRE, UPDATETIME, VIEWNAME) VALUES
+  ('DataTree_View', 0, '2025-01-01', 'GetTreeData.cah'), ('Table_View', 0, '2025-01-01', 'GetTableView.cah'),
+  ('ALONEALL_FLDS_VIEW', 0, '2025-01-01', 'GetALONE_FLDS_VIEW.cah'), ('STOCKINFO_VIEW', 1, '2025-01-01', 'GetTSM_STOCKINFO.cah');
 -- The new custom-query window (CustomQueryMainUINew) adds a tree-2 node as a system indicator when its Flag is 1.
 UPDATE DataTree_View SET FLAG = 1 WHERE MID = 2 AND CONCID IS NOT NULL AND FLAG <> 1;
 INSERT INTO TCM_KEYS (KID, KEYTYPE, DESCRIPTION, TITLE) VALUES (4, 4, '交易日期', 'TRDDT'), (5, 5, '会计期间', 'ACCPER')

@@ -10,9 +10,11 @@
 // - Before a command runs, the T-SQL forms MariaDB lacks are rewritten: "SELECT [DISTINCT] TOP n ..." becomes
 //   "SELECT [DISTINCT] ... LIMIT n" (LIMIT goes at the end of that SELECT: the closing parenthesis of its sub-query, or
 //   the end of the text); "1=1AND" (no space; SQL Server splits it, MariaDB reads "1AND" as a name) gets its space;
-//   "+" between a string literal and a parameter becomes "||" (sql_mode=MSSQL joins strings with it); and
+//   "+" between a string literal and a parameter becomes "||" (sql_mode=MSSQL joins strings with it);
 //   "EXEC [db.dbo.]proc @a = x, @b = y" becomes "CALL [db.]proc(x, y)"; the column name CONDITION, a reserved word in
-//   MariaDB only, is quoted.
+//   MariaDB only, is quoted; and "CONVERT(VARCHAR(n), x, 120)" (style 120: yyyy-mm-dd hh:mi:ss, MariaDB's own text of a
+//   date) becomes "CONVERT(x, CHAR(n))". A stored procedure's text parameter that holds a SELECT (SQL that the procedure
+//   runs) is rewritten the same way.
 using System;
 using System.Configuration;
 using System.Data;
@@ -148,6 +150,9 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
         {
             if (command == null) return null;
             command.CommandText = Rewrite(command.CommandText);
+            if (command.CommandType == CommandType.StoredProcedure)
+                foreach (DbParameter p in command.Parameters)
+                    if (p.Value is string text && Regex.IsMatch(text, @"^\s*SELECT\b", RegexOptions.IgnoreCase)) p.Value = Rewrite(text);
             command.Connection = conn;
             command.Transaction = tran;
             command.UpdatedRowSource = UpdateRowSource.None;
@@ -164,7 +169,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
         private static readonly Regex Top = new Regex(@"\bSELECT\s+(DISTINCT\s+)?TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
 
-        /// <summary>T-SQL forms that MariaDB lacks: TOP n → LIMIT n, "1=1AND" → "1=1 AND", '%'+@p → '%' || @p, EXEC → CALL, CONDITION → [CONDITION].</summary>
+        /// <summary>T-SQL forms that MariaDB lacks: TOP n → LIMIT n, "1=1AND" → "1=1 AND", '%'+@p → '%' || @p, EXEC → CALL, CONDITION → [CONDITION], CONVERT(VARCHAR(n), x, 120) → CONVERT(x, CHAR(n)).</summary>
         internal static string Rewrite(string sql)
         {
             sql = Regex.Replace(sql, @"1=1(?=AND\b)", "1=1 ", RegexOptions.IgnoreCase);
@@ -172,6 +177,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             sql = Regex.Replace(sql, @"\bEXEC\s+(?:(\w+)\.dbo\.)?(\w+)\s*([^;]*)", m => "CALL " + (m.Groups[1].Success ? m.Groups[1].Value + "." : "")
                 + m.Groups[2].Value + "(" + Regex.Replace(m.Groups[3].Value.Trim(), @"@\w+\s*=\s*", "") + ")", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"(?<![\w@""\[])CONDITION(?![\w""\]])", "[CONDITION]");
+            sql = Regex.Replace(sql, @"\bCONVERT\(\s*N?VARCHAR\((\d+)\)\s*,\s*(.+?)\s*,\s*120\s*\)", "CONVERT($2, CHAR($1))", RegexOptions.IgnoreCase);
             for (Match m = Top.Match(sql); m.Success; m = Top.Match(sql))
             {
                 int end = m.Index + m.Length, depth = 0;

@@ -3,17 +3,25 @@
 // database introductions through GetIntroduceInfoDAL, the new custom query's data through CustomQueryDAL); the
 // tables go back the way the client's CGetService unpacks them: WebSerializatior's binary DataSet, zipped with
 // SharpZipLib's GZip (003 ZipHandle.GetUnZipBytes).
-// The Get_* methods answer the DataSet itself, as the client casts them.
+// The Get_* methods answer the DataSet itself, as the client casts them. GetOneFile/GetFile answer the client's table
+// cache: a file "<method>.cah" holds that method's DataSet binary-serialized (003 FileCacheStrategy); GetFile zips one
+// file per TCM_CONFIG VIEWNAME and GetTCM_CONFIG.cah.
 using System;
 using System.Collections.Specialized;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Linq;
 using System.ServiceModel;
 using GTA.ZENVOVEL.COMM.CommonClass;
+using GTA.ZENVOVEL.COMM.CommonClass.DataQuery;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL.CustomQuery;
 using GTA.ZENVOVEL.DAL.DDataQueryDAL.IntroduceManage;
 using ICSharpCode.SharpZipLib.GZip;
+using ICSharpCode.SharpZipLib.Zip;
 
 namespace StubServer
 {
@@ -44,6 +52,12 @@ namespace StubServer
 
         [OperationContract(Action = Program.Ns + "GetSettingCacheData"), XmlSerializerFormat]
         string GetSettingCacheData();
+
+        [OperationContract(Action = Program.Ns + "GetFile"), XmlSerializerFormat]
+        FileResponse GetFile();
+
+        [OperationContract(Action = Program.Ns + "GetOneFile"), XmlSerializerFormat]
+        FileResponse GetOneFile(string fileName);
 
         [OperationContract(Action = Program.Ns + "GetTCM_CODETYPE"), XmlSerializerFormat]
         byte[] GetTCM_CODETYPE();
@@ -134,6 +148,9 @@ namespace StubServer
 
         [OperationContract(Action = Program.Ns + "Get_FundByDepName"), XmlSerializerFormat]
         DataSet Get_FundByDepName(string[] depNameList);
+
+        [OperationContract(Action = Program.Ns + "ExportDataResult"), XmlSerializerFormat]
+        FileResponse[] ExportDataResult(ExportAttributeParameter exportAttributeParameter, string fileName, string dirPath, string dbtPath);
     }
 
     public class DataQueryService : IDataQueryService
@@ -160,6 +177,43 @@ namespace StubServer
             foreach (DataRow row in bal.GetConfigTable().Tables[0].Rows)
                 if (row["UPDATETIME"] is DateTime && (DateTime)row["UPDATETIME"] > last) last = (DateTime)row["UPDATETIME"];
             return last.ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        public FileResponse GetOneFile(string fileName) { return new FileResponse { fileData = GZipBytes(CacheBytes(fileName)) }; }
+
+        public FileResponse GetFile()
+        {
+            MemoryStream zip = new MemoryStream();
+            using (ZipOutputStream stream = new ZipOutputStream(zip) { IsStreamOwner = false })
+            {
+                StringCollection names = List(new[] { "GetTCM_CONFIG.cah" });
+                foreach (DataRow row in bal.GetConfigTable().Tables[0].Rows) names.Add(row["VIEWNAME"].ToString());
+                foreach (string name in names)
+                {
+                    byte[] data = CacheBytes(name);
+                    stream.PutNextEntry(new ZipEntry(name));
+                    stream.Write(data, 0, data.Length);
+                }
+            }
+            return new FileResponse { fileData = GZipBytes(zip.ToArray()) };
+        }
+
+        /// <summary>A cache file of the client: the DataSet of the service method its name names, binary-serialized.</summary>
+        private byte[] CacheBytes(string fileName)
+        {
+            MethodInfo method = GetType().GetMethod(Path.GetFileNameWithoutExtension(fileName), Type.EmptyTypes);
+            MemoryStream unzipped = new MemoryStream();
+            GZip.Decompress(new MemoryStream((byte[])method.Invoke(this, null)), unzipped, true);
+            MemoryStream file = new MemoryStream();
+            new BinaryFormatter().Serialize(file, new WebSerializatior().UnSerialDataSetWithRemotingBinary<DataSet>(unzipped.ToArray()));
+            return file.ToArray();
+        }
+
+        private static byte[] GZipBytes(byte[] data)
+        {
+            MemoryStream zipped = new MemoryStream();
+            GZip.Compress(new MemoryStream(data), zipped, true);
+            return zipped.ToArray();
         }
 
         public byte[] GetTCM_CODETYPE() { return Pack(bal.GetTCM_CODETYPE()); }
@@ -227,6 +281,29 @@ namespace StubServer
         public DataSet Get_FundByManage(string[] manageList) { return bal.Get_FundByManage(List(manageList)); }
 
         public DataSet Get_FundByDepName(string[] depNameList) { return bal.Get_FundByDepName(List(depNameList)); }
+
+        /// <summary>
+        /// The export of a single query: 005 writes the file named fileName (through the database's export procedures) into
+        /// a folder of its own that the database server may write to; the file, and the memo file dbtPath beside it where
+        /// there is one, go back for the client to write into its folder dirPath.
+        /// </summary>
+        public FileResponse[] ExportDataResult(ExportAttributeParameter exportAttributeParameter, string fileName, string dirPath, string dbtPath)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Process.Start("chmod", "777 " + dir).WaitForExit();
+            try
+            {
+                exportAttributeParameter.FilePath = Path.Combine(dir, fileName);
+                bal.ExportDataResult(exportAttributeParameter);
+                return new[] { exportAttributeParameter.FilePath, Path.Combine(dir, dbtPath ?? string.Empty) }.Where(File.Exists)
+                    .Select(f => new FileResponse { fileData = File.ReadAllBytes(f) }).ToArray();
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
 
         /// <summary>The inverse of the client's ZipHandle.GetUnZipBytes + WebSerializatior.UnSerialDataSetWithRemotingBinary.</summary>
         private static byte[] Pack(DataSet ds)

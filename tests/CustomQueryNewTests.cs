@@ -40,7 +40,7 @@ namespace GTA.ZENVOVEL.Tests
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is CustomQueryMainUINew)).ToArray())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is CustomQueryMainUINew) && f.GetType().Name != "WaitingUI").ToArray())
                 {
                     FieldInfo text = f.GetType().GetField("msgbox_text", Any); // Mono's MessageBoxForm draws its text
                     Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);

@@ -23,6 +23,8 @@ namespace GTA.ZENVOVEL.Tests
         private FrmMain main;
         private CustomQueryMainUINew ui;
         public readonly List<string> Messages = new List<string>();
+        private string NameToType;
+        private string caption;
 
         private static object Get(object o, string name)
         {
@@ -42,6 +44,12 @@ namespace GTA.ZENVOVEL.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is CustomQueryMainUINew) && f.GetType().Name != "WaitingUI").ToArray())
                 {
+                    if (f is CustomNameUI && NameToType != null)
+                    {
+                        ((Control)typeof(CustomNameUI).GetField("txt_Name", Any).GetValue(f)).Text = NameToType;
+                        typeof(CustomNameUI).GetMethod("btn_OK_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                        continue;
+                    }
                     FieldInfo text = f.GetType().GetField("msgbox_text", Any); // Mono's MessageBoxForm draws its text
                     Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
                     f.Close();
@@ -54,13 +62,17 @@ namespace GTA.ZENVOVEL.Tests
         /// <summary>Logs in, opens the main window and the custom query of its menu: the MDI child's type.</summary>
         public string Open(string user, string caption)
         {
-            new InClient().Login(new FrmLogin(), user, "demo");
-            main = new FrmMain();
-            main.Show();
-            Application.DoEvents();
+            if (main == null)
+            {
+                new InClient().Login(new FrmLogin(), user, "demo");
+                main = new FrmMain();
+                main.Show();
+                Application.DoEvents();
+            }
             Func<Control, IEnumerable<ToolStripItem>> items = c => c.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>());
             Func<ToolStripItem, IEnumerable<ToolStripItem>> all = null;
             all = i => new[] { i }.Concat(i is ToolStripDropDownItem ? ((ToolStripDropDownItem)i).DropDownItems.Cast<ToolStripItem>().SelectMany(all) : new ToolStripItem[0]);
+            this.caption = caption;
             items(main).SelectMany(all).First(i => i.Text == caption).PerformClick();
             ui = main.MdiChildren.OfType<CustomQueryMainUINew>().SingleOrDefault();
             return string.Join(",", main.MdiChildren.Select(f => f.GetType().Name));
@@ -179,6 +191,32 @@ namespace GTA.ZENVOVEL.Tests
             });
         }
 
+        /// <summary>保存方案 under a name typed into its name dialog; the window closed and opened again from the menu; the
+        /// project clicked in 我的方案: the conditions, the expression and the codes before and after.</summary>
+        public string[] SaveAndOpenProject(string name)
+        {
+            Func<string> state = () =>
+            {
+                object list = Get(ui, "ucConditionList1");
+                DataTable codes = (DataTable)((GTA.ZENVOVEL.UI.UClientUI.Common.UCGridControl)Get(ui, "ucGridControl_code")).DataSource;
+                return string.Join(";", Conditions()) + "|" + list.GetType().GetProperty("ConditionExp").GetValue(list) + "|"
+                    + (codes == null ? "" : string.Join(",", codes.Rows.Cast<DataRow>().Select(r => r[0])));
+            };
+            string before = state();
+            NameToType = name;
+            Dismissing(() => Call(ui, "menu_tool_saveasproject_ItemClick", null, null));
+            ui.Close();
+            Application.DoEvents();
+            Open(null, caption);
+            string empty = state();
+            TreeView projects = (TreeView)Get(ui, "MyProjectTreeView");
+            Func<TreeNodeCollection, IEnumerable<TreeNode>> nodes = null;
+            nodes = c => c.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
+            TreeNode node = nodes(projects.Nodes).First(n => n.Text == name);
+            Dismissing(() => Call(ui, "MyProjectTreeView_NodeMouseClick", projects, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0)));
+            return new[] { before, empty, state() };
+        }
+
         public void Close()
         {
             main.Dispose();
@@ -261,6 +299,25 @@ namespace GTA.ZENVOVEL.Tests
         {
             string[] answers = Run(c => c.SaveCustomIndicator("EPS加收盘价", "每股收益", "收盘价"));
             Assert.Equal(new[] { "#1|每股收益", "#2|收盘价", "参数列表中存在错误，请返回修改;参数列表中存在错误，请返回修改！" }, answers);
+        }
+
+        [Fact]
+        public void Project_SavedThenOpenedInTheReopenedWindowGivesTheSameList()
+        {
+            string[] states = Run(c =>
+            {
+                c.AddCodes("000001", "600000");
+                c.AddIndicators("每股收益", "收盘价", "收盘价");
+                c.SetCondition(0, ">", "1");
+                c.SetCondition(1, ">", "11");
+                c.SetCondition(2, "<", "10.3");
+                c.Check("#1 and (#2 or not #3)");
+                return c.SaveAndOpenProject("方案一");
+            });
+            Assert.StartsWith("#1|每股收益|会计期间：最新一期(MRQ)|>|1;#2|收盘价|", states[0]);
+            Assert.EndsWith("|#1 and (#2 or not #3)|000001,600000", states[0]);
+            Assert.Equal("||", states[1]);
+            Assert.Equal(states[0], states[2]);
         }
 
         [Fact]

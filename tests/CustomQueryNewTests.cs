@@ -136,6 +136,12 @@ namespace GTA.ZENVOVEL.Tests
             return ok + "|" + string.Join(";", Messages) + "|" + text.SelectionStart + "," + text.SelectionLength;
         }
 
+        /// <summary>The lexical rules that ship beside the client, removed.</summary>
+        public void RemoveLexicalRules()
+        {
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LexicalAnalyzer.xml"));
+        }
+
         /// <summary>提取: the rows shown, one per code, with the columns of the result.</summary>
         public string[] Extract()
         {
@@ -289,9 +295,13 @@ namespace GTA.ZENVOVEL.Tests
                 c.SetCondition(0, ">", "1");
                 c.SetCondition(1, ">", "11");
                 c.SetCondition(2, "<", "10.3");
-                return new[] { c.Check("#1 and (#2 or not #3)"), c.Check("#1 and (#2") };
+                string[] checks = { c.Check("#1 and (#2 or not #3)"), c.Check("#1 and (#2"), null };
+                c.RemoveLexicalRules();
+                checks[2] = c.Check("#1 and (#2 or not #3)");
+                return checks;
             });
-            Assert.Equal(new[] { "True||0,0", "False|发生错误: 缺少右括号|8,2" }, answers);
+            Assert.Equal(new[] { "True||0,0", "False|发生错误: 缺少右括号|8,2" }, answers.Take(2));
+            Assert.StartsWith("False|发生错误: 找不到词法规则文件：", answers[2]);
         }
 
         [Fact]

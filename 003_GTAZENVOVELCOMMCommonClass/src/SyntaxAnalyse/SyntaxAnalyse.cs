@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text.RegularExpressions;
+using System.Xml;
 
 namespace GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse
 {
@@ -12,9 +13,12 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse
     public class SyntaxAnalyse
     {
         /// <summary>
-        /// 词法规则文件 LexicalAnalyzer.xml 的位置，由调用方在分析前设置（运算符表内置于本类）
+        /// 词法规则文件 LexicalAnalyzer.xml 的位置，由调用方在分析前设置：文件中的 Word 为表达式可用的运算符、括号和函数；
+        /// 未设置时可用本类的全部运算符
         /// </summary>
         public static string Path;
+
+        private HashSet<string> m_Words;
 
         private static readonly Regex m_Lexer = new Regex(@"\s*(?:(\d+(?:\.\d+)?)|'([^']*)'|([A-Za-z_]\w*)|(\S))", RegexOptions.Compiled);
 
@@ -32,6 +36,21 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse
                 m_Tokens.Add(m);
             }
             m_Position = 0;
+            m_Words = null;
+            if (!string.IsNullOrEmpty(Path))
+            {
+                if (!System.IO.File.Exists(Path))
+                {
+                    throw new SyntaxException(0, 0, "找不到词法规则文件：" + Path);
+                }
+                XmlDocument rules = new XmlDocument();
+                rules.Load(Path);
+                m_Words = new HashSet<string>();
+                foreach (XmlElement word in rules.SelectNodes("//Word"))
+                {
+                    m_Words.Add(word.GetAttribute("Text").ToLower());
+                }
+            }
             if (m_Tokens.Count == 0)
             {
                 throw new SyntaxException(0, Expression.Length, "表达式为空");
@@ -77,6 +96,10 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse
                 return new TokenConstant(g.Index, g.Length, g.Value);
             }
             string word = g.Value.ToLower();
+            if (m_Words != null && !m_Words.Contains(word))
+            {
+                throw new SyntaxException(g.Index, g.Length, "无法识别的运算元素：" + g.Value);
+            }
             if (word == "(")
             {
                 TokenRecord bracket = new TokenLeftBracket(g.Index, g.Length);
@@ -108,9 +131,13 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse
             return method;
         }
 
-        private static TokenRecord CreateOperator(Match m)
+        private TokenRecord CreateOperator(Match m)
         {
             string word = Text(m).ToLower();
+            if (m_Words != null && !m_Words.Contains(word))
+            {
+                return null;
+            }
             int index = m.Index + m.Length - word.Length;
             switch (word)
             {

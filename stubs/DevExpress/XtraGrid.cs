@@ -572,8 +572,42 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             g.CurrentCellDirtyStateChanged += (s, e) => { if (g.IsCurrentCellDirty && g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             g.CellFormatting += (s, e) => { if (g.MainView == this && e.RowIndex >= 0 && e.ColumnIndex >= 0 && (g.DataSource == null || g.Rows[e.RowIndex].DataBoundItem != null)) FormatCell(e); };
+            g.CellBeginEdit += (s, e) => { if (g.MainView == this) InPlaceEditor(g, e); };
             ApplyOptions();
             SyncColumns();
+        }
+
+        /// <summary>A cell of a column edited by a combo or text repository item is edited in that editor over the cell: its
+        /// MouseDown, SelectedValueChanged and EditValueChanged go to the item's handlers; leaving it writes the cell.</summary>
+        private void InPlaceEditor(GridControl g, DataGridViewCellCancelEventArgs e)
+        {
+            GridColumn column = ColumnOf(g.Columns[e.ColumnIndex]);
+            RepositoryItem item = column?.ColumnEdit;
+            if (!(item is RepositoryItemComboBox) && item?.GetType() != typeof(RepositoryItemTextEdit)) return;
+            e.Cancel = true;
+            int row = e.RowIndex;
+            Rectangle cell = g.GetCellDisplayRectangle(e.ColumnIndex, row, false);
+            Control editor;
+            if (item is RepositoryItemComboBox combo)
+            {
+                ComboBoxEdit box = new ComboBoxEdit { DropDownStyle = ComboBoxStyle.DropDownList };
+                item.RaiseMouseDown(box, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                foreach (object i in combo.Items) box.Properties.Items.Add(i);
+                box.SelectionChangeCommitted += (s, a) => { SetRowCellValue(row, column, box.SelectedItem); combo.RaiseSelectedValueChanged(box, a); };
+                editor = box;
+            }
+            else
+            {
+                TextEdit text = new TextEdit { Text = Convert.ToString(GetRowCellValue(row, column)) };
+                text.TextChanged += (s, a) => item.RaiseEditValueChanged(text, a);
+                text.Leave += (s, a) => SetRowCellValue(row, column, text.Text);
+                text.KeyDown += (s, a) => { if (a.KeyCode == Keys.Enter) g.Focus(); };
+                editor = text;
+            }
+            editor.Bounds = cell;
+            editor.Leave += (s, a) => g.BeginInvoke((Action)editor.Dispose);
+            g.Controls.Add(editor);
+            editor.Focus();
         }
 
         private void CheckFocus()

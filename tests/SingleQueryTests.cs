@@ -293,11 +293,6 @@ namespace GTA.ZENVOVEL.Tests
                 + "|" + (new CGetService().GetTreeData()?.Tables[0].Select("MID=9 AND LANGTYPEID=1").Length ?? -1);
         }
 
-        public string[] Dialogs()
-        {
-            return dialogs.ToArray();
-        }
-
         /// <summary>Disposes the windows before the domain goes, so that no control is finalized after it.</summary>
         public void CloseAll()
         {
@@ -466,13 +461,6 @@ namespace GTA.ZENVOVEL.Tests
         {
             Assert.Equal("True|GetALONE_FLDS_VIEW.cah,GetTableView.cah,GetTCM_CONFIG.cah,GetTreeData.cah,GetTSM_STOCKINFO.cah|True|"
                 + Sql("SELECT COUNT(*) FROM DataTree_View WHERE MID=9 AND LANGTYPEID=@L", "L", 1), Run(c => c.SyncCache(server), false));
-        }
-
-        [Fact]
-        public void Condition_WithAnEmptyValueIsRefusedWithTheWindowsMessage()
-        {
-            string[] shown = Run(c => { Open(c); c.Choose(new string[0], new[] { "收盘价" }, "收盘价", "大于", ""); return c.Dialogs(); });
-            Assert.Contains(shown, d => d.Contains("条件值不能为空"));
         }
     }
 }

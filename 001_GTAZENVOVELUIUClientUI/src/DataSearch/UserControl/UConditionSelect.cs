@@ -58,7 +58,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
         }
 
         /// <summary>
-        /// 把上方所选字段、条件符与条件值加为条件表的一行；条件值为空时提示（IS/IS NOT的值为NULL）
+        /// 把上方所选字段、条件符与条件值加为条件表的一行（IS/IS NOT的值为NULL）
         /// </summary>
         private void btn_Add_Click(object sender, EventArgs e)
         {
@@ -72,11 +72,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
             if (condition == CDataQueryCommon.M_EQUALNULL || condition == CDataQueryCommon.M_EQUALNOTNULL)
             {
                 value = "NULL";
-            }
-            if (value == string.Empty)
-            {
-                MessageBoxService.ShowMessageBox("条件值" + Resources.NoIsNull);
-                return;
             }
             if (m_Condition == null || !m_Condition.Columns.Contains("Fields"))
             {

@@ -24,6 +24,7 @@ namespace GTA.ZENVOVEL.Tests
         private CustomQueryMainUINew ui;
         public readonly List<string> Messages = new List<string>();
         private string NameToType;
+        private readonly HashSet<Form> answered = new HashSet<Form>();
         private string caption;
 
         private static object Get(object o, string name)
@@ -44,10 +45,11 @@ namespace GTA.ZENVOVEL.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is CustomQueryMainUINew) && f.GetType().Name != "WaitingUI").ToArray())
                 {
-                    if (f is CustomNameUI && NameToType != null)
+                    if (f is CustomNameUI && NameToType != null && answered.Add(f))
                     {
                         ((Control)typeof(CustomNameUI).GetField("txt_Name", Any).GetValue(f)).Text = NameToType;
-                        typeof(CustomNameUI).GetMethod("btn_OK_Click", Any).Invoke(f, new object[] { null, EventArgs.Empty });
+                        Form dialog = f; // clicked after this tick: a message it shows is then closed by the next one
+                        f.BeginInvoke((Action)(() => typeof(CustomNameUI).GetMethod("btn_OK_Click", Any).Invoke(dialog, new object[] { null, EventArgs.Empty })));
                         continue;
                     }
                     FieldInfo text = f.GetType().GetField("msgbox_text", Any); // Mono's MessageBoxForm draws its text
@@ -223,6 +225,19 @@ namespace GTA.ZENVOVEL.Tests
             return new[] { before, empty, state() };
         }
 
+        /// <summary>保存为板块 under a typed name, twice: the blocks and their codes read back from the block file, and the
+        /// messages shown.</summary>
+        public string[] SaveBlock(string name)
+        {
+            NameToType = name;
+            Messages.Clear();
+            Dismissing(() => Call(ui, "Bt_SaveAsBlock_Click", null, EventArgs.Empty));
+            Dismissing(() => Call(ui, "Bt_SaveAsBlock_Click", null, EventArgs.Empty));
+            DataSet blocks = (DataSet)Call(ui, "ReadCustomBlockInfo");
+            return blocks.Tables.Cast<DataTable>().Take(2).Select(t => string.Join(";", t.Rows.Cast<DataRow>().Select(r => r[0] + "," + r[1])))
+                .Concat(Messages).ToArray();
+        }
+
         public void Close()
         {
             main.Dispose();
@@ -328,6 +343,18 @@ namespace GTA.ZENVOVEL.Tests
             Assert.EndsWith("|#1 and (#2 or not #3)|000001,600000", states[0]);
             Assert.Equal("||", states[1]);
             Assert.Equal(states[0], states[2]);
+        }
+
+        [Fact]
+        public void CodeBlock_SavedUnderANewNameOnly()
+        {
+            string[] blocks = Run(c =>
+            {
+                c.AddCodes("000001", "600000");
+                return c.SaveBlock("板块一");
+            });
+            Assert.Equal(new[] { "0,板块一", "0,000001;0,600000" }, blocks.Take(2));
+            Assert.Contains("已存在同名的板块！", blocks);
         }
 
         [Fact]

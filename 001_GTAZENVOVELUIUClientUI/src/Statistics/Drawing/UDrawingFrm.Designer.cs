@@ -61,6 +61,13 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             // 
             resources.ApplyResources(this.cbeExport, "cbeExport");
             this.cbeExport.Name = "cbeExport";
+            this.cbeExport.Properties.Items.AddRange(new object[] {
+            resources.GetString("cbeExport.Properties.Items"),
+            resources.GetString("cbeExport.Properties.Items1"),
+            resources.GetString("cbeExport.Properties.Items2"),
+            resources.GetString("cbeExport.Properties.Items3"),
+            resources.GetString("cbeExport.Properties.Items4"),
+            resources.GetString("cbeExport.Properties.Items5")});
             this.cbeExport.SelectedIndexChanged += new System.EventHandler(this.cbeExport_SelectedIndexChanged);
             // 
             // sbtnDrawOption
@@ -79,6 +86,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             // 
             resources.ApplyResources(this.cbeChartTypeChoose, "cbeChartTypeChoose");
             this.cbeChartTypeChoose.Name = "cbeChartTypeChoose";
+            this.cbeChartTypeChoose.Properties.Items.AddRange(new object[] {
+            resources.GetString("cbeChartTypeChoose.Properties.Items"),
+            resources.GetString("cbeChartTypeChoose.Properties.Items1"),
+            resources.GetString("cbeChartTypeChoose.Properties.Items2")});
             this.cbeChartTypeChoose.SelectedIndexChanged += new System.EventHandler(this.cbeChartTypeChoose_SelectedIndexChanged);
             // 
             // pnlFill

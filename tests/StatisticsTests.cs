@@ -1,0 +1,163 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraCharts;
+using GTA.ZENVOVEL.COMM.EntityClass.Client;
+using GTA.ZENVOVEL.UI.UClientUI.Statistics;
+using GTA.ZENVOVEL.UI.UClientUI.Statistics.Calculation;
+using GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing;
+using Xunit;
+
+namespace GTA.ZENVOVEL.Tests
+{
+    /// <summary>The statistics windows, opened as DataMain's menu handlers open them, inside a laid-out client.</summary>
+    public class InStatistics : MarshalByRefObject
+    {
+        private static DsStatData.TSM_STATFLDSINFODataTable Fields(params string[] nameTitleType)
+        {
+            var fields = new DsStatData.TSM_STATFLDSINFODataTable();
+            for (int i = 0; i < nameTitleType.Length; i += 3)
+            {
+                DataRow row = fields.NewRow();
+                row["COLNAME"] = nameTitleType[i];
+                row["COLID"] = i / 3;
+                row["TITLE"] = nameTitleType[i + 1];
+                row["DATATYPE"] = nameTitleType[i + 2];
+                fields.Rows.Add(row);
+            }
+            return fields;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control { return (T)parent.Controls.Find(name, true)[0]; }
+
+        /// <summary>Runs click on the first visible form of type T once it is shown (the wizard's steps are modal).</summary>
+        private static void WhenShown<T>(Action<T> click) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                click(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>计算统计 on a number column whose text holds a no-value marker of a_NonValue.xml.</summary>
+        public string Calculate()
+        {
+            DataTable data = new DataTable();
+            data.Columns.Add("CODE");
+            data.Columns.Add("PRICE");
+            foreach (string price in new[] { "2", "4", "6", "9", "4", "--" }) data.Rows.Add("00000" + data.Rows.Count, price);
+            using (CalculationUI fm = new CalculationUI())
+            {
+                fm.ShowInTaskbar = false;
+                fm.CGetStatData.StatFldsInfo = Fields("CODE", "代码", "NVARCHAR", "PRICE", "价格", "DECIMAL");
+                fm.CGetStatData.StatDataTable = data;
+                fm.Show();
+                Find<Button>(fm, "sbtnCount").PerformClick();
+                DataRow result = ((DataTable)Find<DataGridView>(fm, "gridResult").DataSource).Rows.Cast<DataRow>().Single();
+                Func<string, string> stat = name => Math.Round(double.Parse(result[name].ToString()), 4).ToString();
+                return string.Join("|", result["SampleType"], stat("SampleNumber"), stat("LoseValue"), stat("Age"), stat("MiddleNumber"), stat("StandardWarp"));
+            }
+        }
+
+        /// <summary>画图统计: the sum per category as a bar chart, saved as PNG and JPEG, then the line and pie charts.</summary>
+        public string Draw(string folder)
+        {
+            DataTable data = new DataTable();
+            data.Columns.Add("INDUSTRY");
+            data.Columns.Add("PRICE", typeof(decimal));
+            data.Rows.Add("银行", 10.5m); data.Rows.Add("地产", 8m); data.Rows.Add("银行", 12m); data.Rows.Add("地产", 6m); data.Rows.Add("能源", 4.5m);
+            using (UDrawingFrm frm = new UDrawingFrm())
+            {
+                frm.ShowInTaskbar = false;
+                frm.CDrawingDataPara.CGetStatData.StatFldsInfo = Fields("INDUSTRY", "行业", "NVARCHAR", "PRICE", "价格", "DECIMAL");
+                frm.CDrawingDataPara.CGetStatData.StatDataTable = data;
+                frm.Show();
+                WhenShown<UStep2_DataSetFrm>(step => { Find<CheckBox>(step, "chkSum").Checked = true; Find<Button>(step, "sbtnOK").PerformClick(); });
+                Find<Button>(frm, "sbtnDataSet").PerformClick();
+                Series bars = Find<ChartControl>(frm.XUCBarSideBySide, "chartControl").Series[0];
+                string sums = string.Join(";", bars.Points.Cast<SeriesPoint>().Select(p => p.Argument + "=" + ((double[])p.Values)[0]));
+                frm.XUCBarSideBySide.Export(Path.Combine(folder, "chart.png"), ExportType.PNG);
+                frm.XUCBarSideBySide.Export(Path.Combine(folder, "chart.jpeg"), ExportType.JPEG);
+                string shown = BarPixels(Path.Combine(folder, "chart.png"), ImageFormat.Png) + "|" + BarPixels(Path.Combine(folder, "chart.jpeg"), ImageFormat.Jpeg);
+                WhenShown<UStep1_DrawTypeSet>(step => Find<Button>(step, "sbtnOk").PerformClick());
+                Find<ComboBox>(frm, "cbeChartTypeChoose").SelectedIndex = (int)ChartEnum.Line;
+                Series line = Find<ChartControl>(frm.XUCConstantLine, "chartControl").Series[0];
+                WhenShown<UStep1_DrawTypeSet>(step => Find<Button>(step, "sbtnOk").PerformClick());
+                Find<ComboBox>(frm, "cbeChartTypeChoose").SelectedIndex = (int)ChartEnum.Pie;
+                Series pie = Find<ChartControl>(frm.XUCPie, "chartControl").Series.Cast<Series>().Single(s => s.Points.Count > 0);
+                return sums + "|" + shown + "|" + (line.View is LineSeriesView) + line.Points.Count + "|" + (pie.View is PieSeriesView) + pie.Points.Count;
+            }
+        }
+
+        /// <summary>The image's format, size and whether a good part of it has the first series' bar colour.</summary>
+        private static string BarPixels(string file, ImageFormat format)
+        {
+            using (Bitmap image = new Bitmap(file))
+            {
+                int bar = 0;
+                for (int x = 0; x < image.Width; x += 4)
+                    for (int y = 0; y < image.Height; y += 4)
+                    {
+                        Color c = image.GetPixel(x, y);
+                        if (Math.Abs(c.R - Color.SteelBlue.R) + Math.Abs(c.G - Color.SteelBlue.G) + Math.Abs(c.B - Color.SteelBlue.B) < 30) bar++;
+                    }
+                return (image.RawFormat.Guid == format.Guid) + " " + image.Width + "x" + image.Height + " " + (bar * 16 > image.Width * image.Height / 10);
+            }
+        }
+    }
+
+    public class StatisticsTests
+    {
+        private static T InClient<T>(Func<InStatistics, T> job)
+        {
+            string main = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
+            string root = Path.Combine(Path.GetTempPath(), "gta-statistics-" + Guid.NewGuid().ToString("N"));
+            string bin = Path.Combine(root, "GTA/Client") + "/";
+            Process layout = Process.Start(new ProcessStartInfo("bash", string.Format("\"{0}\" \"{1}\"", Path.Combine(main, "stubs/Server/layout-client.sh"), root)) { UseShellExecute = false });
+            layout.WaitForExit();
+            File.Copy(typeof(InStatistics).Assembly.Location, bin + Path.GetFileName(typeof(InStatistics).Assembly.Location));
+            AppDomain domain = AppDomain.CreateDomain("client", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = bin + "GTA.ZENVOVEL.UI.UClientUI.exe.config" });
+            try
+            {
+                return job((InStatistics)domain.CreateInstanceAndUnwrap(typeof(InStatistics).Assembly.FullName, typeof(InStatistics).FullName));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void Calculation_CountsMeanMedianAndDeviationOfTheNumberColumn()
+        {
+            // "--" is a no-value marker of a_NonValue.xml: it counts as missing, the other five values are 2 4 6 9 4
+            Assert.Equal("价格|5|1|5|4|2.6458", InClient(c => c.Calculate()));
+        }
+
+        [Fact]
+        public void ChartWizard_DrawsTheSumPerCategoryAndSavesItAsPngAndJpeg()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "gta-chart-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                Assert.Equal("地产=14;能源=4.5;银行=22.5|True 787x478 True|True 787x478 True|True3|True3", InClient(c => c.Draw(folder)));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}

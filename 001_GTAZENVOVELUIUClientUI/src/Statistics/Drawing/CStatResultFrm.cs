@@ -16,6 +16,12 @@ namespace GTA.ZENVOVEL.UI.ULib.UDraw
             grid.Dock = DockStyle.Fill;
             grid.ReadOnly = true;
             grid.AllowUserToAddRows = false;
+            grid.DataBindingComplete += (s, e) =>
+            {
+                // the columns' captions hold the fields' titles
+                foreach (DataGridViewColumn column in grid.Columns)
+                    if (SourDt != null && SourDt.Columns.Contains(column.DataPropertyName)) column.HeaderText = SourDt.Columns[column.DataPropertyName].Caption;
+            };
             this.Controls.Add(grid);
             this.ClientSize = new Size(600, 400);
             this.StartPosition = FormStartPosition.CenterParent;

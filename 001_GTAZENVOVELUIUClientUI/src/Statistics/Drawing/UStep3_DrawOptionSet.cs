@@ -468,8 +468,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
         {
             if (m_CDrawingDataPara != null)
             {
-                chkXAxis.Checked = m_CDrawingDataPara.IsShowXAxis;
-                chkYAxis.Checked = m_CDrawingDataPara.IsShowYAxis;
+                // Each Checked change runs AxisTabCollect, which reads both boxes: take the values first.
+                bool isShowXAxis = m_CDrawingDataPara.IsShowXAxis, isShowYAxis = m_CDrawingDataPara.IsShowYAxis;
+                chkXAxis.Checked = isShowXAxis;
+                chkYAxis.Checked = isShowYAxis;
                 if (m_CDrawingDataPara.IsDefaultYAxisRange)
                 {
                     chkYAxisDefaultRange.Checked = true;
@@ -523,10 +525,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
         {
             if (m_CDrawingDataPara != null)
             {
-                chkMainGridLine.Checked = m_CDrawingDataPara.IsShowXAixsGridLine;
-                chkMinorGridLine.Checked = m_CDrawingDataPara.IsShowXAixsMinorGridLine;
-                chkYAxisMainGridLine.Checked = m_CDrawingDataPara.IsShowYAixsGridLine;
-                chkYAxisMinorGridLine.Checked = m_CDrawingDataPara.IsShowYAixsMinorGridLine;
+                // Each Checked change runs GridLineCollect, which reads all four boxes: take the values first.
+                bool[] gridLines = { m_CDrawingDataPara.IsShowXAixsGridLine, m_CDrawingDataPara.IsShowXAixsMinorGridLine, m_CDrawingDataPara.IsShowYAixsGridLine, m_CDrawingDataPara.IsShowYAixsMinorGridLine };
+                chkMainGridLine.Checked = gridLines[0];
+                chkMinorGridLine.Checked = gridLines[1];
+                chkYAxisMainGridLine.Checked = gridLines[2];
+                chkYAxisMinorGridLine.Checked = gridLines[3];
 
                 GridLineCollect();
 

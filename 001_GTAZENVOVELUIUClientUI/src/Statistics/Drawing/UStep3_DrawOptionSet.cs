@@ -274,6 +274,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             // here, unlike in ChartSizeInitial.
             if (chkDefaultSize.Checked)
             {
+                m_CDrawingDataPara.IsDefaultSize = true;
                 this.chkCustomerSize.Checked = false;
                 this.sedWidthSize.Enabled = false;
                 this.sedHeightSize.Enabled = false;
@@ -286,6 +287,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
         {
             if (chkCustomerSize.Checked)
             {
+                m_CDrawingDataPara.IsDefaultSize = false;
                 this.chkDefaultSize.Checked = false;
                 this.sedWidthSize.Enabled = true;
                 this.sedHeightSize.Enabled = true;

@@ -6,10 +6,17 @@ CREATE TABLE IF NOT EXISTS TSM_USERSESSION (
   LOGOUTTIME DATETIME);
 
 -- Sample rows for runs of the stand-in server (database ZENVOVEL; tables in 005 sql/data-schema.sql). Idempotent.
--- The sample user: name demo, password demo; CPWD holds what the client sends, UtilityClass.MD5Encrypt("demo")
--- (MD5 of the UTF-16LE text, upper-case hex). No purchase rows (TBCUSTOMERDATA): the user has bought nothing.
-INSERT IGNORE INTO TSM_CLIENTCUSTOMER (CCID, CLOGIN, CPWD, CNAME, SERVERID)
-  VALUES (1, 'demo', '3345A578AB6869F76EA3CFAEFC55C4CB', 'Demo User', 1);
+-- The sample users; CPWD holds what the client sends, UtilityClass.MD5Encrypt(password) (MD5 of the UTF-16LE text,
+-- upper-case hex). demo / demo (user type 0), whose service ends a year after the day the data is loaded; personal /
+-- personal, an individual (CTYPEID 1) whose service ends 10 days after it, so that the client's expiry reminder shows.
+-- Each load sets the dates again. No purchase rows (TBCUSTOMERDATA): neither user has bought anything.
+INSERT INTO TSM_CLIENTCUSTOMER (CCID, CLOGIN, CPWD, CNAME, SERVERID, DEPT, PHONE, EMAIL, CTYPEID, STARTSERVICE, ENDSERVICE) VALUES
+  (1, 'demo', '3345A578AB6869F76EA3CFAEFC55C4CB', 'Demo User', 1, 'Research Department', '0755-83000001',
+   'demo@example.com', 0, '2024-01-01', DATE_ADD(CURDATE(), INTERVAL 1 YEAR)),
+  (2, 'personal', '3FB55D1E0071F0F18D61BD7FAB07EB1F', 'Personal User', 1, 'Personal', '13800000002',
+   'personal@example.com', 1, DATE_SUB(CURDATE(), INTERVAL 355 DAY), DATE_ADD(CURDATE(), INTERVAL 10 DAY))
+  ON DUPLICATE KEY UPDATE DEPT = VALUES(DEPT), PHONE = VALUES(PHONE), EMAIL = VALUES(EMAIL), CTYPEID = VALUES(CTYPEID),
+  STARTSERVICE = VALUES(STARTSERVICE), ENDSERVICE = VALUES(ENDSERVICE);
 -- The custom-query menu (captions, hints and icons are Properties.Resources keys of the client).
 INSERT IGNORE INTO TCM_UIMENU (MENUID, SHOWORDER, MLANGVALUE, MLANGDESCRIP, IMAGESTR, ICONSTR, CODETREEID, INDICATORSTREEID)
   VALUES (1, 1, 'Menu_StockCustomQuery', 'Menu_StockCustomQueryHint', 'custom_zb', 'custom_icon', 1, 2);
@@ -97,3 +104,38 @@ INSERT IGNORE INTO TRM_MODECONDITION_FMD (MID, `CONDITION`, UPDATESTATE) VALUES 
 INSERT IGNORE INTO TSM_FUNDCONCEPTPLATE (CODE, MCONME, DEPNAME) VALUES
   ('000001', '华夏基金', '股票型'), ('110011', '易方达基金', '混合型'), ('161725', '招商基金', '股票型');
 INSERT IGNORE INTO TSM_STOCKINDEX (CODE, INDEXCODE) VALUES ('000001', '000300'), ('600000', '000300'), ('600000', '000016');
+-- The custom query's extract (tree 2): 每股收益 of the financial indicators (STK_FININDEX, key 会计期间: year and
+-- report period, TCM_KEYS.KEYTYPE 5) and 收盘价 of the quotes (STK_MKTQUOTE, key 交易日期: the latest day on or
+-- before the date, KEYTYPE 4), both in 元 (unit editor), for three codes and several dates. Rows count only inside the
+-- purchase window (BUSINESSTIME between BTIME and ETIME of a TBCUSTOMERDATA row; sample-data.sql records none).
+INSERT IGNORE INTO STOCKINFO_VIEW (CODE, LANGTYPEID, TITLE, PY) VALUES ('000002', 1, '万科A', 'WKA'), ('000002', 2, 'Vanke A', 'WKA');
+INSERT IGNORE INTO DataTree_View (NODEID, PID, TITLE, MID, LANGTYPEID, ISVIEW, SHOWORDER, CONCID, CODETYPEID, FLAG, NODETYPE, UPDATEID) VALUES
+  (26, 21, '财务指标', 2, 1, 1, 2, NULL, 1, 0, 2, 0), (27, 26, '每股收益', 2, 1, 1, 1, 204, 1, 0, 3, 0),
+  (28, 21, '行情数据', 2, 1, 1, 3, NULL, 1, 0, 2, 0), (29, 28, '收盘价', 2, 1, 1, 1, 205, 1, 0, 3, 0),
+  (26, 21, 'Financial indicators', 2, 2, 1, 2, NULL, 1, 0, 2, 0), (27, 26, 'Earnings per share', 2, 2, 1, 1, 204, 1, 0, 3, 0),
+  (28, 21, 'Quotes', 2, 2, 1, 3, NULL, 1, 0, 2, 0), (29, 28, 'Close price', 2, 2, 1, 1, 205, 1, 0, 3, 0);
+INSERT IGNORE INTO Table_View (CONCID, LANGTYPEID, SHOWORDER, TITLE, TBID, TBNAME, DBNAME, ISHASTIMEKEY, DBID) VALUES
+  (141, 1, 3, '财务指标', 1041, 'STK_FININDEX', 'STOCKDB', 0, 1), (142, 1, 4, '行情数据', 1042, 'STK_MKTQUOTE', 'STOCKDB', 0, 1),
+  (141, 2, 3, 'Financial indicators', 1041, 'STK_FININDEX', 'STOCKDB', 0, 1), (142, 2, 4, 'Quotes', 1042, 'STK_MKTQUOTE', 'STOCKDB', 0, 1);
+INSERT IGNORE INTO FieldData_View (FLDID, LANGTYPEID, CONCID, KID, SHOWORDER, TBID, FLDNAME, TITLE, UNITID, DATATYPEID) VALUES
+  (43, 1, 204, 0, 1, 1041, 'EPS', '每股收益', 1401, 2), (46, 1, 205, 0, 1, 1042, 'CLSPRC', '收盘价', 1401, 2),
+  (43, 2, 204, 0, 1, 1041, 'EPS', 'Earnings per share', 1401, 2), (46, 2, 205, 0, 1, 1042, 'CLSPRC', 'Close price', 1401, 2);
+INSERT IGNORE INTO ALONEALL_FLDS_VIEW (FLDID, LANGTYPEID, TBID, KID, SHOWORDER, FLDNAME, ISCODE, TITLE, DATATYPEID, UNITID) VALUES
+  (41, 1, 1041, 1, 1, 'STKCD', 0, '股票代码', 1, NULL), (42, 1, 1041, 5, 2, 'ACCPER', 0, '会计期间', 3, NULL),
+  (43, 1, 1041, 0, 3, 'EPS', 0, '每股收益', 2, 1401), (44, 1, 1042, 1, 1, 'STKCD', 0, '股票代码', 1, NULL),
+  (45, 1, 1042, 4, 2, 'TRDDT', 0, '交易日期', 3, NULL), (46, 1, 1042, 0, 3, 'CLSPRC', 0, '收盘价', 2, 1401),
+  (41, 2, 1041, 1, 1, 'STKCD', 0, 'Stock code', 1, NULL), (42, 2, 1041, 5, 2, 'ACCPER', 0, 'Accounting period', 3, NULL),
+  (43, 2, 1041, 0, 3, 'EPS', 0, 'Earnings per share', 2, 1401), (44, 2, 1042, 1, 1, 'STKCD', 0, 'Stock code', 1, NULL),
+  (45, 2, 1042, 4, 2, 'TRDDT', 0, 'Trading date', 3, NULL), (46, 2, 1042, 0, 3, 'CLSPRC', 0, 'Close price', 2, 1401);
+INSERT IGNORE INTO TCM_KEYS (KID, KEYTYPE) VALUES (1, 1), (4, 4), (5, 5);
+INSERT INTO TCM_DATATYPE (DATATYPEID, TYPENAME, LENGTH) VALUES (1, 'NVARCHAR', NULL), (2, 'DECIMAL', NULL), (3, 'DATETIME', 10)
+  ON DUPLICATE KEY UPDATE LENGTH = VALUES(LENGTH);
+INSERT IGNORE INTO TCM_UNIT_View (UNITID, LANGTYPEID, TITLE, VALUE, DESCRIPTION) VALUES (1401, 1, '元', 1, '元'), (1401, 2, 'Yuan', 1, 'yuan');
+INSERT IGNORE INTO STK_FININDEX (STKCD, ACCPER, EPS, BUSINESSTIME) VALUES
+  ('000001', '2024-12-31', 2.2500, '2024-12-31'), ('000001', '2025-06-30', 1.1800, '2025-06-30'), ('000001', '2025-12-31', 2.3100, '2025-12-31'),
+  ('600000', '2024-12-31', 1.7900, '2024-12-31'), ('600000', '2025-06-30', 0.9100, '2025-06-30'), ('600000', '2025-12-31', 1.8400, '2025-12-31'),
+  ('000002', '2024-12-31', 1.1000, '2024-12-31'), ('000002', '2025-06-30', 0.3200, '2025-06-30'), ('000002', '2025-12-31', 0.5200, '2025-12-31');
+INSERT IGNORE INTO STK_MKTQUOTE (STKCD, TRDDT, CLSPRC, BUSINESSTIME) VALUES
+  ('000001', '2025-12-29', 11.50, '2025-12-29'), ('000001', '2025-12-30', 11.62, '2025-12-30'), ('000001', '2025-12-31', 11.70, '2025-12-31'), ('000001', '2026-01-05', 12.05, '2026-01-05'),
+  ('600000', '2025-12-29', 10.10, '2025-12-29'), ('600000', '2025-12-30', 10.05, '2025-12-30'), ('600000', '2025-12-31', 10.20, '2025-12-31'), ('600000', '2026-01-05', 10.48, '2026-01-05'),
+  ('000002', '2025-12-29', 6.80, '2025-12-29'), ('000002', '2025-12-30', 6.75, '2025-12-30'), ('000002', '2025-12-31', 6.90, '2025-12-31'), ('000002', '2026-01-05', 7.12, '2026-01-05');

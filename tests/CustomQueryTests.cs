@@ -54,7 +54,7 @@ namespace GTA.ZENVOVEL.Tests
             CMainProcessBar.ProcessBarItem = new DevExpress.XtraBars.BarEditItem();
             // CGetService keeps the tables in a file cache under the program folder: start from the server's tables.
             string cache = Path.Combine(Application.StartupPath, ConfigurationManager.AppSettings["IndexDataPath"]);
-            if (Directory.Exists(cache)) foreach (string file in Directory.GetFiles(cache, "*.cache")) File.Delete(file);
+            if (Directory.Exists(cache)) foreach (string file in Directory.GetFiles(cache, "*.cah")) File.Delete(file);
         }
 
         private static void Execute(string sql, int cid)

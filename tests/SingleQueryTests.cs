@@ -293,6 +293,35 @@ namespace GTA.ZENVOVEL.Tests
                 + "|" + (new CGetService().GetTreeData()?.Tables[0].Select("MID=9 AND LANGTYPEID=1").Length ?? -1);
         }
 
+        /// <summary>统计分析 → 计算统计 and 画图统计 on the result page, as the menu items run them: the first number column's
+        /// count, mean, median and standard deviation, the chart's bars (sum per category), and the messages shown.</summary>
+        public string Statistics()
+        {
+            string calc = "", bars = "";
+            InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Calculation.CalculationUI>(fm =>
+            {
+                ((Button)fm.Controls.Find("sbtnCount", true)[0]).PerformClick();
+                DataRow first = ((DataTable)((DataGridView)fm.Controls.Find("gridResult", true)[0]).DataSource).Rows[0];
+                calc = string.Join(" ", new[] { "SampleNumber", "Age", "MiddleNumber", "StandardWarp" }.Select(n => Math.Round(double.Parse(first[n].ToString()), 4)));
+                fm.Close();
+            });
+            typeof(DataMain).GetMethod("menu_Calc_Item_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null });
+            InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing.UDrawingFrm>(frm =>
+            {
+                InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing.UStep2_DataSetFrm>(step =>
+                {
+                    ((CheckBox)step.Controls.Find("chkSum", true)[0]).Checked = true;
+                    ((Button)step.Controls.Find("sbtnOK", true)[0]).PerformClick();
+                });
+                ((Button)frm.Controls.Find("sbtnDataSet", true)[0]).PerformClick();
+                DevExpress.XtraCharts.ChartControl chart = (DevExpress.XtraCharts.ChartControl)frm.XUCBarSideBySide.Controls.Find("chartControl", true)[0];
+                bars = string.Join(";", chart.Series[0].Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Select(p => p.Argument + "=" + Math.Round(((double[])p.Values)[0], 4)));
+                frm.Close();
+            });
+            typeof(DataMain).GetMethod("menu_Drawing_Item_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null });
+            return calc + "|" + bars + "|" + string.Join(",", dialogs);
+        }
+
         /// <summary>Disposes the windows before the domain goes, so that no control is finalized after it.</summary>
         public void CloseAll()
         {
@@ -461,6 +490,39 @@ namespace GTA.ZENVOVEL.Tests
         {
             Assert.Equal("True|GetALONE_FLDS_VIEW.cah,GetTableView.cah,GetTCM_CONFIG.cah,GetTreeData.cah,GetTSM_STOCKINFO.cah|True|"
                 + Sql("SELECT COUNT(*) FROM DataTree_View WHERE MID=9 AND LANGTYPEID=@L", "L", 1), Run(c => c.SyncCache(server), false));
+        }
+
+        [Fact]
+        public void Statistics_OfTheResultPage_AgreeWithTheRows()
+        {
+            string[] shown = Run(c =>
+            {
+                Open(c);
+                c.Choose(new[] { "000001", "600000" }, new[] { "股票代码", "收盘价" }, "收盘价", "大于", "10");
+                return new[] { c.Query(), c.Statistics() };
+            });
+            // the page's rows, "code price": the statistics of the prices, the sum of the prices per code
+            var rows = shown[0].Split('|')[2].Split(';').Select(r => r.Split(' ')).ToList();
+            double[] prices = rows.Select(r => double.Parse(r[1])).OrderBy(p => p).ToArray();
+            double mean = prices.Average(), median = (prices[(prices.Length - 1) / 2] + prices[prices.Length / 2]) / 2;
+            double sd = Math.Sqrt(prices.Sum(p => (p - mean) * (p - mean)) / (prices.Length - 1));
+            string sums = string.Join(";", rows.GroupBy(r => r[0]).OrderBy(g => g.Key).Select(g => g.Key + "=" + Math.Round(g.Sum(r => double.Parse(r[1])), 4)));
+            Assert.Equal(string.Join(" ", new[] { prices.Length, mean, median, sd }.Select(v => Math.Round(v, 4))) + "|" + sums, string.Join("|", shown[1].Split('|').Take(2)));
+        }
+
+        [Fact]
+        public void Statistics_WithoutANumberColumn_OpenNoWindow()
+        {
+            string shown = Run(c =>
+            {
+                Open(c);
+                c.Choose(new[] { "000001" }, new[] { "股票代码", "交易日期" }, "收盘价", "大于", "10");
+                c.Query();
+                return c.Statistics();
+            });
+            Assert.StartsWith("||", shown);
+            Assert.Contains("没有可计算的数值字段", shown);
+            Assert.Contains("画图需要至少一个分组字段和一个数值字段", shown);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace GTA.ZENVOVEL.Tests
         private static T Find<T>(Control parent, string name) where T : Control { return (T)parent.Controls.Find(name, true)[0]; }
 
         /// <summary>Runs click on the first visible form of type T once it is shown (the wizard's steps are modal).</summary>
-        private static void WhenShown<T>(Action<T> click) where T : Form
+        internal static void WhenShown<T>(Action<T> click) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>

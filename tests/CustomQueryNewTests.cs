@@ -242,6 +242,35 @@ namespace GTA.ZENVOVEL.Tests
         {
             main.Dispose();
         }
+
+        /// <summary>计算统计 (count, mean, median, standard deviation of the first number column) and 画图统计 with the sum
+        /// per category (the bars) of the extracted rows, as the window's menu items run them.</summary>
+        public string Statistics()
+        {
+            string calc = "", bars = "";
+            InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Calculation.CalculationUI>(fm =>
+            {
+                ((Button)fm.Controls.Find("sbtnCount", true)[0]).PerformClick();
+                DataRow first = ((DataTable)((DataGridView)fm.Controls.Find("gridResult", true)[0]).DataSource).Rows[0];
+                calc = string.Join(" ", new[] { "SampleNumber", "Age", "MiddleNumber", "StandardWarp" }.Select(n => Math.Round(double.Parse(first[n].ToString()), 4)));
+                fm.Close();
+            });
+            Call(ui, "menu_QCalt_Item_ItemClick", null, null);
+            InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing.UDrawingFrm>(frm =>
+            {
+                InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing.UStep2_DataSetFrm>(step =>
+                {
+                    ((CheckBox)step.Controls.Find("chkSum", true)[0]).Checked = true;
+                    ((Button)step.Controls.Find("sbtnOK", true)[0]).PerformClick();
+                });
+                ((Button)frm.Controls.Find("sbtnDataSet", true)[0]).PerformClick();
+                DevExpress.XtraCharts.ChartControl chart = (DevExpress.XtraCharts.ChartControl)frm.XUCBarSideBySide.Controls.Find("chartControl", true)[0];
+                bars = string.Join(";", chart.Series[0].Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Select(p => p.Argument + "=" + Math.Round(((double[])p.Values)[0], 4)));
+                frm.Close();
+            });
+            Call(ui, "menu_QDrawing_Item_ItemClick", null, null);
+            return calc + "|" + bars;
+        }
     }
 
     /// <summary>
@@ -371,6 +400,25 @@ namespace GTA.ZENVOVEL.Tests
                 return c.Extract();
             });
             Assert.Equal(new[] { "STKCD|TITLE|EPS_1|CLSPRC_2|CLSPRC_3", "000001|000001|2.31|11.7|11.7" }, rows);
+        }
+
+        [Fact]
+        public void Statistics_OfTheExtractedRows_AgreeWithTheRows()
+        {
+            string[] shown = Run(c =>
+            {
+                c.AddCodes("000001", "600000", "000002");
+                c.AddIndicators("每股收益");
+                c.SetCondition(0, ">", "0");
+                c.Check("#1");
+                return new[] { string.Join(";", c.Extract()), c.Statistics() };
+            });
+            // 每股收益 of the rows: count, mean, median, standard deviation; the chart's sum per code
+            double[] eps = shown[0].Split(';').Skip(1).Select(r => double.Parse(r.Split('|')[2])).OrderBy(v => v).ToArray();
+            double mean = eps.Average(), sd = Math.Sqrt(eps.Sum(v => (v - mean) * (v - mean)) / (eps.Length - 1));
+            string sums = string.Join(";", shown[0].Split(';').Skip(1).Select(r => r.Split('|')).OrderBy(r => r[0]).Select(r => r[0] + "=" + r[2]));
+            Assert.Equal(3, eps.Length);
+            Assert.Equal(string.Join(" ", new[] { eps.Length, mean, eps[1], sd }.Select(v => Math.Round(v, 4))) + "|" + sums, shown[1]);
         }
     }
 }

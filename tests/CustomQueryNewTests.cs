@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using GTA.ZENVOVEL.UI.UClientUI;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew;
+using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Xunit;
 
@@ -24,6 +25,7 @@ namespace GTA.ZENVOVEL.Tests
         private CustomQueryMainUINew ui;
         public readonly List<string> Messages = new List<string>();
         private string NameToType;
+        private string ConstantToType;
         private readonly HashSet<Form> answered = new HashSet<Form>();
         private string caption;
 
@@ -50,6 +52,18 @@ namespace GTA.ZENVOVEL.Tests
                         ((Control)typeof(CustomNameUI).GetField("txt_Name", Any).GetValue(f)).Text = NameToType;
                         Form dialog = f; // clicked after this tick: a message it shows is then closed by the next one
                         f.BeginInvoke((Action)(() => typeof(CustomNameUI).GetMethod("btn_OK_Click", Any).Invoke(dialog, new object[] { null, EventArgs.Empty })));
+                        continue;
+                    }
+                    if (f is ParameterSetting && answered.Add(f))
+                    {
+                        object grid = Get(f, "paremeterGrid1");
+                        foreach (DataRowView row in (DataView)((DevExpress.XtraGrid.Views.Grid.GridView)grid.GetType().GetProperty("GridViewataObject").GetValue(grid)).DataSource)
+                        {
+                            row["ParemeterType"] = "设置为常量"; // each key set to a constant in its row's editors
+                            row["Constant"] = ConstantToType;
+                        }
+                        Form dialog = f;
+                        f.BeginInvoke((Action)(() => Call(dialog, "SimBtReturn_Click", null, EventArgs.Empty)));
                         continue;
                     }
                     FieldInfo text = f.GetType().GetField("msgbox_text", Any); // Mono's MessageBoxForm draws its text
@@ -162,10 +176,11 @@ namespace GTA.ZENVOVEL.Tests
                 .Concat(shown.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.####") : v.ToString())))).ToArray();
         }
 
-        /// <summary>自定义指标: a new indicator; double-clicks on the two fields list them as its items #1, #2; "#1 + #2" is
-        /// checked and saved: the items and the messages shown.</summary>
-        public string[] SaveCustomIndicator(string name, string first, string second)
+        /// <summary>自定义指标: a new indicator of 2 decimals; double-clicks on the two fields list them as its items #1, #2;
+        /// their key parameters set to a constant in 参数设置; "#1 + #2" is checked and saved: the items and the messages shown.</summary>
+        public string[] SaveCustomIndicator(string name, string first, string second, string constant)
         {
+            ConstantToType = constant;
             return Dismissing(() =>
             {
                 List<string> answers = new List<string>();
@@ -177,6 +192,7 @@ namespace GTA.ZENVOVEL.Tests
                     custom.SelectedNode = custom.Nodes[0];
                     Call(form, "barButtonItem7_ItemClick", null, null);
                     ((Control)Get(form, "TBCustomName")).Text = name;
+                    ((SpinEdit)Get(form, "Digit")).EditValue = 2;
                     object fields = Get(form, "ucOverrideTreeView1");
                     TreeView fieldTree = (TreeView)Get(fields, "trv_IndicatorsNew");
                     Func<TreeNodeCollection, IEnumerable<TreeNode>> nodes = null;
@@ -191,12 +207,23 @@ namespace GTA.ZENVOVEL.Tests
                     answers.AddRange(rows.Cast<DataRowView>().Select(r => r[1] + "|" + r[2]));
                     ((Control)Get(form, "MeExpression")).Text = "#1 + #2"; // typed (a double-click on a row inserts its number at the caret)
                     Messages.Clear();
+                    Call(form, "ButtonParaters_Click", null, EventArgs.Empty);
                     Call(form, "ButtonAnalyzer_Click", null, EventArgs.Empty);
                     Call(form, "ButtonSave_Click", null, EventArgs.Empty);
                     answers.Add(string.Join(";", Messages));
                 }
                 return answers.ToArray();
             });
+        }
+
+        /// <summary>The window closed and opened again from the menu; the custom indicator of this name double-clicked in the
+        /// tree's 自定义指标 root: the conditions.</summary>
+        public string[] ReopenAndAddCustomIndicator(string name)
+        {
+            ui.Close();
+            Application.DoEvents();
+            Open(null, caption);
+            return AddIndicators(name);
         }
 
         /// <summary>保存方案 under a name typed into its name dialog; the window closed and opened again from the menu; the
@@ -320,10 +347,24 @@ namespace GTA.ZENVOVEL.Tests
         }
 
         [Fact]
-        public void CustomIndicator_ListsItsFieldsAsNumberedItemsAndWantsTheirKeyParametersBeforeSaving()
+        public void CustomIndicator_SavedThenUsedInTheReopenedWindowGivesTheSumPerCode()
         {
-            string[] answers = Run(c => c.SaveCustomIndicator("EPS加收盘价", "每股收益", "收盘价"));
-            Assert.Equal(new[] { "#1|每股收益", "#2|收盘价", "参数列表中存在错误，请返回修改;参数列表中存在错误，请返回修改！" }, answers);
+            string[][] answers = Run(c => new[]
+            {
+                c.SaveCustomIndicator("EPS加收盘价", "每股收益", "收盘价", "2025-12-31"),
+                c.ReopenAndAddCustomIndicator("EPS加收盘价"),
+                Do(() => c.AddCodes("000001", "600000")),
+                c.Extract()
+            });
+            Assert.Equal(new[] { "#1|每股收益", "#2|收盘价", "语法检测成功！;保存成功！" }, answers[0]);
+            Assert.Equal(new[] { "#1|EPS加收盘价|||" }, answers[1]);
+            Assert.Equal(new[] { "STKCD|TITLE|CLSPRC_0_1|EPS_0_1|EPS加收盘价_1", "000001|000001|11.7|2.31|14.01", "600000|600000|10.2|1.84|12.04" }, answers[3]);
+        }
+
+        private static string[] Do(Action job)
+        {
+            job();
+            return new string[0];
         }
 
         [Fact]

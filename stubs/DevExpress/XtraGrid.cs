@@ -162,7 +162,7 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get { return name; } set { name = value ?? ""; Changed(); } }
         public int Width { get { return Dgv?.Width ?? width; } set { width = value; Changed(); } }
         public FixedStyle Fixed { get { return fixedStyle; } set { fixedStyle = value; Changed(); } }
-        public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; if (Dgv != null) { View?.RemoveDgv(this); } Changed(); } }
+        public RepositoryItem ColumnEdit { get { return columnEdit; } set { if (value == columnEdit) return; columnEdit = value; if (Dgv != null) { View?.RemoveDgv(this); } Changed(); } }
         public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value < 0 ? -1 : value; Changed(); } }
         public bool Visible
         {
@@ -427,7 +427,7 @@ namespace DevExpress.XtraGrid.Views.Base
             setting = true;
             try
             {
-                if (GetRow(rowHandle) is DataRowView drv && drv.Row.Table.Columns.Contains(column.FieldName)) drv.Row[column.FieldName] = value ?? DBNull.Value;
+                if (GetRow(rowHandle) is DataRowView drv && drv.Row.Table.Columns.Contains(column.FieldName)) { drv.Row[column.FieldName] = value ?? DBNull.Value; if (drv.IsEdit) drv.EndEdit(); }
                 else if (column.Dgv != null) Grid.Rows[rowHandle].Cells[column.Dgv.Index].Value = value;
             }
             finally { setting = false; }
@@ -568,6 +568,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellValueChanged += (s, e) =>
             {
                 if (g.MainView != this || setting || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                if (g.Rows[e.RowIndex].DataBoundItem is DataRowView edited && edited.IsEdit) edited.EndEdit(); // posted to its row first
                 CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, ColumnOf(g.Columns[e.ColumnIndex]), g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
             };
             g.CurrentCellDirtyStateChanged += (s, e) => { if (g.IsCurrentCellDirty && g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
@@ -578,7 +579,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>A cell of a column edited by a combo or text repository item is edited in that editor over the cell: its
-        /// MouseDown, SelectedValueChanged and EditValueChanged go to the item's handlers; leaving it writes the cell.</summary>
+        /// MouseDown, SelectedIndexChanged, SelectedValueChanged and EditValueChanged go to the item's handlers; leaving it writes the cell.</summary>
         private void InPlaceEditor(GridControl g, DataGridViewCellCancelEventArgs e)
         {
             GridColumn column = ColumnOf(g.Columns[e.ColumnIndex]);
@@ -593,7 +594,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 ComboBoxEdit box = new ComboBoxEdit { DropDownStyle = ComboBoxStyle.DropDownList };
                 item.RaiseMouseDown(box, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 foreach (object i in combo.Items) box.Properties.Items.Add(i);
-                box.SelectionChangeCommitted += (s, a) => { SetRowCellValue(row, column, box.SelectedItem); combo.RaiseSelectedValueChanged(box, a); };
+                box.SelectionChangeCommitted += (s, a) => { SetRowCellValue(row, column, box.SelectedItem); combo.RaiseSelectedIndexChanged(box, a); combo.RaiseSelectedValueChanged(box, a); };
                 editor = box;
             }
             else

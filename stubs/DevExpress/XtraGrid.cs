@@ -568,7 +568,12 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellValueChanged += (s, e) =>
             {
                 if (g.MainView != this || setting || e.RowIndex < 0 || e.ColumnIndex < 0) return;
-                if (g.Rows[e.RowIndex].DataBoundItem is DataRowView edited && edited.IsEdit) edited.EndEdit(); // posted to its row first
+                if (g.Rows[e.RowIndex].DataBoundItem is DataRowView edited) // posted to its row first (a column made again for a new editor is not bound)
+                {
+                    string field = ColumnOf(g.Columns[e.ColumnIndex])?.FieldName; object typed = g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value ?? DBNull.Value;
+                    if (field != null && edited.Row.Table.Columns.Contains(field) && !Equals(edited[field], typed)) { setting = true; try { edited[field] = typed; } finally { setting = false; } }
+                    if (edited.IsEdit) edited.EndEdit();
+                }
                 CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, ColumnOf(g.Columns[e.ColumnIndex]), g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
             };
             g.CurrentCellDirtyStateChanged += (s, e) => { if (g.IsCurrentCellDirty && g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
@@ -593,6 +598,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 ComboBoxEdit box = new ComboBoxEdit { DropDownStyle = ComboBoxStyle.DropDownList };
                 item.RaiseMouseDown(box, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                if (column.ColumnEdit != item) { box.Dispose(); return; } // its editor replaced by the handler: the grid closes it
                 foreach (object i in combo.Items) box.Properties.Items.Add(i);
                 box.SelectionChangeCommitted += (s, a) => { SetRowCellValue(row, column, box.SelectedItem); combo.RaiseSelectedIndexChanged(box, a); combo.RaiseSelectedValueChanged(box, a); };
                 editor = box;

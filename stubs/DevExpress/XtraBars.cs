@@ -547,7 +547,7 @@ namespace DevExpress.XtraBars
             menus.Add(view);
             return view;
         }
-        protected override void OnClick(BarItemLink link) { }
+        protected override void OnClick(BarItemLink link) { PerformClick(link); } // raised as it is clicked, as its links open
         private void Refill()
         {
             menus.RemoveAll(m => m.IsDisposed);

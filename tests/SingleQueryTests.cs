@@ -55,6 +55,9 @@ namespace GTA.ZENVOVEL.Tests
             parent.Show();
             main = new DataMain { MdiParent = parent, WindowState = FormWindowState.Maximized };
             main.Show();
+            // Mono's file dialogs open at the last folder of ~/.mono/mwf_config, or, when that folder is gone, at a virtual
+            // Desktop where Save does nothing: open them at the folder of the tests' files
+            foreach (FileDialog dialog in FileDialogs()) dialog.InitialDirectory = Path.GetTempPath();
             Application.DoEvents();
             TreeView tree = Field<TreeView>(Field<object>(main, "ucDataBaseSelect1"), "trv_DataList");
             TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "股票数据库").Nodes.Cast<TreeNode>().Single(n => n.Text == "股票交易");
@@ -105,8 +108,7 @@ namespace GTA.ZENVOVEL.Tests
                     form.DialogResult = DialogResult.OK;
                 }
             }
-            object codePage = Field<object>(Field<object>(main, "uCodeAllSelect1"), "uCodeRightSelect1");
-            foreach (FileDialog dialog in new[] { Field<FileDialog>(main, "saveFileDialog1"), Field<FileDialog>(main, "openFileDialog1"), Field<FileDialog>(codePage, "openFileDialog1") })
+            foreach (FileDialog dialog in FileDialogs())
             {
                 ComboBox box = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
                 if (box != null && box.FindForm() != null && box.FindForm().Visible && file != null)
@@ -116,6 +118,12 @@ namespace GTA.ZENVOVEL.Tests
                     ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
                 }
             }
+        }
+
+        private FileDialog[] FileDialogs()
+        {
+            object codePage = Field<object>(Field<object>(main, "uCodeAllSelect1"), "uCodeRightSelect1");
+            return new[] { Field<FileDialog>(main, "saveFileDialog1"), Field<FileDialog>(main, "openFileDialog1"), Field<FileDialog>(codePage, "openFileDialog1") };
         }
 
         /// <summary>Adds the candidate codes at the given rows, the given fields of the first table, and the condition,

@@ -7,7 +7,7 @@
 set -e
 cd "$(dirname "$0")/../.."
 sock=/run/mysqld/mysqld.sock
-sql="mariadb --socket=$sock -u root"
+sql="mariadb --socket=$sock -u root --default-character-set=utf8mb4"
 # a server started otherwise (e.g. by the package's service) lacks these options: stop it
 if mariadb-admin --socket=$sock ping >/dev/null 2>&1 && [ "$($sql -N -e 'SELECT @@lower_case_table_names')" != 1 ]; then
   mariadb-admin --socket=$sock -u root shutdown

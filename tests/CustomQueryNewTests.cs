@@ -265,6 +265,44 @@ namespace GTA.ZENVOVEL.Tests
                 .Concat(Messages).ToArray();
         }
 
+        private static string Headers(DataGridView grid)
+        {
+            return grid.Visible + "|" + grid.ColumnHeadersVisible + "|" + string.Join("|", grid.Columns.Cast<DataGridViewColumn>()
+                .Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText.Replace("\n", "/")));
+        }
+
+        /// <summary>数据面板 clicked in the toolbar: its four template pictures (size, open to a choice); 复合模板一 clicked: the
+        /// composite board's headers; 返回普通面板: the plain board's.</summary>
+        public string[] DataBoard()
+        {
+            main.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "数据面板").PerformClick();
+            var pic = Application.OpenForms.OfType<GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators.UserControls.ElidePic>().Single();
+            string pictures = string.Join(",", new[] { pic.pictureEdit1, pic.pictureEdit2, pic.pictureEdit3, pic.pictureEdit4 }.Select(p => p.Image.Width + "x" + p.Image.Height + ":" + p.Tag));
+            Call(pic, "pictureEdit_Click", pic.pictureEdit2, EventArgs.Empty);
+            string board = Headers((DataGridView)Get(ui, "ucGridControl_complex"));
+            Call(ui, "menu_tool_returncommonboard_ItemClick", null, null);
+            return new[] { pictures, board, Headers(((GTA.ZENVOVEL.UI.UClientUI.Common.UCGridControl)Get(ui, "ucGridControl_code")).DataGridView.GridControl) };
+        }
+
+        /// <summary>The last code's values emptied, then 删除空记录: the codes left.</summary>
+        public string DeleteVoidRows()
+        {
+            DataTable shown = (DataTable)Get(ui, "m_GetDataShowDataTB");
+            foreach (DataColumn c in shown.Columns) if (c.Ordinal > 1) shown.Rows[shown.Rows.Count - 1][c] = DBNull.Value;
+            Call(ui, "menu_tool_deletevoidrecords_ItemClick", null, null);
+            return string.Join(",", shown.Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
+        /// <summary>隐藏参数, then 显示参数: the plain board's headers each time.</summary>
+        public string[] HideParameters()
+        {
+            DataGridView grid = ((GTA.ZENVOVEL.UI.UClientUI.Common.UCGridControl)Get(ui, "ucGridControl_code")).DataGridView.GridControl;
+            Call(ui, "menu_tool_hidpara_ItemClick", null, null);
+            string hidden = Headers(grid);
+            Call(ui, "menu_tool_hidpara_ItemClick", null, null);
+            return new[] { hidden, Headers(grid) };
+        }
+
         public void Close()
         {
             main.Dispose();
@@ -441,6 +479,55 @@ namespace GTA.ZENVOVEL.Tests
                 return c.Extract();
             });
             Assert.Equal(new[] { "STKCD|TITLE|EPS_1|CLSPRC_2|CLSPRC_3", "000001|000001|2.31|11.7|11.7" }, rows);
+        }
+
+        [Fact]
+        public void DataBoard_TemplatesShownThenCompositeBoardWithItsBandsAndBack()
+        {
+            string[] shown = Run(c =>
+            {
+                c.AddCodes("000001", "600000");
+                c.AddIndicators("每股收益", "收盘价");
+                c.SetCondition(0, ">", "0");
+                c.SetCondition(1, ">", "0");
+                c.Check("#1 and #2");
+                c.Extract();
+                return c.DataBoard();
+            });
+            Assert.Equal("292x68:True,292x68:True,292x68:True,292x68:True", shown[0]);
+            string day = DateTime.Today.ToString("yyyy-MM-dd");
+            Assert.Equal("True|True|指标名称|最新一期(MRQ)/000001/000001|最新一期(MRQ)/600000/600000|" + day + "/000001/000001|" + day + "/600000/600000", shown[1]);
+            Assert.Equal("True|True|代码|简称|每股收益/[会计期间：最新一期(MRQ)]/[单位：元]|收盘价/[交易日期：" + day + "]/[单位：元]", shown[2]);
+        }
+
+        [Fact]
+        public void DeleteVoidRecords_DropsTheRowsWithoutValues()
+        {
+            string codes = Run(c =>
+            {
+                c.AddCodes("000001", "600000");
+                c.AddIndicators("每股收益", "收盘价");
+                c.SetCondition(0, ">", "0");
+                c.Check("#1");
+                c.Extract();
+                return c.DeleteVoidRows();
+            });
+            Assert.Equal("000001", codes);
+        }
+
+        [Fact]
+        public void HideParameters_ThenShowThemAgain()
+        {
+            string[] headers = Run(c =>
+            {
+                c.AddCodes("000001", "600000");
+                c.AddIndicators("每股收益");
+                c.SetCondition(0, ">", "0");
+                c.Check("#1");
+                c.Extract();
+                return c.HideParameters();
+            });
+            Assert.Equal(new[] { "True|True|代码|简称|每股收益", "True|True|代码|简称|每股收益/[会计期间：最新一期(MRQ)]/[单位：元]" }, headers);
         }
 
         [Fact]

@@ -345,6 +345,7 @@ namespace DevExpress.XtraEditors
     public class PictureEdit : PictureBox
     {
         private BorderStyles border;
+        private System.Windows.Forms.ToolTip tip;
         public PictureEdit() { Properties = new RepositoryItemPictureEdit(); Properties.OwnerEdit = this; }
         public RepositoryItemPictureEdit Properties { get; }
         public object EditValue
@@ -356,7 +357,12 @@ namespace DevExpress.XtraEditors
                 else Image = value as Image;
             }
         }
-        public string ToolTip { get; set; }
+        /// <summary>Shown as the pointer rests on the picture.</summary>
+        public string ToolTip
+        {
+            get { return tip?.GetToolTip(this) ?? ""; }
+            set { (tip = tip ?? new System.Windows.Forms.ToolTip()).SetToolTip(this, value); }
+        }
         public new BorderStyles BorderStyle
         {
             get { return border; }

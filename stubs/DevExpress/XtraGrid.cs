@@ -652,6 +652,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         internal virtual void ApplyOptions() { }
+        internal virtual string HeaderOf(GridColumn c) { return c.Caption.Length > 0 ? c.Caption : c.FieldName; }
 
         /// <summary>Makes the DataGridView's columns match Columns: one per column, in VisibleIndex order.</summary>
         internal void SyncColumns()
@@ -671,7 +672,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 var d = c.Dgv;
                 d.DataPropertyName = c.FieldName;
-                d.HeaderText = c.Caption.Length > 0 ? c.Caption : c.FieldName;
+                d.HeaderText = HeaderOf(c);
                 d.Name = c.Name;
                 d.Tag = c;
                 d.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.ColumnEdit?.ReadOnly == true;
@@ -892,7 +893,8 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
     public class GridBand : Component
     {
-        public GridBand() { Children = new GridBandCollection(); }
+        public GridBand() { Children = new GridBandCollection { Owner = this }; }
+        public GridBand ParentBand { get; internal set; }
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public string Caption { get; set; } = "";
         public string Name { get; set; }
@@ -905,15 +907,18 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
     public class GridBandCollection : CollectionBase
     {
+        internal GridBand Owner;
         public GridBand this[int index] { get { return (GridBand)List[index]; } }
         public int Add(GridBand band) { return List.Add(band); }
         public void AddRange(GridBand[] bands) { foreach (var b in bands) List.Add(b); }
         public GridBand AddBand(string caption) { var b = new GridBand { Caption = caption }; List.Add(b); return b; }
+        protected override void OnInsertComplete(int index, object value) { ((GridBand)value).ParentBand = Owner; }
     }
 
     public class BandedGridColumn : GridColumn
     {
-        public GridBand OwnerBand { get; set; }
+        private GridBand ownerBand;
+        public GridBand OwnerBand { get { return ownerBand; } set { ownerBand = value; View?.SyncColumns(); } }
     }
 
     public class BandedGridColumnCollection : GridColumnCollection
@@ -923,9 +928,27 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public new BandedGridColumn this[string fieldName] { get { return (BandedGridColumn)base[fieldName]; } }
     }
 
-    /// <summary>A grid view with bands; the DataGridView shows its columns, the bands only group them.</summary>
+    /// <summary>A grid view with bands: a column's header shows the captions of its band and the bands above it, one a
+    /// line (the column's own caption under them only with ShowColumnHeaders); the header row stays while there are bands.</summary>
     public class BandedGridView : GridView
     {
+        internal override string HeaderOf(GridColumn c)
+        {
+            var lines = new List<string>();
+            for (var b = (c as BandedGridColumn)?.OwnerBand; b != null; b = b.ParentBand) lines.Insert(0, b.Caption);
+            if (OptionsView.ShowColumnHeaders || lines.Count == 0) lines.Add(base.HeaderOf(c));
+            return string.Join("\n", lines);
+        }
+        internal override void ApplyOptions()
+        {
+            base.ApplyOptions();
+            var g = GridControl;
+            if (g == null || g.MainView != this || Bands.Count == 0) return;
+            g.ColumnHeadersVisible = true;
+            g.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            int lines = g.Columns.Cast<DataGridViewColumn>().Select(d => d.HeaderText.Split('\n').Length).DefaultIfEmpty(1).Max();
+            g.ColumnHeadersHeight = lines * (g.ColumnHeadersDefaultCellStyle.Font ?? g.Font).Height + 8;
+        }
         protected override GridColumnCollection CreateColumnCollection() { return new BandedGridColumnCollection(this); }
         protected override GridColumn CreateColumn() { return new BandedGridColumn(); }
         public new BandedGridColumnCollection Columns { get { return (BandedGridColumnCollection)base.Columns; } }

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using GTA.ZENVOVEL.UI.UClientUI;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew;
@@ -26,6 +27,8 @@ namespace GTA.ZENVOVEL.Tests
         public readonly List<string> Messages = new List<string>();
         private string NameToType;
         private string ConstantToType;
+        private string FileToType;
+        private bool confirm;
         private readonly HashSet<Form> answered = new HashSet<Form>();
         private string caption;
 
@@ -66,9 +69,22 @@ namespace GTA.ZENVOVEL.Tests
                         f.BeginInvoke((Action)(() => Call(dialog, "SimBtReturn_Click", null, EventArgs.Empty)));
                         continue;
                     }
+                    if (f.GetType().Name == "DialogForm" && FileToType != null && answered.Add(f))
+                    {
+                        // Mono's file dialog opens at the last folder of ~/.mono/mwf_config, or at a virtual Desktop where
+                        // Save does nothing: it goes to the file's folder first
+                        FileDialog dialog = (FileDialog)Get(f, "owner");
+                        Func<string, object> field = name => typeof(FileDialog).GetField(name, Any).GetValue(dialog);
+                        object view = field("mwfFileView");
+                        view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(FileToType) });
+                        ((ComboBox)field("fileNameComboBox")).Text = Path.GetFileName(FileToType);
+                        Button open = (Button)field("openSaveButton");
+                        f.BeginInvoke((Action)(() => open.PerformClick()));
+                        continue;
+                    }
                     FieldInfo text = f.GetType().GetField("msgbox_text", Any); // Mono's MessageBoxForm draws its text
                     Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                    f.Close();
+                    if (confirm) f.DialogResult = DialogResult.OK; else f.Close();
                 }
             };
             timer.Start();
@@ -252,6 +268,45 @@ namespace GTA.ZENVOVEL.Tests
             return new[] { before, empty, state() };
         }
 
+        /// <summary>方案另存为 under a name; renamed in 我的方案 (重命名方案, the label typed), exported to a file, deleted, the
+        /// window reopened, the file imported into 我的方案 and its project clicked: the list before and after, the projects
+        /// after deleting and after importing, and the messages shown.</summary>
+        public string[] ProjectRoundTrip(string name, string newName)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "cqnew-" + Guid.NewGuid().ToString("N") + ".xml"); // a folder that stays
+            Func<string> state = () => string.Join(";", Conditions()) + "|" + Get(ui, "ucConditionList1").GetType().GetProperty("ConditionExp").GetValue(Get(ui, "ucConditionList1"));
+            Func<TreeView> projects = () => (TreeView)Get(ui, "MyProjectTreeView");
+            Func<string> names = () => string.Join(",", projects().Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Action<string, string> menu = (project, caption) => // the item of the project's right-click menu
+            {
+                TreeNode node = project == null ? projects().Nodes[0] : projects().Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == project);
+                Call(ui, "MyProjectAddMenu", node);
+                BarItem item = ((PopupMenu)Get(ui, "popupMenuBlock")).ItemLinks.Cast<BarItemLink>().Select(l => l.Item).First(i => i.Caption == caption);
+                Dismissing(() => typeof(BarItem).GetMethod("PerformClick", Any).Invoke(item, new object[] { null }));
+            };
+            string before = state();
+            NameToType = name;
+            Messages.Clear();
+            Dismissing(() => Call(ui, "barButtonItem4_ItemClick", null, null));
+            menu(name, "重命名方案");
+            projects().Controls.OfType<TextBox>().First().Text = newName;
+            projects().Nodes[0].Nodes[0].EndEdit(false);
+            FileToType = file;
+            menu(newName, "导出方案");
+            confirm = true;
+            menu(newName, "删除方案");
+            confirm = false;
+            ui.Close();
+            Application.DoEvents();
+            Open(null, caption);
+            string deleted = names();
+            menu(null, "导入方案");
+            TreeNode imported = projects().Nodes[0].Nodes.Cast<TreeNode>().First();
+            Dismissing(() => Call(ui, "MyProjectTreeView_NodeMouseClick", projects(), new TreeNodeMouseClickEventArgs(imported, MouseButtons.Left, 1, 0, 0)));
+            File.Delete(file);
+            return new[] { before, deleted, names(), state(), string.Join(";", Messages) };
+        }
+
         /// <summary>保存为板块 under a typed name, twice: the blocks and their codes read back from the block file, and the
         /// messages shown.</summary>
         public string[] SaveBlock(string name)
@@ -413,6 +468,21 @@ namespace GTA.ZENVOVEL.Tests
             Assert.EndsWith("|#1 and (#2 or not #3)|000001,600000", states[0]);
             Assert.Equal("||", states[1]);
             Assert.Equal(states[0], states[2]);
+        }
+
+        [Fact]
+        public void Project_SavedAsRenamedExportedDeletedThenImportedGivesTheSameList()
+        {
+            string[] states = Run(c =>
+            {
+                c.AddCodes("000001", "600000");
+                c.AddIndicators("每股收益", "收盘价");
+                c.SetCondition(0, ">", "1");
+                c.Check("#1 and #2");
+                return c.ProjectRoundTrip("方案一", "方案二");
+            });
+            Assert.StartsWith("#1|每股收益|会计期间：最新一期(MRQ)|>|1;#2|收盘价|", states[0]);
+            Assert.Equal(new[] { "", "方案二", states[0], "导出成功！;确认是否删除？" }, states.Skip(1));
         }
 
         [Fact]

@@ -345,7 +345,9 @@ namespace DevExpress.XtraBars
             var view = CreateView(link, inMenu);
             view.Tag = link;
             link.StripItem = view;
-            view.Click += (s, e) => OnClick(link);
+            // a drop-down button's arrow only opens its menu: the item is clicked by the button part
+            if (view is ToolStripSplitButton split) split.ButtonClick += (s, e) => OnClick(link);
+            else view.Click += (s, e) => OnClick(link);
             if (inMenu && view is ToolStripMenuItem mi && ItemShortcut != null)
                 try { mi.ShortcutKeys = ItemShortcut.Key; } catch (InvalidEnumArgumentException) { }
             views.RemoveAll(v => v.IsDisposed);

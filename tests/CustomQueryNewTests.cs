@@ -354,8 +354,9 @@ namespace GTA.ZENVOVEL.Tests
             DataGridView grid = ((GTA.ZENVOVEL.UI.UClientUI.Common.UCGridControl)Get(ui, "ucGridControl_code")).DataGridView.GridControl;
             Call(ui, "menu_tool_hidpara_ItemClick", null, null);
             string hidden = Headers(grid);
+            int height = grid.ColumnHeadersHeight;
             Call(ui, "menu_tool_hidpara_ItemClick", null, null);
-            return new[] { hidden, Headers(grid) };
+            return new[] { hidden, height < grid.ColumnHeadersHeight ? "lower" : "as high", Headers(grid) };
         }
 
         public void Close()
@@ -597,7 +598,7 @@ namespace GTA.ZENVOVEL.Tests
                 c.Extract();
                 return c.HideParameters();
             });
-            Assert.Equal(new[] { "True|True|代码|简称|每股收益", "True|True|代码|简称|每股收益/[会计期间：最新一期(MRQ)]/[单位：元]" }, headers);
+            Assert.Equal(new[] { "True|True|代码|简称|每股收益", "lower", "True|True|代码|简称|每股收益/[会计期间：最新一期(MRQ)]/[单位：元]" }, headers);
         }
 
         [Fact]

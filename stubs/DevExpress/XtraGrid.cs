@@ -773,6 +773,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : ColumnView
     {
         private int columnPanelRowHeight = -1;
+        private bool panelHeightSet;
         public GridView()
         {
             Action changed = ApplyOptions;
@@ -807,6 +808,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.MultiSelect = OptionsSelection.MultiSelect;
             g.SelectionMode = OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             if (columnPanelRowHeight > 0) { g.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing; g.ColumnHeadersHeight = columnPanelRowHeight; }
+            else if (panelHeightSet) FitHeaders(g); // -1 after a height: the headers' own height again
+            panelHeightSet = columnPanelRowHeight > 0;
             foreach (GridColumn c in Columns)
                 if (c.Dgv != null)
                 {
@@ -832,6 +835,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Value = args.DisplayText;
                 e.FormattingApplied = true;
             }
+        }
+
+        /// <summary>The header row as high as its captions' lines.</summary>
+        internal static void FitHeaders(DataGridView g)
+        {
+            g.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            int lines = g.Columns.Cast<DataGridViewColumn>().Where(d => d.Visible).Select(d => d.HeaderText.Split('\n').Length).DefaultIfEmpty(1).Max();
+            g.ColumnHeadersHeight = lines * (g.ColumnHeadersDefaultCellStyle.Font ?? g.Font).Height + 8;
         }
 
         public void BestFitColumns() { GridControl?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); }
@@ -945,9 +956,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             var g = GridControl;
             if (g == null || g.MainView != this || Bands.Count == 0) return;
             g.ColumnHeadersVisible = true;
-            g.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            int lines = g.Columns.Cast<DataGridViewColumn>().Select(d => d.HeaderText.Split('\n').Length).DefaultIfEmpty(1).Max();
-            g.ColumnHeadersHeight = lines * (g.ColumnHeadersDefaultCellStyle.Font ?? g.Font).Height + 8;
+            FitHeaders(g);
         }
         protected override GridColumnCollection CreateColumnCollection() { return new BandedGridColumnCollection(this); }
         protected override GridColumn CreateColumn() { return new BandedGridColumn(); }

@@ -26,6 +26,7 @@ namespace GTA.ZENVOVEL.Tests
         public readonly List<string> Messages = new List<string>();
         private string NameToType;
         private string ConstantToType;
+        private string BlockToPick;
         private readonly HashSet<Form> answered = new HashSet<Form>();
         private string caption;
 
@@ -64,6 +65,18 @@ namespace GTA.ZENVOVEL.Tests
                         }
                         Form dialog = f;
                         f.BeginInvoke((Action)(() => Call(dialog, "SimBtReturn_Click", null, EventArgs.Empty)));
+                        continue;
+                    }
+                    if (f is GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomCode.CustomCodeSelectsUI && BlockToPick != null && answered.Add(f))
+                    {
+                        object select = Get(f, "uCodeAllSelect1"); // 组合选择, the block's node checked, >>, 确定
+                        ((CheckEdit)Get(select, "cke_combination")).Checked = true;
+                        Func<TreeNodeCollection, IEnumerable<TreeNode>> nodes = null;
+                        nodes = c => c.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
+                        nodes(((TreeView)Get(select, "Trv_CodeList")).Nodes).First(n => n.Text == BlockToPick).Checked = true;
+                        Call(Get(select, "uCodeRightSelect1"), "AddCodeAll", null, EventArgs.Empty);
+                        Form dialog = f;
+                        f.BeginInvoke((Action)(() => Call(dialog, "Btn_ok_Click", null, EventArgs.Empty)));
                         continue;
                     }
                     FieldInfo text = f.GetType().GetField("msgbox_text", Any); // Mono's MessageBoxForm draws its text
@@ -226,6 +239,43 @@ namespace GTA.ZENVOVEL.Tests
             return AddIndicators(name);
         }
 
+        /// <summary>导出指标 of the custom indicator of this name to a file; the client's indicator files removed (a client
+        /// laid out afresh) and the window opened again; 导入指标 of the file on the tree's root, the imported indicator
+        /// clicked, its expression typed as "#2 + #1" and saved; then used as in ReopenAndAddCustomIndicator: the conditions.</summary>
+        public string[] ExportImportAndAddCustomIndicator(string name)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "cqnew-export-" + Guid.NewGuid().ToString("N") + ".xml");
+            Func<TreeNodeCollection, IEnumerable<TreeNode>> nodes = null;
+            nodes = c => c.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
+            Action<bool> act = import => Dismissing(() =>
+            {
+                using (var form = new GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators.CustomIndicators(ui, 1))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    TreeView custom = (TreeView)Get(form, "CustomTreeView");
+                    custom.SelectedNode = import ? custom.Nodes[0] : nodes(custom.Nodes).First(n => n.Text == name);
+                    Call(form, import ? "ImportCustomIndicators" : "ExportCustomIndicators", file);
+                    if (!import) return 0;
+                    custom.SelectedNode = nodes(custom.Nodes).First(n => n.Text == name);
+                    Call(form, "CustomTreeView_NodeMouseClick", custom, new TreeNodeMouseClickEventArgs(custom.SelectedNode, MouseButtons.Left, 1, 0, 0));
+                    ((Control)Get(form, "MeExpression")).Text = "#2 + #1";
+                    Call(form, "ButtonAnalyzer_Click", null, EventArgs.Empty);
+                    Call(form, "ButtonSave_Click", null, EventArgs.Empty);
+                }
+                return 0;
+            });
+            act(false);
+            foreach (string data in new[] { "CustomIndicatorsData.xml", "CustomIndicatorsList.xml" })
+                File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, data));
+            ui.Close();
+            Application.DoEvents();
+            Open(null, caption);
+            act(true);
+            File.Delete(file);
+            return ReopenAndAddCustomIndicator(name);
+        }
+
         /// <summary>保存方案 under a name typed into its name dialog; the window closed and opened again from the menu; the
         /// project clicked in 我的方案: the conditions, the expression and the codes before and after.</summary>
         public string[] SaveAndOpenProject(string name)
@@ -263,6 +313,19 @@ namespace GTA.ZENVOVEL.Tests
             DataSet blocks = (DataSet)Call(ui, "ReadCustomBlockInfo");
             return blocks.Tables.Cast<DataTable>().Take(2).Select(t => string.Join(";", t.Rows.Cast<DataRow>().Select(r => r[0] + "," + r[1])))
                 .Concat(Messages).ToArray();
+        }
+
+        /// <summary>The window closed and opened again from the menu; 选择代码, and in its dialog the block of this name
+        /// picked under 自定义板块: the codes of the window's code grid.</summary>
+        public string PickBlockAgain(string name)
+        {
+            ui.Close();
+            Application.DoEvents();
+            Open(null, caption);
+            BlockToPick = name;
+            Dismissing(() => Call(ui, "btn_SelectCodeNew_Click", null, EventArgs.Empty));
+            DataTable codes = (DataTable)((GTA.ZENVOVEL.UI.UClientUI.Common.UCGridControl)Get(ui, "ucGridControl_code")).DataSource;
+            return codes == null ? "" : string.Join(",", codes.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
         }
 
         public void Close()
@@ -390,6 +453,20 @@ namespace GTA.ZENVOVEL.Tests
             Assert.Equal(new[] { "STKCD|TITLE|CLSPRC_0_1|EPS_0_1|EPS加收盘价_1", "000001|000001|11.7|2.31|14.01", "600000|600000|10.2|1.84|12.04" }, answers[3]);
         }
 
+        [Fact]
+        public void CustomIndicator_ExportedImportedIntoAFreshClientAndEditedGivesTheSumPerCode()
+        {
+            string[][] answers = Run(c => new[]
+            {
+                c.SaveCustomIndicator("EPS加收盘价", "每股收益", "收盘价", "2025-12-31"),
+                c.ExportImportAndAddCustomIndicator("EPS加收盘价"),
+                Do(() => c.AddCodes("000001", "600000")),
+                c.Extract()
+            });
+            Assert.Equal(new[] { "#1|EPS加收盘价|||" }, answers[1]);
+            Assert.Equal(new[] { "STKCD|TITLE|CLSPRC_0_1|EPS_0_1|EPS加收盘价_1", "000001|000001|11.7|2.31|14.01", "600000|600000|10.2|1.84|12.04" }, answers[3]);
+        }
+
         private static string[] Do(Action job)
         {
             job();
@@ -425,6 +502,18 @@ namespace GTA.ZENVOVEL.Tests
             });
             Assert.Equal(new[] { "0,板块一", "0,000001;0,600000" }, blocks.Take(2));
             Assert.Contains("已存在同名的板块！", blocks);
+        }
+
+        [Fact]
+        public void CodeBlock_PickedAgainInTheCodeDialogFillsTheCodeGrid()
+        {
+            string codes = Run(c =>
+            {
+                c.AddCodes("000001", "600000");
+                c.SaveBlock("板块一");
+                return c.PickBlockAgain("板块一");
+            });
+            Assert.Equal("000001|平安银行,600000|浦发银行", codes);
         }
 
         [Fact]

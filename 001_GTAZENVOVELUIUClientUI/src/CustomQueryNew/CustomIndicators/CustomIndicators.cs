@@ -1435,6 +1435,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
                 {
                     row["Guid"] = newGuid;
                 }
+                foreach (DataRow row in tempdt.Tables["ByNameAndID"].Select("Guid='" + oldGuid + "'"))
+                {
+                    row["Guid"] = newGuid;
+                }
                 TreeNode node = new TreeNode(baseRow[1].ToString(), SetIco(1), SetIco(1));
                 node.Tag = new string[] { baseRow[0].ToString(), "1" };
                 rootNode.Nodes.Add(node);

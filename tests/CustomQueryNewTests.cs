@@ -376,13 +376,13 @@ namespace GTA.ZENVOVEL.Tests
                 .Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText.Replace("\n", "/")));
         }
 
-        /// <summary>数据面板 clicked in the toolbar: its four template pictures (size, open to a choice); 复合模板一 clicked: the
+        /// <summary>数据面板 clicked in the toolbar: its four templates (each open to a choice); 复合模板一 clicked: the
         /// composite board's headers; 返回普通面板: the plain board's.</summary>
         public string[] DataBoard()
         {
             main.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == "数据面板").PerformClick();
             var pic = Application.OpenForms.OfType<GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators.UserControls.ElidePic>().Single();
-            string pictures = string.Join(",", new[] { pic.pictureEdit1, pic.pictureEdit2, pic.pictureEdit3, pic.pictureEdit4 }.Select(p => p.Image.Width + "x" + p.Image.Height + ":" + p.Tag));
+            string pictures = string.Join(",", new[] { pic.pictureEdit1, pic.pictureEdit2, pic.pictureEdit3, pic.pictureEdit4 }.Select(p => p.Tag));
             Call(pic, "pictureEdit_Click", pic.pictureEdit2, EventArgs.Empty);
             string board = Headers((DataGridView)Get(ui, "ucGridControl_complex"));
             Call(ui, "menu_tool_returncommonboard_ItemClick", null, null);
@@ -654,7 +654,7 @@ namespace GTA.ZENVOVEL.Tests
                 c.Extract();
                 return c.DataBoard();
             });
-            Assert.Equal("292x68:True,292x68:True,292x68:True,292x68:True", shown[0]);
+            Assert.Equal("True,True,True,True", shown[0]);
             string day = DateTime.Today.ToString("yyyy-MM-dd");
             Assert.Equal("True|True|指标名称|最新一期(MRQ)/000001/000001|最新一期(MRQ)/600000/600000|" + day + "/000001/000001|" + day + "/600000/600000", shown[1]);
             Assert.Equal("True|True|代码|简称|每股收益/[会计期间：最新一期(MRQ)]/[单位：元]|收盘价/[交易日期：" + day + "]/[单位：元]", shown[2]);

@@ -431,29 +431,7 @@ namespace GTA.ZENVOVEL.Tests
         /// per category (the bars) of the extracted rows, as the window's menu items run them.</summary>
         public string Statistics()
         {
-            string calc = "", bars = "";
-            InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Calculation.CalculationUI>(fm =>
-            {
-                ((Button)fm.Controls.Find("sbtnCount", true)[0]).PerformClick();
-                DataRow first = ((DataTable)((DataGridView)fm.Controls.Find("gridResult", true)[0]).DataSource).Rows[0];
-                calc = string.Join(" ", new[] { "SampleNumber", "Age", "MiddleNumber", "StandardWarp" }.Select(n => Math.Round(double.Parse(first[n].ToString()), 4)));
-                fm.Close();
-            });
-            Call(ui, "menu_QCalt_Item_ItemClick", null, null);
-            InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing.UDrawingFrm>(frm =>
-            {
-                InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing.UStep2_DataSetFrm>(step =>
-                {
-                    ((CheckBox)step.Controls.Find("chkSum", true)[0]).Checked = true;
-                    ((Button)step.Controls.Find("sbtnOK", true)[0]).PerformClick();
-                });
-                ((Button)frm.Controls.Find("sbtnDataSet", true)[0]).PerformClick();
-                DevExpress.XtraCharts.ChartControl chart = (DevExpress.XtraCharts.ChartControl)frm.XUCBarSideBySide.Controls.Find("chartControl", true)[0];
-                bars = string.Join(";", chart.Series[0].Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Select(p => p.Argument + "=" + Math.Round(((double[])p.Values)[0], 4)));
-                frm.Close();
-            });
-            Call(ui, "menu_QDrawing_Item_ItemClick", null, null);
-            return calc + "|" + bars;
+            return InStatistics.CalculateAndDraw(() => Call(ui, "menu_QCalt_Item_ItemClick", null, null), () => Call(ui, "menu_QDrawing_Item_ItemClick", null, null));
         }
     }
 

@@ -305,29 +305,7 @@ namespace GTA.ZENVOVEL.Tests
         /// count, mean, median and standard deviation, the chart's bars (sum per category), and the messages shown.</summary>
         public string Statistics()
         {
-            string calc = "", bars = "";
-            InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Calculation.CalculationUI>(fm =>
-            {
-                ((Button)fm.Controls.Find("sbtnCount", true)[0]).PerformClick();
-                DataRow first = ((DataTable)((DataGridView)fm.Controls.Find("gridResult", true)[0]).DataSource).Rows[0];
-                calc = string.Join(" ", new[] { "SampleNumber", "Age", "MiddleNumber", "StandardWarp" }.Select(n => Math.Round(double.Parse(first[n].ToString()), 4)));
-                fm.Close();
-            });
-            typeof(DataMain).GetMethod("menu_Calc_Item_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null });
-            InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing.UDrawingFrm>(frm =>
-            {
-                InStatistics.WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing.UStep2_DataSetFrm>(step =>
-                {
-                    ((CheckBox)step.Controls.Find("chkSum", true)[0]).Checked = true;
-                    ((Button)step.Controls.Find("sbtnOK", true)[0]).PerformClick();
-                });
-                ((Button)frm.Controls.Find("sbtnDataSet", true)[0]).PerformClick();
-                DevExpress.XtraCharts.ChartControl chart = (DevExpress.XtraCharts.ChartControl)frm.XUCBarSideBySide.Controls.Find("chartControl", true)[0];
-                bars = string.Join(";", chart.Series[0].Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Select(p => p.Argument + "=" + Math.Round(((double[])p.Values)[0], 4)));
-                frm.Close();
-            });
-            typeof(DataMain).GetMethod("menu_Drawing_Item_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null });
-            return calc + "|" + bars + "|" + string.Join(",", dialogs);
+            return InStatistics.CalculateAndDraw(() => typeof(DataMain).GetMethod("menu_Calc_Item_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null }), () => typeof(DataMain).GetMethod("menu_Drawing_Item_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null })) + "|" + string.Join(",", dialogs);
         }
 
         /// <summary>Disposes the windows before the domain goes, so that no control is finalized after it.</summary>

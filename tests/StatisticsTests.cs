@@ -49,6 +49,31 @@ namespace GTA.ZENVOVEL.Tests
             timer.Start();
         }
 
+        /// <summary>Opens 计算统计 then 画图统计 with the two actions (a window's menu items) and answers them: the first
+        /// number column's count, mean, median and standard deviation, then the chart's bars (sum per category).</summary>
+        internal static string CalculateAndDraw(Action calculate, Action draw)
+        {
+            string calc = "", bars = "";
+            WhenShown<CalculationUI>(fm =>
+            {
+                Find<Button>(fm, "sbtnCount").PerformClick();
+                DataRow first = ((DataTable)Find<DataGridView>(fm, "gridResult").DataSource).Rows[0];
+                calc = string.Join(" ", new[] { "SampleNumber", "Age", "MiddleNumber", "StandardWarp" }.Select(n => Math.Round(double.Parse(first[n].ToString()), 4)));
+                fm.Close();
+            });
+            calculate();
+            WhenShown<UDrawingFrm>(frm =>
+            {
+                WhenShown<UStep2_DataSetFrm>(step => { Find<CheckBox>(step, "chkSum").Checked = true; Find<Button>(step, "sbtnOK").PerformClick(); });
+                Find<Button>(frm, "sbtnDataSet").PerformClick();
+                ChartControl chart = (ChartControl)frm.XUCBarSideBySide.Controls.Find("chartControl", true)[0];
+                bars = string.Join(";", chart.Series[0].Points.Cast<SeriesPoint>().Select(p => p.Argument + "=" + Math.Round(((double[])p.Values)[0], 4)));
+                frm.Close();
+            });
+            draw();
+            return calc + "|" + bars;
+        }
+
         /// <summary>计算统计 on a number column whose text holds a no-value marker of a_NonValue.xml.</summary>
         public string Calculate()
         {

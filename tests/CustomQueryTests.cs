@@ -233,24 +233,9 @@ namespace GTA.ZENVOVEL.Tests
                     CustomQueryMainUI ui = Open(main);
                     AddIndicators(ui);
                     Call(ui, "menu_tool_distilldata_ItemClick", null, null);
-                    string calc = null, bars = null;
-                    WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Calculation.CalculationUI>(fm =>
-                    {
-                        ((Button)Find(fm, "sbtnCount")).PerformClick();
-                        DataRow eps = ((DataTable)((DataGridView)Find(fm, "gridResult")).DataSource).Rows[0];
-                        calc = string.Join(" ", new[] { "SampleNumber", "Age", "MiddleNumber", "StandardWarp" }.Select(n => Math.Round(double.Parse(eps[n].ToString()), 4)));
-                        fm.Close();
-                    });
-                    Call(ui, "menu_QCalt_Item_ItemClick", null, null);
-                    WhenShown<GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing.UDrawingFrm>(frm =>
-                    {
-                        DevExpress.XtraCharts.Series series = ((DevExpress.XtraCharts.ChartControl)Find(frm.XUCBarSideBySide, "chartControl")).Series[0];
-                        bars = string.Join(";", series.Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Select(p => p.Argument + "=" + ((double[])p.Values)[0]));
-                        frm.Close();
-                    });
-                    Call(ui, "menu_QDrawing_Item_ItemClick", null, null);
+                    string shown = InStatistics.CalculateAndDraw(() => Call(ui, "menu_QCalt_Item_ItemClick", null, null), () => Call(ui, "menu_QDrawing_Item_ItemClick", null, null));
                     // 每股收益 of the rows 2.31, 0.52, 1.84: count, mean, median, standard deviation; the chart's bars by code
-                    Assert.Equal("3 1.5567 1.84 0.928|000001=2.31;000002=0.52;600000=1.84", calc + "|" + bars);
+                    Assert.Equal("3 1.5567 1.84 0.928|000001=2.31;000002=0.52;600000=1.84", shown);
                 }
             }
             finally

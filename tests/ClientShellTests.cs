@@ -172,6 +172,19 @@ namespace GTA.ZENVOVEL.Tests
         }
 
         [Fact]
+        public void Login_RefusesAUserWhoseServiceEndedYesterday()
+        {
+            string name = "ended" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Database db = DatabaseFactory.CreateDatabase("ZenvovelData");
+            var cmd = db.GetSqlStringCommand("INSERT INTO TSM_CLIENTCUSTOMER (CLOGIN, CPWD, CNAME, ENDSERVICE) VALUES (@L, @P, 'ended', @E)");
+            db.AddInParameter(cmd, "L", DbType.String, name);
+            db.AddInParameter(cmd, "P", DbType.String, GTA.ZENVOVEL.COMM.CommonClass.UtilityClass.MD5Encrypt("pw"));
+            db.AddInParameter(cmd, "E", DbType.DateTime, DateTime.Today.AddDays(-1));
+            db.ExecuteNonQuery(cmd);
+            Assert.Equal("None|" + Resources.GetString("UserLogin_ServiceExpired"), Run(c => c.Login(name, "pw")));
+        }
+
+        [Fact]
         public void MainWindow_CustomQueryButtonFromTheServerMenuOpensItsWindow()
         {
             string caption = Resources.GetString("Menu_StockCustomQuery");

@@ -129,9 +129,8 @@ namespace GTA.ZENVOVEL.Tests
             Assert.Equal("MAC_GDP", bal.GetTSM_TBS().Tables[0].Select("TBID=3001")[0]["TBNAME"]);
             Assert.Equal(3, bal.GetTSMFLDSData().Tables[0].Select("TBID=3001").Length);
 
-            // text values in IN (...): quoted
-            Assert.Equal(new[] { "000001", "110011" }, Column(bal.Get_FundByManage(new StringCollection { "华夏基金", "易方达基金" }), "CODE"));
-            Assert.Empty(bal.Get_FundByDepName(new StringCollection { "O'Neil" }).Tables[0].Rows);
+            // the values go into IN (...) as given: the callers quote text (UCodeAllSelect)
+            Assert.Equal(new[] { "000001", "110011" }, Column(bal.Get_FundByManage(new StringCollection { "'华夏基金'", "'易方达基金'" }), "CODE"));
             Assert.Equal(new[] { "000001", "600000" }, Column(bal.Get_TSM_STOCKINDEX(new StringCollection { "000300", "000016" }), "CODE"));
         }
     }

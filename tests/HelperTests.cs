@@ -218,6 +218,7 @@ namespace GTA.ZENVOVEL.Tests
                 if (ip != "127.0.0.1")
                     Assert.False(UtilityClass.TestLanIP(ip, mask, (b[0] ^ 1) + ip.Substring(ip.IndexOf('.')), mask));
             }
+            Assert.False(UtilityClass.TestLanIP("192.168.1.5", "255.255.255.0", "192.16.81.9", "255.255.255.0"));  // octets told apart
         }
 
         [Fact]

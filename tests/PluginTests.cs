@@ -26,9 +26,9 @@ namespace GTA.ZENVOVEL.Tests
             return ok + "|" + errMsg + "|" + ticket;
         }
 
-        /// <summary>Logs in with the host's window open while the plug-in's config is at an old version and names an
-        /// updater (a script that leaves a file): the login's answer, whether the host's window is still open, whether the
-        /// updater ran.</summary>
+        /// <summary>Logs in with the host's window open (in this AppDomain) while the plug-in's config is at an old version
+        /// and names an updater (a script that leaves a file): the login's answer, whether the host's window is still open,
+        /// whether the updater ran.</summary>
         public string LoginWithAnUpdate(string port)
         {
             string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Zenvovel"), updater = Path.Combine(dir, "Update/update.sh");
@@ -119,9 +119,11 @@ namespace GTA.ZENVOVEL.Tests
         }
 
         [Fact]
-        public void Login_WithAnUpdateStartsTheUpdaterAndStopsWithoutEndingTheHost()
+        public void Login_WithAnUpdateEndsTheHostAndStartsTheUpdater()
         {
-            Assert.Equal("False|" + Resources.GetString("UserLogin_IncorrectVersion") + "||True|True", Run(c => c.LoginWithAnUpdate(port)));
+            string answer = Run(c => c.LoginWithAnUpdate(port));
+            Assert.StartsWith("True|" + Resources.GetString("UserLogin_LoginIn") + "|", answer);
+            Assert.EndsWith("|False|True", answer);
         }
 
         [Fact]

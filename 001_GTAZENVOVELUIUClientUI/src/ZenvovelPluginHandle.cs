@@ -227,11 +227,11 @@ namespace GTA.ZENVOVEL.UI.UClientUI
 
                         if (System.IO.File.Exists(updateExePath))
                         {
-                            // The host's application goes on running: the updater is started and
-                            // the login stops here, as FrmLogin's does.
-                            System.Diagnostics.Process.Start(updateExePath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
-                            errMsg = Resources.UserLogin_IncorrectVersion;
-                            return null;
+                            // Exit is requested before the updater starts. Application.Exit only
+                            // posts the close to the message loops and does not return early, so
+                            // the updater is still launched.
+                            Application.Exit();
+                            System.Diagnostics.Process.Start(updateExePath.Replace('\\', System.IO.Path.DirectorySeparatorChar));//Mono 启动进程时不映射 '\\'
                         }
                         //---------------------End;
                     }

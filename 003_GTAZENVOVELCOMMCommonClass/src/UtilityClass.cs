@@ -1132,13 +1132,13 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
             }
             else if (ipint1[0] < 192 && ipint[0] < 192)
             {
-                _clientStr = ipint1[0].ToString() + ipint1[1].ToString();
-                _serverStr = ipint[0].ToString() + ipint[1].ToString();
+                _clientStr = ipint1[0].ToString() + "." + ipint1[1].ToString();
+                _serverStr = ipint[0].ToString() + "." + ipint[1].ToString();
             }
             else if (ipint1[0] <= 223 && ipint[0] <= 223)
             {
-                _clientStr = ipint1[0].ToString() + ipint1[1].ToString() + ipint1[2].ToString();
-                _serverStr = ipint[0].ToString() + ipint[1].ToString() + ipint[2].ToString();
+                _clientStr = ipint1[0].ToString() + "." + ipint1[1].ToString() + "." + ipint1[2].ToString();
+                _serverStr = ipint[0].ToString() + "." + ipint[1].ToString() + "." + ipint[2].ToString();
             }
             else
                 return false;

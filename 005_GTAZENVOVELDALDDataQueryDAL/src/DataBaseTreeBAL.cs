@@ -148,7 +148,7 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
         private string SQL_GetTSM_INDEXINFO = "SELECT * FROM INDEXINFO_VIEW";
 
         //查询概念字段表
-        private string SQL_GetTRM_CONCFLD = "SELECT * FROM TRM_CONCFLD";
+        private string SQL_GetTRM_CONCFLD = "SELECT * FROM TSM_CONCFLD";
 
         //查询语言类型表
         private string SQL_GetTCM_LANG = "SELECT * FROM TCM_LANG";
@@ -163,7 +163,7 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
         private string SQL_GetTSM_TBS = "SELECT * FROM TSM_TBS";
 
         //查询概念字段对应关系表查询界面辅助表
-        private string SQL_GetTRM_CONCTB = "SELECT * FROM TRM_CONCTB";
+        private string SQL_GetTRM_CONCTB = "SELECT * FROM TSM_CONCTB";
 
         //查询替换码对应关系表查询界面辅助表
         private string SQL_GetTRM_REPLACETYPE = "SELECT * FROM TRM_REPLACETYPE";
@@ -322,11 +322,11 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
                 {
                     if (_strCode == string.Empty)
                     {
-                        _strCode = "'" + head.Replace("'", "''") + "'";
+                        _strCode = head;
                     }
                     else
                     {
-                        _strCode = _strCode + " , '" + head.Replace("'", "''") + "'";
+                        _strCode = _strCode + " , " + head;
                     }
                 }
             }
@@ -360,11 +360,11 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
                 {
                     if (_strCode == string.Empty)
                     {
-                        _strCode = "'" + head.Replace("'", "''") + "'";
+                        _strCode = head;
                     }
                     else
                     {
-                        _strCode = _strCode + " , '" + head.Replace("'", "''") + "'";
+                        _strCode = _strCode + " , " + head;
                     }
                 }
             }
@@ -908,7 +908,7 @@ and syscolumns.xusertype = systypes.xusertype and sysobjects.name = '{0}' and sy
         }
 
         /// <summary>
-        /// 获取TRM_CONCTB的View
+        /// 获取TSM_CONCTB的View
         /// </summary>
         /// <returns>DataSet</returns>
         public DataSet GetTRM_CONCTB()

@@ -1,7 +1,8 @@
 // Stand-in for the product's UserLoginService.asmx (its server is not in the tree): the sign-in that the client's
 // UserLoginService proxy (006) calls. The name and the password hash (as the client sends it) are checked through
-// 005's UserLoginDAL against TSM_CLIENTCUSTOMER; a success answers the user's row (the fields the client reads: user
-// info, the expiry reminder) and a new ticket (Tick), kept in TSM_USERSESSION.
+// 005's UserLoginDAL against TSM_CLIENTCUSTOMER; a user whose service ended (ENDSERVICE before today) is answered
+// 服务过期; a success answers the user's row (the fields the client reads: user info, the expiry reminder) and a new
+// ticket (Tick), kept in TSM_USERSESSION.
 using System;
 using System.Configuration;
 using System.Data;
@@ -61,6 +62,11 @@ namespace StubServer
                     login.STARTSERVICE = reader.IsDBNull(4) ? DateTime.MinValue : reader.GetDateTime(4);
                     login.ENDSERVICE = reader.IsDBNull(5) ? DateTime.MinValue : reader.GetDateTime(5);
                 }
+            }
+            if (login.ENDSERVICE != DateTime.MinValue && login.ENDSERVICE < DateTime.Today)
+            {
+                loginMessage = EnumLoginMessage.服务过期;
+                return null;
             }
             login.Tick = Guid.NewGuid().ToString("N");
             cmd = db.GetSqlStringCommand(SQL_INSERT_SESSION);

@@ -136,8 +136,11 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             this.menu_operation.Caption = "操作";
             this.menu_operation.Id = 0;
             this.menu_operation.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.menu_operation_select),
             new DevExpress.XtraBars.LinkPersistInfo(this.menu_operation_select1),
+            new DevExpress.XtraBars.LinkPersistInfo(this.menu_operation_searchField),
             new DevExpress.XtraBars.LinkPersistInfo(this.menu_operation_searchField1),
+            new DevExpress.XtraBars.LinkPersistInfo(this.menu_operation_dataExport),
             new DevExpress.XtraBars.LinkPersistInfo(this.menu_operation_dataExport1),
             new DevExpress.XtraBars.LinkPersistInfo(this.menu_Stat_Item1, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem11)});

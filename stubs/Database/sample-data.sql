@@ -75,7 +75,7 @@ INSERT IGNORE INTO TSM_DBHELPPDF (HELPID, DBID, LANGTYPEID, TITLE, UPDATESTATE, 
 -- The rest of 005's data layer (ids from 30 up): the stock database's name; MACRODB (DBID 30) with its table MAC_GDP
 -- (concept 3000), the table's three fields with their data types, the unit of GDP and the tree nodes of concept 3000;
 -- FMD model 30 reads the year and GDP of MAC_GDP (the growth field and one condition are deleted: UPDATESTATE 2); the
--- fund and index code lists.
+-- fund and index code lists, and two concept boards over the sample codes.
 UPDATE TSM_DBS SET DBNAME = 'STOCKDB' WHERE DBID = 1 AND DBNAME IS NULL;
 INSERT IGNORE INTO TSM_DBS (DBID, MLANGID, DBNAME) VALUES (30, NULL, 'MACRODB');
 INSERT IGNORE INTO TSM_TBS (TBID, TBNAME, DBID, SHOWORDER, MLANGID, UPDATEID, UPDATESTATE, UPDATETIME)
@@ -104,6 +104,11 @@ INSERT IGNORE INTO TRM_MODECONDITION_FMD (MID, `CONDITION`, UPDATESTATE) VALUES 
 INSERT IGNORE INTO TSM_FUNDCONCEPTPLATE (CODE, MCONME, DEPNAME) VALUES
   ('000001', '华夏基金', '股票型'), ('110011', '易方达基金', '混合型'), ('161725', '招商基金', '股票型');
 INSERT IGNORE INTO TSM_STOCKINDEX (CODE, INDEXCODE) VALUES ('000001', '000300'), ('600000', '000300'), ('600000', '000016');
+-- The concept boards, which the code dialog of editions 19 and 21 hangs as 概念板块 under node 1456 of the code tree.
+INSERT IGNORE INTO TSM_CONCEPTPLATE (CLSFD_NAME, CLSFD_NAME_EN, CODE) VALUES
+  ('银行', 'Banks', '000001'), ('银行', 'Banks', '600000'), ('房地产', 'Real estate', '000002');
+INSERT IGNORE INTO DataTree_View (NODEID, PID, TITLE, MID, LANGTYPEID, ISVIEW, SHOWORDER, CONCID, CODETYPEID, FLAG, NODETYPE, UPDATEID) VALUES
+  (1456, 0, '板块', 1, 1, 1, 2, NULL, 1, 1, 1, 0), (1456, 0, 'Sectors', 1, 2, 1, 2, NULL, 1, 1, 1, 0);
 -- The custom query's extract (tree 2): 每股收益 of the financial indicators (STK_FININDEX, key 会计期间: year and
 -- report period, TCM_KEYS.KEYTYPE 5) and 收盘价 of the quotes (STK_MKTQUOTE, key 交易日期: the latest day on or
 -- before the date, KEYTYPE 4), both in 元 (unit editor), for three codes and several dates. Rows count only inside the

@@ -231,10 +231,11 @@ namespace DevExpress.XtraEditors
                 else if (value != null && DateTime.TryParse(value.ToString(), out d)) Value = d;
             }
         }
-        /// <summary>Text as DevExpress takes it: any date text the culture reads (Mono's picker takes only its own format).</summary>
+        /// <summary>Text as DevExpress takes it: any date text the culture reads (Mono's picker takes only its own format),
+        /// and gives it: the edit value's text, with or without a window handle (Mono's picker answers "" before it has one).</summary>
         public override string Text
         {
-            get { return base.Text; }
+            get { return Value.ToShortDateString(); }
             set { DateTime d; if (DateTime.TryParse(value, out d)) Value = d; }
         }
         public event EventHandler EditValueChanged;

@@ -20,13 +20,20 @@ using Xunit;
 namespace GTA.ZENVOVEL.Tests
 {
     /// <summary>The custom query window, opened as FrmMain opens it for the sample TCM_UIMENU row, against the stand-in server.</summary>
-    public class CustomQueryTests : IClassFixture<StubServerFixture>
+    public class CustomQueryTests : IClassFixture<StubServerFixture>, IDisposable
     {
         private readonly string url;
+        private readonly int cid = new Random().Next(100000, int.MaxValue);   // the test's own user: cq<cid>, password demo
 
         public CustomQueryTests(StubServerFixture fixture)
         {
             url = fixture.BaseUrl;
+        }
+
+        public void Dispose()
+        {
+            Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+            Execute("DELETE FROM TSM_CLIENTCUSTOMER WHERE CCID=@C", cid);
         }
 
         private static Control Find(Control parent, string name)
@@ -35,20 +42,19 @@ namespace GTA.ZENVOVEL.Tests
         }
 
         /// <summary>
-        /// The session that FrmLogin leaves behind (UserDataConfig is internal): the chosen server, the language, the user
-        /// demo signed in, with a customer id of the test's own (its purchases are the test's rows).
+        /// The session that FrmLogin leaves behind (UserDataConfig is internal): the chosen server, the language, the test's
+        /// own user signed in through the login service (its purchases are the test's rows).
         /// </summary>
-        private void SignIn(int cid)
+        private void SignIn()
         {
+            Execute("INSERT INTO TSM_CLIENTCUSTOMER (CCID, CLOGIN, CPWD, CNAME, SERVERID) VALUES (@C, CONCAT('cq', @C), '3345A578AB6869F76EA3CFAEFC55C4CB', 'cq', 1)", cid);
             Type config = typeof(CustomQueryMainUI).Assembly.GetType("GTA.ZENVOVEL.UI.UClientUI.UserDataConfig");
             object session = config.GetField("Instance").GetValue(null);
             config.GetField("m_selectServer").SetValue(null, new Uri(url).Authority);
             config.GetProperty("LanageType").SetValue(session, 1);
             UserLoginService login = (UserLoginService)config.GetMethod("CreateWebService").Invoke(null, new object[] { typeof(UserLoginService) });
             EnumLoginMessage message = EnumLoginMessage.服务器时间差异;
-            Customer user = login.Login(new Customer { LOGIN = "demo", PWD = UtilityClass.MD5Encrypt("demo") }, 0, ref message);
-            user.CID = cid;
-            config.GetProperty("UserInfo").SetValue(session, user);
+            config.GetProperty("UserInfo").SetValue(session, login.Login(new Customer { LOGIN = "cq" + cid, PWD = UtilityClass.MD5Encrypt("demo") }, 0, ref message));
             // the main window's status bar, which the query windows write to
             CMainProcessBar.StatusStateBar = new DevExpress.XtraBars.BarStaticItem();
             CMainProcessBar.ProcessBarItem = new DevExpress.XtraBars.BarEditItem();
@@ -110,12 +116,10 @@ namespace GTA.ZENVOVEL.Tests
             return main;
         }
 
-        private int Buy()
+        private void Buy()
         {
-            int cid = new Random().Next(100000, int.MaxValue);
-            SignIn(cid);
+            SignIn();
             Execute("INSERT INTO TBCUSTOMERDATA (CID, DBID, BTIME, ETIME, STARTTIME, ENDTIME) VALUES (@C, 1, '2025-01-01', '2025-12-31', '2025-01-01', '2030-12-31')", cid);
-            return cid;
         }
 
         /// <summary>The indicators 每股收益 of the 2025 annual report and 收盘价 on the day before, as a user picks them.</summary>
@@ -137,21 +141,14 @@ namespace GTA.ZENVOVEL.Tests
         [Fact]
         public void Extract_FillsOneRowPerCodeWithTheIndicatorsInsideThePurchaseWindow()
         {
-            int cid = Buy();
-            try
+            Buy();
+            using (Form main = MainWindow())
             {
-                using (Form main = MainWindow())
-                {
-                    CustomQueryMainUI ui = Open(main);
-                    AddIndicators(ui);
-                    Call(ui, "menu_tool_distilldata_ItemClick", null, null);
-                    // the close price of 2025-12-31, the last day of the purchase window, not that of 2026-01-05
-                    Assert.Equal("000001 2.3100 11.70;000002 0.5200 6.90;600000 1.8400 10.20", Rows(Grid(ui), "CODE", "EPS", "CLSPRC"));
-                }
-            }
-            finally
-            {
-                Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+                CustomQueryMainUI ui = Open(main);
+                AddIndicators(ui);
+                Call(ui, "menu_tool_distilldata_ItemClick", null, null);
+                // the close price of 2025-12-31, the last day of the purchase window, not that of 2026-01-05
+                Assert.Equal("000001 2.3100 11.70;000002 0.5200 6.90;600000 1.8400 10.20", Rows(Grid(ui), "CODE", "EPS", "CLSPRC"));
             }
         }
 
@@ -172,28 +169,21 @@ namespace GTA.ZENVOVEL.Tests
         [Fact]
         public void AdvancedFilter_KeepsOnlyTheMatchingRows()
         {
-            int cid = Buy();
-            try
+            Buy();
+            using (Form main = MainWindow())
             {
-                using (Form main = MainWindow())
+                CustomQueryMainUI ui = Open(main);
+                AddIndicators(ui);
+                Call(ui, "menu_tool_distilldata_ItemClick", null, null);
+                WhenShown<AdvancedFilterUI>(filter =>
                 {
-                    CustomQueryMainUI ui = Open(main);
-                    AddIndicators(ui);
-                    Call(ui, "menu_tool_distilldata_ItemClick", null, null);
-                    WhenShown<AdvancedFilterUI>(filter =>
-                    {
-                        DataGridView rows = (DataGridView)Find(filter, "dgv_Condition");
-                        // the field as the drop-down cell of Mono's grid keeps it: its title
-                        ((DataTable)rows.DataSource).Rows.Add("每股收益", "大于", "1", true);
-                        Call(filter, "btn_OK_Click", null, EventArgs.Empty);
-                    });
-                    Call(ui, "menu_tool_advancedfilter_ItemClick", null, null);
-                    Assert.Equal("000001 2.3100;600000 1.8400", Rows(Grid(ui), "CODE", "EPS"));
-                }
-            }
-            finally
-            {
-                Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+                    DataGridView rows = (DataGridView)Find(filter, "dgv_Condition");
+                    // the field as the drop-down cell of Mono's grid keeps it: its title
+                    ((DataTable)rows.DataSource).Rows.Add("每股收益", "大于", "1", true);
+                    Call(filter, "btn_OK_Click", null, EventArgs.Empty);
+                });
+                Call(ui, "menu_tool_advancedfilter_ItemClick", null, null);
+                Assert.Equal("000001 2.3100;600000 1.8400", Rows(Grid(ui), "CODE", "EPS"));
             }
         }
 
@@ -225,29 +215,22 @@ namespace GTA.ZENVOVEL.Tests
         [Fact]
         public void Statistics_OfTheExtractedRows_AgreeWithTheRows()
         {
-            int cid = Buy();
-            try
+            Buy();
+            using (Form main = MainWindow())
             {
-                using (Form main = MainWindow())
-                {
-                    CustomQueryMainUI ui = Open(main);
-                    AddIndicators(ui);
-                    Call(ui, "menu_tool_distilldata_ItemClick", null, null);
-                    string shown = InStatistics.CalculateAndDraw(() => Call(ui, "menu_QCalt_Item_ItemClick", null, null), () => Call(ui, "menu_QDrawing_Item_ItemClick", null, null));
-                    // 每股收益 of the rows 2.31, 0.52, 1.84: count, mean, median, standard deviation; the chart's bars by code
-                    Assert.Equal("3 1.5567 1.84 0.928|000001=2.31;000002=0.52;600000=1.84", shown);
-                }
-            }
-            finally
-            {
-                Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+                CustomQueryMainUI ui = Open(main);
+                AddIndicators(ui);
+                Call(ui, "menu_tool_distilldata_ItemClick", null, null);
+                string shown = InStatistics.CalculateAndDraw(() => Call(ui, "menu_QCalt_Item_ItemClick", null, null), () => Call(ui, "menu_QDrawing_Item_ItemClick", null, null));
+                // 每股收益 of the rows 2.31, 0.52, 1.84: count, mean, median, standard deviation; the chart's bars by code
+                Assert.Equal("3 1.5567 1.84 0.928|000001=2.31;000002=0.52;600000=1.84", shown);
             }
         }
 
         [Fact]
         public void Extract_WithoutIndicators_ShowsTheWindowsMessage()
         {
-            SignIn(new Random().Next(100000, int.MaxValue));
+            SignIn();
             using (Form main = MainWindow())
             using (MessageBoxes boxes = new MessageBoxes())
             {
@@ -260,48 +243,41 @@ namespace GTA.ZENVOVEL.Tests
         [Fact]
         public void Template_SavedThenOpenedInANewWindow_GivesTheSameFields()
         {
-            int cid = Buy();
+            Buy();
             // the templates of the indicator tree 2 (FieldTypeID): start from none
             string models = Path.Combine(Application.StartupPath, ConfigurationManager.AppSettings["XmlModelPath"], "2_ModelData.xml");
             if (File.Exists(models)) File.Delete(models);
-            try
+            using (Form main = MainWindow())
+            using (MessageBoxes boxes = new MessageBoxes())
             {
-                using (Form main = MainWindow())
-                using (MessageBoxes boxes = new MessageBoxes())
+                CustomQueryMainUI ui = Open(main);
+                AddIndicators(ui);
+                WhenShown<AfreshModelNameUI>(name =>
                 {
-                    CustomQueryMainUI ui = Open(main);
-                    AddIndicators(ui);
-                    WhenShown<AfreshModelNameUI>(name =>
-                    {
-                        Find(name, "txt_ModelName").Text = "两个指标";
-                        Call(name, "btn_Sure_Click", null, EventArgs.Empty);
-                    });
-                    Call(ui, "menu_tool_savemodel_ItemClick", null, null);
-                    Assert.Contains("保存成功", boxes.Texts);
-                    ui.Dispose();
+                    Find(name, "txt_ModelName").Text = "两个指标";
+                    Call(name, "btn_Sure_Click", null, EventArgs.Empty);
+                });
+                Call(ui, "menu_tool_savemodel_ItemClick", null, null);
+                Assert.Contains("保存成功", boxes.Texts);
+                ui.Dispose();
 
-                    CustomQueryMainUI again = Open(main);
-                    // the 模板 page, where the template tree loads
-                    ((DevExpress.XtraTab.XtraTabControl)Find(again, "xtc_selectField")).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Find(again, "xtp_customModel");
-                    TreeView tree = (TreeView)Find(again, "trv_FieldModel");
-                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "两个指标");
-                    Call(Find(again, "ucCustomFieldModel1"), "trv_FieldModel_DoubleClick", null, EventArgs.Empty);
-                    DevExpress.XtraTab.XtraTabControl pages = (DevExpress.XtraTab.XtraTabControl)Find(again, "xtc_ModelSetting");
-                    Assert.Equal("两个指标", pages.SelectedTabPage.Text);
-                    UCGridControl grid = pages.SelectedTabPage.Controls.OfType<UCGridControl>().Single();
-                    Assert.Equal(new[] { "CODE", "TITLE", "EPS", "CLSPRC" }, grid.DataGridView.Columns.Cast<GridColumn>().Select(c => c.FieldName));
-                }
-            }
-            finally
-            {
-                Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+                CustomQueryMainUI again = Open(main);
+                // the 模板 page, where the template tree loads
+                ((DevExpress.XtraTab.XtraTabControl)Find(again, "xtc_selectField")).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Find(again, "xtp_customModel");
+                TreeView tree = (TreeView)Find(again, "trv_FieldModel");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "两个指标");
+                Call(Find(again, "ucCustomFieldModel1"), "trv_FieldModel_DoubleClick", null, EventArgs.Empty);
+                DevExpress.XtraTab.XtraTabControl pages = (DevExpress.XtraTab.XtraTabControl)Find(again, "xtc_ModelSetting");
+                Assert.Equal("两个指标", pages.SelectedTabPage.Text);
+                UCGridControl grid = pages.SelectedTabPage.Controls.OfType<UCGridControl>().Single();
+                Assert.Equal(new[] { "CODE", "TITLE", "EPS", "CLSPRC" }, grid.DataGridView.Columns.Cast<GridColumn>().Select(c => c.FieldName));
             }
         }
 
         [Fact]
         public void Codes_SavedAsTextAndImportedBack_GiveTheSameCodes()
         {
-            SignIn(new Random().Next(100000, int.MaxValue));
+            SignIn();
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
             try
             {
@@ -325,7 +301,7 @@ namespace GTA.ZENVOVEL.Tests
         [Fact]
         public void FieldSearch_LocatesTheFieldInTheIndicatorTree()
         {
-            SignIn(new Random().Next(100000, int.MaxValue));
+            SignIn();
             using (Form main = MainWindow())
             {
                 CustomQueryMainUI ui = Open(main);
@@ -350,31 +326,24 @@ namespace GTA.ZENVOVEL.Tests
         [Fact]
         public void DeleteField_RemovesTheFocusedIndicatorColumn()
         {
-            int cid = Buy();
-            try
+            Buy();
+            using (Form main = MainWindow())
+            using (MessageBoxes boxes = new MessageBoxes())
             {
-                using (Form main = MainWindow())
-                using (MessageBoxes boxes = new MessageBoxes())
-                {
-                    CustomQueryMainUI ui = Open(main);
-                    AddIndicators(ui);
-                    GridView view = ((UCGridControl)Find(ui, "ucGridControl1")).DataGridView;
-                    view.FocusedColumn = view.Columns["EPS"];
-                    Call(ui, "menu_tool_deletefields_ItemClick", null, null);
-                    Assert.Contains("确定要删除吗？", boxes.Texts);
-                    Assert.Equal(new[] { "CODE", "TITLE", "CLSPRC" }, view.Columns.Cast<GridColumn>().Select(c => c.FieldName));
-                }
-            }
-            finally
-            {
-                Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+                CustomQueryMainUI ui = Open(main);
+                AddIndicators(ui);
+                GridView view = ((UCGridControl)Find(ui, "ucGridControl1")).DataGridView;
+                view.FocusedColumn = view.Columns["EPS"];
+                Call(ui, "menu_tool_deletefields_ItemClick", null, null);
+                Assert.Contains("确定要删除吗？", boxes.Texts);
+                Assert.Equal(new[] { "CODE", "TITLE", "CLSPRC" }, view.Columns.Cast<GridColumn>().Select(c => c.FieldName));
             }
         }
 
         [Fact]
         public void CustomQueryWindow_LoadsIndicatorTreeAndCodeTypesFromTheServer()
         {
-            SignIn(new Random().Next(100000, int.MaxValue));
+            SignIn();
 
             using (CustomQueryMainUI ui = new CustomQueryMainUI("自定义查询", "custom_icon") { ModelTypeID = 1, FieldTypeID = 2 })
             {

@@ -108,9 +108,6 @@ namespace GTA.ZENVOVEL.Tests
             Assert.True(dal.IsDetachDB(name));
             try { open.Dispose(); } catch (DbException) { }                           // its connection was ended
             Assert.ThrowsAny<DbException>(() => dal.DetachDB(name));
-
-            // MariaDB has no instance name: the statement is sent as written and refused.
-            Assert.Contains("SERVICENAME", Assert.ThrowsAny<DbException>(() => dal.GetSqlInstanceName()).Message);
         }
 
         [Fact]

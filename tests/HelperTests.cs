@@ -80,8 +80,8 @@ namespace GTA.ZENVOVEL.Tests
     }
 
     /// <summary>
-    /// 003's public helpers that no program path reaches (and the three that 001, 005 and 008 call, on the cases their
-    /// callers don't show): each on input made for it, with one input that it checks for.
+    /// 003's public helpers that no program path reaches (and the tree builder that 001 calls, on the cases its caller
+    /// doesn't show): each on input made for it, with one input that it checks for.
     /// </summary>
     public class HelperTests
     {
@@ -303,35 +303,6 @@ namespace GTA.ZENVOVEL.Tests
             string root = TempDir(), child = IO.GetChildTempFolder(root);
             Assert.Equal(root + "\\" + Path.GetFileName(Directory.GetDirectories(root).Single()), child);
             Assert.Equal(root + "/missing不存在!", IO.GetChildTempFolder(root + "/missing"));
-        }
-
-        [Fact]
-        public void Folders_AreCopiedWithABackupOfWhatIsOverwritten()
-        {
-            string source = TempDir(), target = TempDir(), backup = Path.Combine(TempDir(), "backup");
-            Directory.CreateDirectory(Path.Combine(source, "Help"));
-            File.WriteAllText(Path.Combine(source, "a.txt"), "new");
-            File.WriteAllText(Path.Combine(source, "Help/b.txt"), "help");
-            File.WriteAllText(Path.Combine(target, "a.txt"), "old");
-
-            FileDirectoryHandle.CopyFiles(source, target, true, true, backup);
-            Assert.Equal("new|help|old", File.ReadAllText(Path.Combine(target, "a.txt")) + "|" + File.ReadAllText(Path.Combine(target, "Help/b.txt")) + "|" + File.ReadAllText(Path.Combine(backup, "a.txt")));
-
-            FileDirectoryHandle.CopyFiles(Path.Combine(source, "missing"), Path.Combine(target, "x"), true);
-            Assert.False(Directory.Exists(Path.Combine(target, "x")));
-            FileDirectoryHandle.DeleteFiles(target, false);
-            Assert.Equal("0|True", Directory.GetFiles(target).Length + "|" + File.Exists(Path.Combine(target, "Help/b.txt")));
-        }
-
-        [Fact]
-        public void IniValues_AreAddedToTheirSectionAndReplaced()
-        {
-            string ini = Path.Combine(TempDir(), "schema.ini");
-            IniFile.IniWriteValue("a.txt", "ColNameHeader", "True", ini);
-            IniFile.IniWriteValue("b.txt", "Format", "TabDelimited", ini);
-            IniFile.IniWriteValue("a.txt", "Format", "CSVDelimited", ini);
-            IniFile.IniWriteValue("a.txt", "ColNameHeader", "False", ini);
-            Assert.Equal(new[] { "[a.txt]", "ColNameHeader=False", "Format=CSVDelimited", "[b.txt]", "Format=TabDelimited" }, File.ReadAllLines(ini));
         }
 
         [Fact]

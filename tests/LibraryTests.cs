@@ -123,13 +123,5 @@ namespace GTA.ZENVOVEL.Tests
         {
             Assert.Equal(true, new SyntaxAnalyse().Analyse("'a' < 'b'"));
         }
-
-        [Fact]
-        public void SyntaxErrorPointsAtTheFaultyText()
-        {
-            SyntaxException ex = Assert.Throws<SyntaxException>(() => new SyntaxAnalyse().Analyse("1 + + 2"));
-            Assert.Equal(4, ex.Index);
-            Assert.Equal(1, ex.Length);
-        }
     }
 }

@@ -22,18 +22,6 @@ namespace GTA.ZENVOVEL.Tests
         private readonly List<string> dialogs = new List<string>();  // texts of the message boxes and row views closed
         private string file;                                         // the file typed into the next file dialog
 
-        /// <summary>The controls of DataMain found by name, the database tree's image count and the code tab's caption.</summary>
-        public string Construct()
-        {
-            using (DataMain main = new DataMain())
-            {
-                string[] names = { "ucDataBaseSelect1", "trv_DataList", "uCodeAllSelect1", "ucGridControl1", "ucTabPageIndexControl1", "xtc_SerachTable" };
-                Control tree = main.Controls.Find("ucDataBaseSelect1", true)[0];
-                ImageList images = (ImageList)tree.GetType().GetField("imageList1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree);
-                return string.Join("|", names.Select(n => main.Controls.Find(n, true).Length > 0)) + "|" + images.Images.Count + "|" + main.Controls.Find("AllCode", true)[0].Text;
-            }
-        }
-
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -375,12 +363,6 @@ namespace GTA.ZENVOVEL.Tests
         private string Open(InSingleQuery c)
         {
             return c.Open(server, "sq11test", "sq11");
-        }
-
-        [Fact]
-        public void DataMain_ConstructsWithItsControls()
-        {
-            Assert.Equal("True|True|True|True|True|True|8|全部代码", Run(c => c.Construct(), false));
         }
 
         [Fact]

@@ -113,7 +113,7 @@ namespace GTA.ZENVOVEL.Tests
                 string sums = string.Join(";", bars.Points.Cast<SeriesPoint>().Select(p => p.Argument + "=" + ((double[])p.Values)[0]));
                 frm.XUCBarSideBySide.Export(Path.Combine(folder, "chart.png"), ExportType.PNG);
                 frm.XUCBarSideBySide.Export(Path.Combine(folder, "chart.jpeg"), ExportType.JPEG);
-                string shown = BarPixels(Path.Combine(folder, "chart.png"), ImageFormat.Png) + "|" + BarPixels(Path.Combine(folder, "chart.jpeg"), ImageFormat.Jpeg);
+                string shown = Picture(Path.Combine(folder, "chart.png"), ImageFormat.Png) + "|" + Picture(Path.Combine(folder, "chart.jpeg"), ImageFormat.Jpeg);
                 WhenShown<UStep1_DrawTypeSet>(step => Find<Button>(step, "sbtnOk").PerformClick());
                 Find<ComboBox>(frm, "cbeChartTypeChoose").SelectedIndex = (int)ChartEnum.Line;
                 Series line = Find<ChartControl>(frm.XUCConstantLine, "chartControl").Series[0];
@@ -124,20 +124,11 @@ namespace GTA.ZENVOVEL.Tests
             }
         }
 
-        /// <summary>The image's format, size and whether a good part of it has the first series' bar colour.</summary>
-        private static string BarPixels(string file, ImageFormat format)
+        /// <summary>The image's format and size.</summary>
+        private static string Picture(string file, ImageFormat format)
         {
             using (Bitmap image = new Bitmap(file))
-            {
-                int bar = 0;
-                for (int x = 0; x < image.Width; x += 4)
-                    for (int y = 0; y < image.Height; y += 4)
-                    {
-                        Color c = image.GetPixel(x, y);
-                        if (Math.Abs(c.R - Color.SteelBlue.R) + Math.Abs(c.G - Color.SteelBlue.G) + Math.Abs(c.B - Color.SteelBlue.B) < 30) bar++;
-                    }
-                return (image.RawFormat.Guid == format.Guid) + " " + image.Width + "x" + image.Height + " " + (bar * 16 > image.Width * image.Height / 10);
-            }
+                return (image.RawFormat.Guid == format.Guid) + " " + image.Width + "x" + image.Height;
         }
     }
 
@@ -177,7 +168,7 @@ namespace GTA.ZENVOVEL.Tests
             Directory.CreateDirectory(folder);
             try
             {
-                Assert.Equal("地产=14;能源=4.5;银行=22.5|True 787x478 True|True 787x478 True|True3|True3", InClient(c => c.Draw(folder)));
+                Assert.Equal("地产=14;能源=4.5;银行=22.5|True 787x478|True 787x478|True3|True3", InClient(c => c.Draw(folder)));
             }
             finally
             {

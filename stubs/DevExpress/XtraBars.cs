@@ -569,26 +569,16 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; }
         public BarManager Manager { get; set; }
         public string Name { get; set; }
-        public event CancelEventHandler BeforePopup;
         public event EventHandler Popup;
-        public event EventHandler CloseUp;
 
         /// <summary>Shows the links as a context menu at the given screen point.</summary>
         public void ShowPopup(Point p)
         {
-            var cancel = new CancelEventArgs();
-            BeforePopup?.Invoke(this, cancel);
-            if (cancel.Cancel) return;
-            if (menu == null)
-            {
-                menu = new ContextMenuStrip();
-                menu.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
-            }
+            if (menu == null) menu = new ContextMenuStrip();
             BarItem.Fill(menu.Items, ItemLinks.Cast<BarItemLink>(), true);
             Popup?.Invoke(this, EventArgs.Empty);
             menu.Show(p);
         }
-        public void HidePopup() { menu?.Close(); }
         protected override void Dispose(bool disposing) { if (disposing) menu?.Dispose(); base.Dispose(disposing); }
     }
 

@@ -214,11 +214,6 @@ namespace DevExpress.XtraGrid.Columns
             foreach (GridColumn c in List) if (string.Equals(c.FieldName, fieldName, StringComparison.Ordinal)) return c;
             return null;
         }
-        public GridColumn ColumnByName(string name)
-        {
-            foreach (GridColumn c in List) if (c.Name == name) return c;
-            return null;
-        }
         protected override void OnInsertComplete(int index, object value) { ((GridColumn)value).View = view; view.SyncColumns(); }
         protected override void OnRemoveComplete(int index, object value) { view.RemoveDgv((GridColumn)value); ((GridColumn)value).View = null; view.SyncColumns(); }
         protected override void OnClear() { foreach (GridColumn c in List) { view.RemoveDgv(c); c.View = null; } }
@@ -459,10 +454,8 @@ namespace DevExpress.XtraGrid.Views.Base
             for (int i = Math.Max(0, Math.Min(startRowHandle, endRowHandle)); i <= Math.Max(startRowHandle, endRowHandle) && i < Grid.Rows.Count; i++)
                 Grid.Rows[i].Selected = true;
         }
-        public void SelectAll() { Grid?.SelectAll(); }
 
         public void MoveNext() { int f = FocusedRowHandle; if (IsRow(f + 1)) FocusedRowHandle = f + 1; }
-        public void MoveFirst() { FocusedRowHandle = 0; }
         public void DeleteRow(int rowHandle)
         {
             if (!IsRow(rowHandle)) return;
@@ -738,7 +731,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowColumnHeaders { get { return showColumnHeaders; } set { Set(ref showColumnHeaders, value); } }
         public bool ShowIndicator { get { return showIndicator; } set { Set(ref showIndicator, value); } }
         public bool ShowGroupPanel { get; set; } = true;
-        public bool ShowFooter { get; set; }
     }
 
     public class GridOptionsSelection : GridOptions

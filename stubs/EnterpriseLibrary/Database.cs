@@ -52,8 +52,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             this.connectionString = connectionString;
         }
 
-        public string ConnectionString { get { return connectionString; } }
-
         public DbCommand GetSqlStringCommand(string query)
         {
             return new MySqlCommand(query) { CommandType = CommandType.Text };

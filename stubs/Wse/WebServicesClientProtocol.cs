@@ -27,12 +27,6 @@ namespace Microsoft.Web.Services3.Security.Tokens
     {
         public UsernameToken(string username, string password)
         {
-            this.Username = username;
-            this.Password = password;
         }
-
-        public string Username { get; private set; }
-
-        public string Password { get; private set; }
     }
 }

@@ -523,45 +523,18 @@ namespace GTA.ZENVOVEL.UI.UClientUI
         private string ExportToExcel(DataTable data, ArrayList _FieldList)
         {
             string fileName = CreateTempFileName();
-            System.Xml.XmlWriterSettings settings = new System.Xml.XmlWriterSettings();
-            settings.Indent = true;
-            using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(fileName, settings))
+            string[][] heads = new string[2][] { new string[_FieldList.Count], new string[_FieldList.Count] };
+            for (int i = 0; i < _FieldList.Count; i++)
             {
-                string ss = "urn:schemas-microsoft-com:office:spreadsheet";
-                writer.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
-                writer.WriteStartElement("Workbook", ss);
-                writer.WriteStartElement("Worksheet", ss);
-                writer.WriteAttributeString("ss", "Name", ss, "Sheet1");
-                writer.WriteStartElement("Table", ss);
-                string[][] heads = new string[2][] { new string[_FieldList.Count], new string[_FieldList.Count] };
-                for (int i = 0; i < _FieldList.Count; i++)
-                {
-                    heads[0][i] = ((EncapsulationColumnInfo)_FieldList[i]).ColumnCaption;
-                    heads[1][i] = ((EncapsulationColumnInfo)_FieldList[i]).PhysicsName;
-                }
-                System.Collections.Generic.List<string[]> rows = new System.Collections.Generic.List<string[]>(heads);
-                foreach (DataRow row in data.Rows)
-                {
-                    rows.Add(Array.ConvertAll(heads[1], name => row[name].ToString()));
-                }
-                foreach (string[] cells in rows)
-                {
-                    writer.WriteStartElement("Row", ss);
-                    foreach (string cell in cells)
-                    {
-                        writer.WriteStartElement("Cell", ss);
-                        writer.WriteStartElement("Data", ss);
-                        writer.WriteAttributeString("ss", "Type", ss, "String");
-                        writer.WriteString(cell ?? string.Empty);
-                        writer.WriteEndElement();
-                        writer.WriteEndElement();
-                    }
-                    writer.WriteEndElement();
-                }
-                writer.WriteEndElement();
-                writer.WriteEndElement();
-                writer.WriteEndElement();
+                heads[0][i] = ((EncapsulationColumnInfo)_FieldList[i]).ColumnCaption;
+                heads[1][i] = ((EncapsulationColumnInfo)_FieldList[i]).PhysicsName;
             }
+            System.Collections.Generic.List<string[]> rows = new System.Collections.Generic.List<string[]>(heads);
+            foreach (DataRow row in data.Rows)
+            {
+                rows.Add(Array.ConvertAll(heads[1], name => row[name].ToString()));
+            }
+            DataExport.ExportMainUI.WriteXls(fileName, rows);
             return fileName;
         }
 

@@ -307,7 +307,13 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataExport
             }
             if (setUp.DataType == 3)
             {
-                WriteXls(setUp.FilePath, captions, data);
+                List<string[]> rows = new List<string[]>();
+                rows.Add(captions.ToArray());
+                foreach (DataRow row in data.Rows)
+                {
+                    rows.Add(Array.ConvertAll(row.ItemArray, value => value.ToString()));
+                }
+                WriteXls(setUp.FilePath, rows);
             }
             else if (setUp.DataType == 4)
             {
@@ -354,9 +360,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataExport
         }
 
         /// <summary>
-        /// Excel：XML电子表格，第1行为标题，其后为数据，值均作文本
+        /// Excel：XML电子表格，各行依次写入，值均作文本（单表查询的导出Excel也由此写）
         /// </summary>
-        private static void WriteXls(string fileName, List<string> captions, DataTable data)
+        internal static void WriteXls(string fileName, List<string[]> rows)
         {
             string ss = "urn:schemas-microsoft-com:office:spreadsheet";
             System.Xml.XmlWriterSettings settings = new System.Xml.XmlWriterSettings();
@@ -368,21 +374,15 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataExport
                 writer.WriteStartElement("Worksheet", ss);
                 writer.WriteAttributeString("ss", "Name", ss, "Sheet1");
                 writer.WriteStartElement("Table", ss);
-                List<object[]> rows = new List<object[]>();
-                rows.Add(captions.ToArray());
-                foreach (DataRow row in data.Rows)
-                {
-                    rows.Add(row.ItemArray);
-                }
-                foreach (object[] cells in rows)
+                foreach (string[] cells in rows)
                 {
                     writer.WriteStartElement("Row", ss);
-                    foreach (object cell in cells)
+                    foreach (string cell in cells)
                     {
                         writer.WriteStartElement("Cell", ss);
                         writer.WriteStartElement("Data", ss);
                         writer.WriteAttributeString("ss", "Type", ss, "String");
-                        writer.WriteString(cell.ToString());
+                        writer.WriteString(cell ?? string.Empty);
                         writer.WriteEndElement();
                         writer.WriteEndElement();
                     }

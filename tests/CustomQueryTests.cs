@@ -231,32 +231,25 @@ namespace GTA.ZENVOVEL.Tests
         [Fact]
         public void Extract_TakesTheTradingDateSetInTheParameterEditor()
         {
-            int cid = Buy();
-            try
+            Buy();
+            using (Form main = MainWindow())
+            using (MessageBoxes boxes = new MessageBoxes())
             {
-                using (Form main = MainWindow())
-                using (MessageBoxes boxes = new MessageBoxes())
+                CustomQueryMainUI ui = Open(main);
+                AddIndicators(ui);
+                Func<DateTime, string> closeOn = day =>
                 {
-                    CustomQueryMainUI ui = Open(main);
-                    AddIndicators(ui);
-                    Func<DateTime, string> closeOn = day =>
-                    {
-                        // the editor shown below the grid: the item of the field's row in the list of chosen fields
-                        DataView fields = (DataView)((DevExpress.XtraGrid.GridControl)Find(ui, "gridControl_BackUpField")).DataSource;
-                        CCustomBrowseItem item = (CCustomBrowseItem)fields.Cast<DataRowView>().Single(r => (string)r["TITLE"] == "收盘价")["VALUE"];
-                        UCSetParameter date = ((CCommonClassKeyWords)item.KeyWordsList[0]).KeyParameterControl;
-                        date.Controls.OfType<DevExpress.XtraEditors.DateEdit>().Single().DateTime = day;
-                        Call(ui, "menu_tool_distilldata_ItemClick", null, null);
-                        return Rows(Grid(ui), "CLSPRC");
-                    };
-                    Assert.Equal("11.62;6.75;10.05", closeOn(new DateTime(2025, 12, 30)));
-                    Assert.Equal("11.50;6.80;10.10", closeOn(new DateTime(2025, 12, 29)));
-                    Assert.Empty(boxes.Texts);
-                }
-            }
-            finally
-            {
-                Execute("DELETE FROM TBCUSTOMERDATA WHERE CID=@C", cid);
+                    // the editor shown below the grid: the item of the field's row in the list of chosen fields
+                    DataView fields = (DataView)((DevExpress.XtraGrid.GridControl)Find(ui, "gridControl_BackUpField")).DataSource;
+                    CCustomBrowseItem item = (CCustomBrowseItem)fields.Cast<DataRowView>().Single(r => (string)r["TITLE"] == "收盘价")["VALUE"];
+                    UCSetParameter date = ((CCommonClassKeyWords)item.KeyWordsList[0]).KeyParameterControl;
+                    date.Controls.OfType<DevExpress.XtraEditors.DateEdit>().Single().DateTime = day;
+                    Call(ui, "menu_tool_distilldata_ItemClick", null, null);
+                    return Rows(Grid(ui), "CLSPRC");
+                };
+                Assert.Equal("11.62;6.75;10.05", closeOn(new DateTime(2025, 12, 30)));
+                Assert.Equal("11.50;6.80;10.10", closeOn(new DateTime(2025, 12, 29)));
+                Assert.Empty(boxes.Texts);
             }
         }
 

@@ -139,7 +139,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common
                 {
                     if (Convert.ToInt32(_remoteRow["UPDATEFRE"]) == 1)//多次更新文件，需要每次都更新
                     {
-                        _IsSuccessed = GetOneFile(_remoteRow["VIEWNAME"].ToString());
+                        _IsSuccessed = GetOneFile(_remoteRow["VIEWNAME"].ToString()) && _IsSuccessed;
                     }
                 }
                 //还需要更新配置文件

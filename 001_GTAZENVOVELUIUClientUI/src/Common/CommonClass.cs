@@ -531,17 +531,17 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery.SetParameter
         private static void SetItemIndex(UCSetParameter _checkControl, string _Index)
         {
             // 判断是否为7位日期
-            int _IndexFlag = _Index.LastIndexOf("-");
+            int _IndexFlag = _Index.Length > 0 ? _Index.IndexOf("-", 1) : -1;
             string _yearIndex = string.Empty;
             string _monthIndex = string.Empty;
 
             // The split happens only when a '-' appears after position 0. The year part is the
-            // text before the last '-', and the month part is the text after the first '-'. For
+            // text before the first such '-', and the month part is the text after it. For
             // "2-5" the year is 2 and the month is 5.
             if (_IndexFlag > 0)
             {
-                _yearIndex = _Index.Substring(0, _Index.LastIndexOf("-"));
-                _monthIndex = _Index.Substring((_Index.IndexOf("-") + 1), _Index.Length - _Index.IndexOf("-") - 1);
+                _yearIndex = _Index.Substring(0, _IndexFlag);
+                _monthIndex = _Index.Substring(_IndexFlag + 1);
             }
             else
             {

@@ -240,7 +240,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                                             }
 
                                             //逻辑连接可选
-                                            if (Convert.ToBoolean(DistillConditionTable.Rows[i]["IsNeed"]))
+                                            if (i == 0 || Convert.ToBoolean(DistillConditionTable.Rows[i]["IsNeed"]))
                                             {
                                                 if (i == 0)
                                                 {

@@ -260,7 +260,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                                 m_SqlString[i] = _DtAdvanceFilter.Rows[i]["Fields"].ToString() + m_ConditionOperator + "'" + _DtAdvanceFilter.Rows[i]["ConditionValue"].ToString().Replace("'", "''") + "'";
                             }
                             // IsNeed true joins the condition with "and", false with "or"; the
-                            // first row gets no joiner when IsNeed is true, so two rows (A,
+                            // first row never gets a joiner, so two rows (A,
                             // IsNeed) and (B, IsNeed) give "(A) and (B) ".
                             if (Convert.ToBoolean(_DtAdvanceFilter.Rows[i]["IsNeed"]))
                             {
@@ -275,9 +275,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                             }
                             else
                             {
-                                // A row with IsNeed false always gets a leading "or", even at
-                                // index 0, so the filter text starts with "or (...)" in that case.
-                                m_SqlString[i] = "or (" + m_SqlString[i] + ")";
+                                // A row with IsNeed false gets a leading "or", except at index 0,
+                                // where no joiner is added.
+                                m_SqlString[i] = (i == 0 ? "(" : "or (") + m_SqlString[i] + ")";
                             }
                         }
                     }
@@ -476,18 +476,22 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
 
                 DataTable dtAdvance = m_TagInfo.AdvanceTable;
                 // Only conditions on the focused grid column are removed, from the shared
-                // FILTERFIELDTABLE; Delete marks rows, and Copy keeps them as deleted rows.
+                // FILTERFIELDTABLE; deleted rows are committed before the table is copied.
                 foreach (DataRow RowField in dtAdvance.Rows)
                 {
                     if (Convert.ToString(RowField["Fields"]) == m_uc.DataGridView.FocusedColumn.FieldName)
                     {
-                        for (int i = 0; i < CCommonMethod.FILTERFIELDTABLE.Rows.Count; i++)
+                        for (int i = CCommonMethod.FILTERFIELDTABLE.Rows.Count - 1; i >= 0; i--)
                         {
                             if (Convert.ToString(RowField["Fields"]) == Convert.ToString(CCommonMethod.FILTERFIELDTABLE.Rows[i]["Fields"]))
                             {
                                 CCommonMethod.FILTERFIELDTABLE.Rows[i].Delete();
                             }
                         }
+                        CCommonMethod.FILTERFIELDTABLE.AcceptChanges();
+                        // Every row of this field is gone, and dtAdvance may be FILTERFIELDTABLE
+                        // itself (after a tab switch), so the loop ends here.
+                        break;
                     }
                 }
                 m_TagInfo.AdvanceTable = CCommonMethod.FILTERFIELDTABLE.Copy();
@@ -533,7 +537,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                         }
                         else
                         {
-                            m_SqlString[i] = "or (" + m_SqlString[i] + ")";
+                            m_SqlString[i] = (i == 0 ? "(" : "or (") + m_SqlString[i] + ")";
                         }
                     }
                 }

@@ -172,6 +172,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                     if (LoadCurrentClickModelPage(M_ROW["NODEID"].ToString(), null, false))
                     {
                         LoadTreeNodeModel(M_ROW["TITLE"].ToString(), M_ROW["NODEID"].ToString());
+                        // Without a new tab bound to this node, nothing is loaded into the current tab.
+                        if (xtc_ModelSetting.SelectedTabPage == null || !(xtc_ModelSetting.SelectedTabPage.Tag is AdvanceItemTag)
+                            || ((AdvanceItemTag)xtc_ModelSetting.SelectedTabPage.Tag).ModelRelationNodeID != M_ROW["NODEID"].ToString())
+                        {
+                            return;
+                        }
                     }
                     else
                     {

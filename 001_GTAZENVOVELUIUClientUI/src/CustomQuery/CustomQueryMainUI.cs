@@ -396,12 +396,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                                 // TabPages[i]. The tab match only decides whether a removal
                                 // happens, not which grid it happens in.
                                 TempControl = GetCurrentGridControlInPanel();
-                                // This check also blocks removal when no column has focus, or when
-                                // the focused column is fixed to the left. In either case the
-                                // failure is logged and the break leaves the tab loop, so nothing
-                                // is removed in any tab.
-                                if (TempControl == null || TempControl.DataGridView == null || TempControl.DataGridView.FocusedColumn == null
-                                    || TempControl.DataGridView.FocusedColumn.Fixed == DevExpress.XtraGrid.Columns.FixedStyle.Left)
+                                // When no grid or view is found, the failure is logged and the
+                                // break leaves the tab loop, so nothing is removed in any tab.
+                                if (TempControl == null || TempControl.DataGridView == null)
                                 {
                                     // Each failure is logged twice with the same texts: once
                                     // through LogManage with a text trace listener attached, and

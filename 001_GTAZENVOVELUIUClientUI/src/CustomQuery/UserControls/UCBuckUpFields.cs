@@ -872,8 +872,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery.UserControls
                 //根据移动的目标及源行重新排序
                 try
                 {
-                    // The target handle is compared directly with ORDERNUM values, which holds
-                    // because TableSource numbers rows 0..n-1 in display order. For example,
+                    // The target handle is compared with each row's position in ORDERNUM order,
+                    // which equals its display handle even after deletions. For example,
                     // moving row 1 onto row 3 of rows 0..4 turns 2 and 3 into 1 and 2, and row 1
                     // becomes 3.
                     int _resultRowIndex = _targetHitInfo.RowHandle;
@@ -887,7 +887,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery.UserControls
 
                     for (int i = 0; i < _tempTable.Rows.Count; i++)
                     {
-                        int _Index = (int)_tempTable.Rows[i]["ORDERNUM"];
+                        int _Index = i;
                         if (_dragRowIndex < _resultRowIndex)
                         {
                             if (_Index > _dragRowIndex && _Index <= _resultRowIndex)

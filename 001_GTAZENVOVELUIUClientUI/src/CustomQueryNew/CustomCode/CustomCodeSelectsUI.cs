@@ -348,9 +348,18 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomCode
             DataSet blockData = GetBlockData();
             DataRow blockRow = blockData.Tables[BlockNameInfo].NewRow();
             // The new number is max(No) + 1. For example, existing numbers 1 and 3 give 4. An
-            // empty table yields DBNull, which becomes "" and is treated as 0, so the first block
-            // gets 1. Deleting the highest block lets its number be reused.
-            string maxNo = blockData.Tables[BlockNameInfo].Compute("max(No)", null).ToString();
+            // empty table is treated as 0, so the first block gets 1. Deleting the highest block
+            // lets its number be reused.
+            int maxValue = 0;
+            foreach (DataRow row in blockData.Tables[BlockNameInfo].Rows)
+            {
+                int rowNo;
+                if (int.TryParse(row["No"].ToString(), out rowNo) && rowNo > maxValue)
+                {
+                    maxValue = rowNo;
+                }
+            }
+            string maxNo = maxValue.ToString();
             if (maxNo == string.Empty || maxNo == null)
             {
                 maxNo = "0";

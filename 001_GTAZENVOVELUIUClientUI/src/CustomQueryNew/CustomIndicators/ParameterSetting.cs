@@ -930,7 +930,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
             {
                 for (int i = 0; i < RelationByName.Rows.Count; i++)
                 {
-                    DataRow[] drs = RelationByName.Select("BYNAME='" + FIDNAME + "_" + i + "'");
+                    string m_Candidate = FIDNAME.IndexOf("]") != -1
+                        ? FIDNAME.Substring(0, FIDNAME.Length - 1) + "_" + i + "]"
+                        : FIDNAME + "_" + i;
+                    DataRow[] drs = RelationByName.Select("BYNAME='" + m_Candidate + "'");
                     if (drs.Length == 0)
                     {
                         if (FIDNAME.IndexOf("]") != -1)
@@ -945,7 +948,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
                 }
                 if (FIDNAME.IndexOf("]") != -1)
                 {
-                    return FIDNAME.Substring(0, FIDNAME.Length - 1) + "_" + 1 + "]";
+                    return FIDNAME.Substring(0, FIDNAME.Length - 1) + "_" + RelationByName.Rows.Count + "]";
                 }
                 else
                 {
@@ -955,10 +958,13 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
             ByNameTable = ds1.Tables["ByName"];
             for (int i = 0; i < ByNameTable.Rows.Count + RelationByName.Rows.Count; i++)
             {
-                DataRow[] drs = ByNameTable.Select("BYNAME='" + FIDNAME + "_" + i + "'");
+                string m_Candidate = FIDNAME.IndexOf("]") != -1
+                    ? FIDNAME.Substring(0, FIDNAME.Length - 1) + "_" + i + "]"
+                    : FIDNAME + "_" + i;
+                DataRow[] drs = ByNameTable.Select("BYNAME='" + m_Candidate + "'");
                 if (drs.Length == 0)
                 {
-                    DataRow[] drs1 = RelationByName.Select("BYNAME='" + FIDNAME + "_" + i + "'");
+                    DataRow[] drs1 = RelationByName.Select("BYNAME='" + m_Candidate + "'");
                     if (drs1.Length == 0)
                     {
                         if (FIDNAME.IndexOf("]") != -1)

@@ -518,7 +518,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators.UserControls
         private void ReturnSelectedComboBoxValue(DataTable DT,string ColumnsName,ComboBoxEdit RepoComboBox)
         {
            //判断是否需要绑定
-           if(!this.DataEquality(DT, RepoComboBox.Properties))
+           if(this.DataEquality(DT, RepoComboBox.Properties) && RepoComboBox.Properties.Items.Count > 0)
              return;
            else
            {
@@ -667,8 +667,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators.UserControls
                     break;
                 case "3":
                     {
-                        Regex re = new Regex(A0002);
-                        aaa = re.IsMatch(Input);
+                        aaa = hs.ContainsKey(Input);
                         break;
                     }
                 case "4":

@@ -199,53 +199,52 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators.UserControls
             indicatorRegex = new Regex("#\\d+");
             #endregion
             string indicatorString = this.m_memoEditText.Text;
-            // Match positions are taken from the text before any edit below. Once Text is
-            // shortened, later Index values no longer point at the same characters.
+            // Match positions are taken from the original text, and the new text is built
+            // from it in a single pass.
             MatchCollection matchColl = indicatorRegex.Matches(indicatorString);
+            System.Text.StringBuilder newText = new System.Text.StringBuilder();
+            int lastIndex = 0;
 
             //遍历存放对指标引用公式中的编号文本框访问对象(例如："#1+#5"），对文本中的序列进行修改
             for (int j = 0; j < matchColl.Count; j++)
             {
                 int code = int.Parse(matchColl[j].Value.Replace("#", ""));
+                newText.Append(indicatorString, lastIndex, matchColl[j].Index - lastIndex);
+                lastIndex = matchColl[j].Index + matchColl[j].Length;
 
                 // References above the deleted number shift down by one to follow the renumbered
                 // rows. With #3 deleted, "#1+#5" becomes "#1+#4".
                 if (code > currentRow)
                 {
-                    // Replace works on plain substrings, so changing "#1" also rewrites the front
-                    // of "#12".
-                    this.m_memoEditText.Text = this.m_memoEditText.Text.Replace("#" + code, "#" + (code - 1));
+                    // Each whole match is rewritten on its own, so "#1" and "#12" stay distinct.
+                    newText.Append("#" + (code - 1));
                 }
                 else if (code == currentRow)
                 {
                     // The deleted reference is removed from the text. The code then tries to drop
                     // the operator just before it, so that "#1+#3" with #3 deleted does not leave
                     // a trailing "+".
-                    this.m_memoEditText.Text = this.m_memoEditText.Text.Replace("#" + code, "");
-
-                    string exchangeCode = "#" + code;
-                    int indexCode = 0;
-                    if (matchColl[j].Index != 0)
-                    {
-                        indexCode = matchColl[j].Index - exchangeCode.Length;
-                    }
-
-                    string tempOPerator = this.m_memoEditText.Text.Substring(0, indexCode).Trim();
-                    indexCode = tempOPerator.Length;
+                    string tempOPerator = newText.ToString().Trim();
+                    int indexCode = tempOPerator.Length;
 
                     if (tempOPerator != "")
                     {
                         if (tempOPerator[tempOPerator.Length - 1] == '+' || tempOPerator[tempOPerator.Length - 1] == '-' || tempOPerator[tempOPerator.Length - 1] == '*' || tempOPerator[tempOPerator.Length - 1] == '/')
                         {
-                            // This keeps only the text from indexCode onward, with indexCode
-                            // measured after the trim. It is built from positions in both the
-                            // edited and the original text.
-                            this.m_memoEditText.Text = tempOPerator.Substring(0, indexCode - 1) + this.m_memoEditText.Text.Substring(indexCode, this.m_memoEditText.Text.Length - indexCode);
+                            // The text built so far is kept without its trailing operator.
+                            newText.Length = 0;
+                            newText.Append(tempOPerator.Substring(0, indexCode - 1));
                         }
                     }
 
                 }
+                else
+                {
+                    newText.Append(matchColl[j].Value);
+                }
             }
+            newText.Append(indicatorString.Substring(lastIndex));
+            this.m_memoEditText.Text = newText.ToString();
             #endregion
 
             // The host is notified only after the grid and the formula text have been updated. The

@@ -619,7 +619,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect
                 this.txtConditionExp.Refresh();
                 // The value entered for the old operator is dropped whenever the operator changes,
                 // including when it changes to empty.
-                CustomQueryMainUINew.m_GetIndicatorsData.Rows[_inGetRow]["gc_data"] = "";
+                if (dt.Length > 0) dt[_inGetRow]["gc_data"] = "";
 
                 // The grid is bound to a copy of the mode's rows, not to the shared table. Later
                 // edits reach the shared table only through the _inGetRow index writes in these
@@ -975,7 +975,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect
                                     Common.MessageBoxService.ShowMessageBox("输入的日期类型是否为[yyyy-MM]类型！");
                                     return false;
                                 }
-                                bresultRows = false;
                             }
                         }
                         if (DataType.ToString().ToLower().Trim().Replace("d", "").Replace("(", "").Replace(")", "") == "10")
@@ -1004,7 +1003,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect
                                         Common.MessageBoxService.ShowMessageBox("输入的日期类型是否为[yyyy-MM-dd]类型！");
                                         return false;
                                     }
-                                    bresultRows = false;
                                 }
                             }
                         }

@@ -407,6 +407,14 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
         private void GetNode()
         {
             int j = 0;
+            for (int m = 0; m < arrShoworder.Count; m++)
+            {
+                DataRow[] arrOld = UCParameterSet._dtSelectDate.Select("gc_showorder=" + int.Parse(arrShoworder[m].ToString()) + " and gc_TimeType=1");
+                for (int n = 0; n < arrOld.Length; n++)
+                {
+                    UCParameterSet._dtSelectDate.Rows.Remove(arrOld[n]);
+                }
+            }
             for (int i = 0; i < treeView_DateSelect.Nodes.Count; i++)
             {
                 for (int k = 0; k < treeView_DateSelect.Nodes[i].Nodes.Count; k++)
@@ -626,15 +634,20 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
         {
             if (radioG_SelectQuer.SelectedIndex == 0)
             {
-                if (UCParameterSet._dtSelectDate.Rows.Count > 0)
+                for (int j = 0; j < arrShoworder.Count; j++)
                 {
-                    DataRow[] arru = UCParameterSet._dtSelectDate.Select("gc_showorder=" + _strshoworder + 1);
+                    _strshoworder = int.Parse(arrShoworder[j].ToString());
 
-                    if (arru.Length > 0)
+                    if (UCParameterSet._dtSelectDate.Rows.Count > 0)
                     {
-                        for (int i = 0; i < arru.Length; i++)
+                        DataRow[] arru = UCParameterSet._dtSelectDate.Select("gc_showorder=" + _strshoworder);
+
+                        if (arru.Length > 0)
                         {
-                            UCParameterSet._dtSelectDate.Rows.Remove(arru[i]);
+                            for (int i = 0; i < arru.Length; i++)
+                            {
+                                UCParameterSet._dtSelectDate.Rows.Remove(arru[i]);
+                            }
                         }
                     }
                 }

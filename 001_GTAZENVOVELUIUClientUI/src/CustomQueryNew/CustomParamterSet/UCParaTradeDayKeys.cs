@@ -185,11 +185,15 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
                         }
                         string strNewDay = ndtDate.ToString("yyyy-MM-dd").Trim();
                         DataRow[] rows1 = _dt.Select("Trddt='" + strNewDay + "'");
-                        // Only one step is taken. If the new day is also listed, no date is
-                        // returned rather than searching further back.
+                        // If the new day is also listed, the search keeps stepping back past
+                        // listed days and weekends until a trading day is found.
                         if (rows1.Length == 0)
                         {
                             strNewDate = strNewDay;
+                        }
+                        else
+                        {
+                            strNewDate = StepToTradeDay(_dt, ndtDate, -1);
                         }
                     }
                     else
@@ -212,10 +216,26 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
                         {
                             strNewDate = strNewDay;
                         }
+                        else
+                        {
+                            strNewDate = StepToTradeDay(_dt, dtDate, -1);
+                        }
                     }
                 }
             }
             return strNewDate;
+        }
+
+        // Moves by step days until the date is neither a weekend nor listed in _dt.
+        private string StepToTradeDay(DataTable _dt, DateTime dtDay, int step)
+        {
+            string strDay = dtDay.ToString("yyyy-MM-dd").Trim();
+            while (dtDay.DayOfWeek == DayOfWeek.Saturday || dtDay.DayOfWeek == DayOfWeek.Sunday || _dt.Select("Trddt='" + strDay + "'").Length > 0)
+            {
+                dtDay = dtDay.AddDays(step);
+                strDay = dtDay.ToString("yyyy-MM-dd").Trim();
+            }
+            return strDay;
         }
 
         //当前时间，向前推计算是否为节假日
@@ -251,6 +271,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
                         {
                             strNewDate = strNewDay;
                         }
+                        else
+                        {
+                            strNewDate = StepToTradeDay(_dt, ndtDate, 1);
+                        }
                     }
                     else
                     {
@@ -274,6 +298,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
                             {
                                 strNewDate = strNewDay;
                                 _boMark = true;
+                            }
+                            else
+                            {
+                                strNewDate = StepToTradeDay(_dt, dtDate, 1);
                             }
                         }
                     }

@@ -133,10 +133,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
 
                     if (UCParameterSet._dtSelectDate.Rows.Count > 0)
                     {
-                        // Rows already holding this parameter and slot are removed first, so
-                        // calling this again for the same slot replaces the value instead of
-                        // adding a duplicate.
-                        string strFind = string.Format("gc_showorder={0} and gc_id='{1}' and gc_dateorder={2}", _strshoworder,
+                        // Rows already holding this parameter at this slot or a later one are
+                        // removed first, so calling this again for the same slot replaces the
+                        // value instead of adding a duplicate.
+                        string strFind = string.Format("gc_showorder={0} and gc_id='{1}' and gc_dateorder>={2}", _strshoworder,
                             UCConditionList._dtKeysType.Rows[_strshoworder]["gc_id"].ToString(), i);
                         DataRow[] dataRows = UCParameterSet._dtSelectDate.Select(strFind);
                         if (dataRows.Length > 0)
@@ -254,6 +254,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
                 if (this.comboBox_MonthEnd.Text.Trim().Length == 2)
                 {
                     strEndDate = this.comboBox_YearEnd.Text.Trim() + "-" + this.comboBox_MonthEnd.Text.Trim();
+                }
+
+                if (strStartDate == string.Empty)
+                {
+                    MessageBoxService.ShowMessageBox("输入的格式不正确，请重新输入！");
+                    return;
                 }
 
                 // Start and end are compared as "yyyy-MM" text, which orders correctly only

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect;
@@ -297,12 +298,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
                                     {
                                         strParameterSum = UCConditionList._dtKeysParameterType.Rows[i]["gc_ParamName"].ToString() + "：" + UCConditionList._dtKeysParameterType.Rows[i]["gc_ParamTile"].ToString();
                                     }
-                                    // Only table position 0 loads the indicator's fields and
-                                    // rewrites the current row. If position 0 is not such a row,
-                                    // the fields stay empty and later inserted rows carry empty
-                                    // values.
-                                    if (i == 0)
+                                    // Only the first such row loads the indicator's fields and
+                                    // rewrites the current row; later such rows are inserted with
+                                    // those fields.
+                                    if (strgc_id.Length == 0)
                                     {
+                                        strgc_id = strGcid;
                                         // Assumes at least one indicator row matches this gc_id
                                         // and model; dtNew[0] throws otherwise.
                                         DataRow[] dtNew = CustomQueryMainUINew.m_GetIndicatorsData.Select("gc_id='" + strGcid + "'  and gc_ModeType='" + m_strModelID + "'");
@@ -365,6 +366,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
                                             // so on after each insert. Old IDs are swapped into
                                             // strConditionExp only for rows that have an operator,
                                             // so the expression follows the new numbering.
+                                            Dictionary<string, string> idMap = new Dictionary<string, string>();
                                             for (int j = 0; j < dtBaseD.Count; j++)
                                             {
                                                 int intJ = j + 1;
@@ -373,10 +375,20 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
                                                 dtBaseD[j]["gc_id"] = strI;
                                                 if (dtBaseD[j]["gc_operator"].ToString().Trim().Length > 0)
                                                 {
-                                                    // String.Replace is plain substring replacement, so
-                                                    // an old ID such as "#1" also matches inside "#12".
-                                                    strConditionExp = strConditionExp.Replace(strIUP, strI);
+                                                    if (strIUP.Length > 0 && !idMap.ContainsKey(strIUP))
+                                                    {
+                                                        idMap.Add(strIUP, strI);
+                                                    }
                                                 }
+                                            }
+                                            if (idMap.Count > 0)
+                                            {
+                                                // All old IDs are swapped in one pass, longest first and
+                                                // not followed by a digit, so "#1" does not match inside "#12".
+                                                List<string> oldIds = new List<string>(idMap.Keys);
+                                                oldIds.Sort((a, b) => b.Length.CompareTo(a.Length));
+                                                string strPattern = "(" + string.Join("|", oldIds.ConvertAll<string>(Regex.Escape).ToArray()) + @")(?!\d)";
+                                                strConditionExp = Regex.Replace(strConditionExp, strPattern, m => idMap[m.Value]);
                                             }
                                         }
                                     }
@@ -539,12 +551,16 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
             rowDefult["gc_FldParam"] = _dtKeysType.Rows[i]["gc_FldParam"].ToString();
             if (e == 3)
             {
-                // Type 3 takes the first row of the whole option table for this model, not only
-                // the rows of this parameter's kid.
+                // Type 3 takes the first option row of this parameter's kid, the same item the
+                // editor preselects.
                 if (OtherDT != null && OtherDT.Rows.Count > 0)
                 {
-                    rowDefult["gc_ParamValue"] = OtherDT.Rows[0]["value"].ToString();
-                    rowDefult["gc_ParamTile"] = OtherDT.Rows[0]["title"].ToString();
+                    DataRow[] drKid = OtherDT.Select("kid='" + _dtKeysType.Rows[i]["gc_ParamKid"].ToString() + "'");
+                    if (drKid.Length > 0)
+                    {
+                        rowDefult["gc_ParamValue"] = drKid[0]["value"].ToString();
+                        rowDefult["gc_ParamTile"] = drKid[0]["title"].ToString();
+                    }
                 }
             }
             else if (e == 4)

@@ -746,11 +746,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
 
                     }
                 }
-                // The TITLE of the first parameter row in the file, not just one of this guid's
-                // rows, is used to find the code key and the market type.
-                if (dtParameterData.Rows.Count > 0)
+                // The TITLE of the first parameter row of this guid is used to find the code key
+                // and the market type.
+                System.Data.DataRow[] drParam = dtParameterData.Select("Guid='" + strGuid + "'");
+                if (drParam.Length > 0)
                 {
-                    string strFldname = dtParameterData.Rows[0]["TITLE"].ToString().Trim();
+                    string strFldname = drParam[0]["TITLE"].ToString().Trim();
                     GetCustomCodeKeys(strFldname);
                 }
 

@@ -60,10 +60,14 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                             {
                                 int keysKid = int.Parse(dvFLDS[k]["KID"].ToString());
                                 DataTable dts = GetParameterType(keysKid);
+                                if (dts.Rows.Count == 0)
+                                {
+                                    continue;
+                                }
                                 // A key whose keytype and kid pair is already collected is
                                 // skipped. Two fields that map to the same key then give only one
                                 // part in the default description. If the key is not found, dts is
-                                // empty and reading Rows[0] here throws.
+                                // empty and the key is skipped.
                                 if (readydt.Rows.Count > 0)//去除重复的关键字
                                 {
                                     bool MoveTable = false;

@@ -183,6 +183,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                     DataColumn m_DataColumnSingle = new DataColumn();
                     Dictionary<string, System.Data.DataRow> dcRowKeyInfo = new Dictionary<string, DataRow>();
                     DataTable dtEmpty = new DataTable();
+                    List<string> keyNames = new List<string>();
                     // dtEmpty only collects the union of column names and types over all returned
                     // tables, so each alias column in dtHandle takes the server's data type.
                     if (tsAny != null && tsAny.Tables.Count > 0)
@@ -201,23 +202,27 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                         }
                     }
                     // CodekeyCodeFldname and aliasName keep the value from the last indicator row
-                    // after this loop. The dedup and merge loops below key every table by the last
-                    // indicator's code column.
+                    // after this loop. The dedup and merge loops below key each table by the first
+                    // indicator code column that the table contains.
                     foreach (DataRow r in fields.Tables[0].Rows)
                     {
                         CodekeyCodeFldname = r["gc_codekeyname"].ToString();
                         aliasName = r["gc_aliasname"].ToString();
+                        if (!keyNames.Contains(CodekeyCodeFldname))
+                        {
+                            keyNames.Add(CodekeyCodeFldname);
+                        }
                         m_DataColumnSingle = new DataColumn();
-                        // Assumes the first returned table has the code key column; if it does
-                        // not, m_DataColumnSingle is null and the next line throws, which the
+                        // Assumes some returned table has the code key column; if none does,
+                        // m_DataColumnSingle is null and the next line throws, which the
                         // catch turns into a null result.
-                        m_DataColumnSingle = tsAny.Tables[0].Columns[CodekeyCodeFldname];
+                        m_DataColumnSingle = dtEmpty.Columns[CodekeyCodeFldname];
                         DataColumn m_DataColumn = null;
-                        // One row per code is created only the first time a code key column is
-                        // seen. Example: codes {"A","a","B"} with two indicators sharing a key
-                        // give 3 rows, but the lookup holds only "a" and "b", because the first
-                        // row wins case-insensitively.
-                        if (!dtHandle.Columns.Contains(m_DataColumnSingle.ColumnName))
+                        // dtHandle gets one code column and one row per code, from the first
+                        // indicator; each returned table is matched to these rows by its own key.
+                        // Example: codes {"A","a","B"} give 3 rows, but the lookup holds only "a"
+                        // and "b", because the first row wins case-insensitively.
+                        if (dtHandle.Columns.Count == 0)
                         {
                             m_DataColumn = new DataColumn(m_DataColumnSingle.ColumnName, m_DataColumnSingle.DataType);
                             m_DataColumn.AllowDBNull = true;
@@ -226,7 +231,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                             foreach (string c in _codeList)
                             {
                                 dataIndNameSingle = dtHandle.NewRow();
-                                dataIndNameSingle[CodekeyCodeFldname] = c;
+                                dataIndNameSingle[0] = c;
                                 dtHandle.Rows.Add(dataIndNameSingle);
                                 if (!dcRowKeyInfo.ContainsKey(c.ToLower()))
                                 {
@@ -247,18 +252,21 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                             dtHandle.Columns.Add(m_DataColumn);
                         }
                     }
+                    // ConvertQueryTBtoShowTB reads the code column by the last indicator's key.
+                    dtHandle.Columns[0].ColumnName = CodekeyCodeFldname;
                     // Within each returned table only the first row per code (case-insensitive) is
                     // kept. Later duplicates are removed after the scan, because removing rows
                     // while enumerating them would throw.
                     foreach (DataTable dt in tsAny.Tables)
                     {
                         List<DataRow> ListDel = new List<DataRow>(); ;
+                        string tableKey = GetTableCodeKey(dt, keyNames, CodekeyCodeFldname);
                         List<string> listKey = new List<string>();
                         string strkey = "";
 
                         foreach (DataRow datarow in dt.Rows)
                         {
-                            strkey = datarow[CodekeyCodeFldname].ToString().ToLower();
+                            strkey = datarow[tableKey].ToString().ToLower();
                             if (listKey.Contains(strkey))
                             {
                                 ListDel.Add(datarow);
@@ -284,6 +292,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                     {
                         foreach (DataTable dataSource in tsAny.Tables)
                         {
+                            string tableKey = GetTableCodeKey(dataSource, keyNames, CodekeyCodeFldname);
                             foreach (DataRow r in dataSource.Rows)
                             {
                                 foreach (DataColumn c in dataSource.Columns)
@@ -292,9 +301,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                                     // code. The indexer throws if the column is not in dtHandle,
                                     // for example when a returned column matches no indicator
                                     // alias.
-                                    if (c.ColumnName.ToLower() != CodekeyCodeFldname.ToLower() && dcRowKeyInfo.ContainsKey(r[CodekeyCodeFldname].ToString().ToLower()))
+                                    if (c.ColumnName.ToLower() != tableKey.ToLower() && dcRowKeyInfo.ContainsKey(r[tableKey].ToString().ToLower()))
                                     {
-                                        dcRowKeyInfo[r[CodekeyCodeFldname].ToString().ToLower()][c.ColumnName] = r[c.ColumnName];
+                                        dcRowKeyInfo[r[tableKey].ToString().ToLower()][c.ColumnName] = r[c.ColumnName];
                                     }
                                 }
                             }
@@ -319,6 +328,32 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                 logManage.Wirte(log);
                 return null;
             }
+        }
+
+        private string GetTableCodeKey(DataTable dt, List<string> keyNames, string defaultKey)
+        {
+            foreach (string k in keyNames)
+            {
+                if (dt.Columns.Contains(k))
+                {
+                    return k;
+                }
+            }
+            return defaultKey;
+        }
+
+        private int GetMaxBlockNo(DataTable dt)
+        {
+            int maxNo = -1;
+            int n;
+            foreach (DataRow row in dt.Rows)
+            {
+                if (int.TryParse(row["No"].ToString(), out n) && n > maxNo)
+                {
+                    maxNo = n;
+                }
+            }
+            return maxNo;
         }
 
         /// <summary>
@@ -387,8 +422,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                 DataRow r = m_Ds.Tables[BlockNameInfo].NewRow();
                 // Compute over the string column No gives the largest stored value, or DBNull when
                 // the table is empty, so the first block gets id 0 and each later one gets max+1.
-                // Because No holds strings, max compares them as text, so "9" ranks above "10"
-                // once ids reach two digits.
+                // Because No holds strings, max compares them as text, so the next id is taken
+                // from the numeric maximum of the stored values instead.
                 object num = m_Ds.Tables[BlockNameInfo].Compute(@"max(No)", null);
                 string strId = string.Empty;
                 if (num == null || num.ToString() == "")
@@ -397,7 +432,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                 }
                 else
                 {
-                    strId = Convert.ToString(int.Parse(num.ToString()) + 1);
+                    strId = Convert.ToString(GetMaxBlockNo(m_Ds.Tables[BlockNameInfo]) + 1);
                 }
                 r[0] = strId;
                 m_returnID = strId;

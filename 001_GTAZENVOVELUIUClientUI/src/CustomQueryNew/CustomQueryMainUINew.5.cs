@@ -247,8 +247,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                         if (dr["No"].ToString().Trim() == Tag.ToString().Trim())
                             dttemp1.ImportRow(dr);
                     dttemp1.Columns.Remove("No");
-                    // This replaces the whole indicator table, not only the rows of this module.
-                    m_GetIndicatorsData = dttemp1;
+                    // The plan's rows are added to the indicator table, keeping other modules' rows.
+                    foreach (DataRow dr in dttemp1.Rows)
+                        m_GetIndicatorsData.ImportRow(dr);
 
                     var dtshow = m_GetIndicatorsData.DefaultView;
                     dtshow.RowFilter = "gc_ModeType='" + m_ModelTypeID + "'";
@@ -575,11 +576,15 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
             // data is rewritten unchanged.
             m_Ds.WriteXml(CustomProjectPath, XmlWriteMode.WriteSchema);
             // The No columns are dropped after writing, so the next save can add them again with
-            // the next plan's number. dtSaveByname keeps its No column.
-            if (m_GetOtherKeysDefultTable.Rows.Count > 0)
-                m_GetOtherKeysDefultTable.Columns.Remove("No");
-            m_GetParameterTemp.Columns.Remove("No");
-            dtSaveParameterData.Columns.Remove("No");
+            // the next plan's number.
+            if (Dv != null)
+            {
+                if (m_GetOtherKeysDefultTable.Columns.Contains("No"))
+                    m_GetOtherKeysDefultTable.Columns.Remove("No");
+                m_GetParameterTemp.Columns.Remove("No");
+                dtSaveParameterData.Columns.Remove("No");
+                dtSaveByname.Columns.Remove("No");
+            }
         }
 
         #region 方案管理菜单

@@ -342,8 +342,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                     if (grdc.Fixed != FixedStyle.Left&&System.Convert.ToBoolean(((System.Data.DataRow)(grdc.Tag))["gc_show"]))
                     {
                         // This splits on the full-width colon and uses the second part as the
-                        // parameter value; a gc_ParaValueExp without that colon throws here.
-                        string[] str_gc_ParaValueExp = ((System.Data.DataRow)(grdc.Tag))["gc_ParaValueExp"].ToString().Split(new char[] { '：' });
+                        // parameter value; a gc_ParaValueExp without that colon gives an empty one.
+                        string[] str_gc_ParaValueExp = (((System.Data.DataRow)(grdc.Tag))["gc_ParaValueExp"].ToString() + "：").Split(new char[] { '：' });
                         bool b_gc_ParaValueExp = true;
                         foreach (DataRow dritem in tempTable1.Rows)
                         {
@@ -395,7 +395,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                                     // not cover.
                                     _dr[tempColumntemp.ColumnName] = "--";
                                     string[] str_hz = tempColumntemp.ColumnName.Split('@');
-                                    string[] str_gc_ParaValueExp = ((System.Data.DataRow)(grdc.Tag))["gc_ParaValueExp"].ToString().Split(new char[] { '：' });
+                                    string[] str_gc_ParaValueExp = (((System.Data.DataRow)(grdc.Tag))["gc_ParaValueExp"].ToString() + "：").Split(new char[] { '：' });
                                     if (str_hz[1] == str_gc_ParaValueExp[1])
                                     {
                                         DataView tempDv_ncp = _dto.Copy().DefaultView;
@@ -416,7 +416,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                                 if (tempColumntemp.ColumnName != "Indicator_name")
                                 {
                                     string[] str_hz = tempColumntemp.ColumnName.Split('@');
-                                    string[] str_gc_ParaValueExp = ((System.Data.DataRow)(grdc.Tag))["gc_ParaValueExp"].ToString().Split(new char[] { '：' });
+                                    string[] str_gc_ParaValueExp = (((System.Data.DataRow)(grdc.Tag))["gc_ParaValueExp"].ToString() + "：").Split(new char[] { '：' });
                                     if (str_hz[1] == str_gc_ParaValueExp[1])
                                     {
                                         DataView tempDv_ncp = _dto.Copy().DefaultView;

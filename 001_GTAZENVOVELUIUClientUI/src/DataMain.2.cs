@@ -234,6 +234,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             }
             orientationUI.CustomOrNot = true;
             // A located field is delivered to OrientationSelectField.
+            orientationUI.OrientationEvent -= new IndicatorsSearchUI.OrientationEnt(OrientationSelectField);
             orientationUI.OrientationEvent += new IndicatorsSearchUI.OrientationEnt(OrientationSelectField);
             orientationUI.Show();
         }

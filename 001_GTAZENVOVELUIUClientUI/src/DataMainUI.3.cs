@@ -209,15 +209,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                         {
                             foreach (DataRow FieldCodedr in FieldCodeListDV.ToTable().Rows)
                             {
-                                // Copies each numeric code into the new string column as text. The
+                                // Copies each non-text code into the new string column as text. The
                                 // code can then be matched against CODEVALUE, which is compared as
                                 // a quoted string.
                                 if (FieldCodedr["ISCODE"].ToString().Trim() == "1" && m_QueryDataDT.Columns.Contains(FieldCodedr["FLDNAME"].ToString() + "_Convert") && m_QueryDataDT.Columns[FieldCodedr["FLDNAME"].ToString() + "_Convert"].DataType != typeof(string))
                                 {
-                                    if (m_QueryDataDT.Columns[FieldCodedr["FLDNAME"].ToString() + "_Convert"].DataType == typeof(decimal) || m_QueryDataDT.Columns[FieldCodedr["FLDNAME"].ToString() + "_Convert"].DataType == typeof(int))
-                                    {
-                                        mdr[m_QueryDataDT.Columns[FieldCodedr["FLDNAME"].ToString()].ColumnName] = mdr[m_QueryDataDT.Columns[FieldCodedr["FLDNAME"].ToString()].ColumnName + "_Convert"].ToString();
-                                    }
+                                    mdr[m_QueryDataDT.Columns[FieldCodedr["FLDNAME"].ToString()].ColumnName] = mdr[m_QueryDataDT.Columns[FieldCodedr["FLDNAME"].ToString()].ColumnName + "_Convert"].ToString();
                                 }
                             }
                         }

@@ -405,8 +405,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI
 
                     if (_TableFieldName == null || _TableFieldName == string.Empty)
                     {
-                        // An empty TABLENAME returns before CodeList is touched, so the previous
-                        // node's codes stay in place.
+                        // An empty TABLENAME clears CodeList and returns, so the previous
+                        // node's codes are not shown.
+                        CodeList = null;
                         return;
                     }
 
@@ -484,10 +485,13 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                     //证明代码不为空
                     if (CDataQueryCommon.HavingDataView != null && CDataQueryCommon.HavingDataView.Count > 0)
                     {
-                        // CodeList is replaced only when the merged result has rows. With zero
-                        // rows it keeps whatever an earlier node loaded, and GetCodeListTree then
-                        // shows that list.
+                        // CodeList takes the merged result when it has rows. With zero rows it
+                        // is set to null, and GetCodeListTree then hides the code page.
                         CodeList = CDataQueryCommon.HavingDataView.Table;
+                    }
+                    else
+                    {
+                        CodeList = null;
                     }
                 }
             }

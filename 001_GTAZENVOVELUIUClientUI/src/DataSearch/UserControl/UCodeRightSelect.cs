@@ -632,13 +632,14 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
             {
                 DataView dv = (DataView)ucGridControl1.DataSource;
                 DataTable dt = new DataTable();
+                DataView dvStandBy = dt.DefaultView;
 
                 if (dv != null && dv.Count > 0)
                 {
-                    // This copies the candidate rows as they are before the shared view is
-                    // refiltered below. The copy is then bound back to the candidate grid, so that
-                    // grid stops sharing the table with the selected grid.
-                    dt = dv.ToTable();
+                    // This keeps the candidate filter and sort as they are before the shared view
+                    // is refiltered below. The new view is bound back to the candidate grid, so
+                    // that grid still shares the table with the selected grid.
+                    dvStandBy = new DataView(dv.Table, dv.RowFilter, dv.Sort, dv.RowStateFilter);
                 }
 
                 // This filter is set on the shared HavingDataView, so it changes what every other
@@ -657,7 +658,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
                     DataView dataview = new DataView(CDataQueryCommon.HavingDataView.Table, "IsSelect", "", DataViewRowState.CurrentRows);
                     dataview.Sort = "CODE";
                     ucGridControl2.DataSource = dataview;
-                    ucGridControl1.DataSource = dt.DefaultView;
+                    ucGridControl1.DataSource = dvStandBy;
 
                     if (dataview != null)
                     {

@@ -87,7 +87,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                     int NowEndHandle = hi.RowHandle;
                     // Releasing the right button over a row other than the drag start puts focus
                     // back on the start row.
-                    if (NowEndHandle != m_StartHandle)
+                    if (m_StartHandle >= 0 && NowEndHandle != m_StartHandle)
                     {
                         view.FocusedRowHandle = m_StartHandle;
                     }
@@ -131,8 +131,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                     else
                     {
                         // The cursor moved above the start, so rows start+1..previous end are
-                        // cleared and the start row stays selected.
+                        // cleared and the rows from the cursor to the start are selected.
                         UnSelectRange(_GridView, _PreEndHandle, _StartHandle + 1);
+                        _GridView.SelectRange(_StartHandle, _NowEndHandle);
                     }
                 }
             }
@@ -154,6 +155,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                     else
                     {
                         UnSelectRange(_GridView, _PreEndHandle, _StartHandle - 1);
+                        _GridView.SelectRange(_StartHandle, _NowEndHandle);
                     }
                 }
 

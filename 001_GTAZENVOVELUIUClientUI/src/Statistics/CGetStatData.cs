@@ -102,7 +102,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics
                                     {
                                         // Only DECIMAL fields are converted. Other types leave the
                                         // field lookup at once.
-                                        if (row.DATATYPE != FIELDDATATYPENAMEENUM.DECIMALENUM)
+                                        if (row.IsDATATYPENull() || row.DATATYPE != FIELDDATATYPENAMEENUM.DECIMALENUM)
                                         {
 
                                             break;

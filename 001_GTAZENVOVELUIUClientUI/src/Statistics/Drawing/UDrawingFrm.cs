@@ -428,6 +428,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             }
             else if (drs == DialogResult.Cancel)
             {
+                m_CDrawingDataPara.ChartType = m_ChartType;
                 SetDrawType();
             }
         }
@@ -459,6 +460,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             }
             else if (drs == DialogResult.Cancel)
             {
+                m_CDrawingDataPara.ChartType = m_ChartType;
                 SetDrawType();
             }
             sbtnDataSet.Focus();
@@ -514,6 +516,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             }
             else if (drs == DialogResult.Cancel)
             {
+                m_CDrawingDataPara.ChartType = m_ChartType;
                 SetDrawType();
             }
         }

@@ -917,11 +917,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             this.YAxisInital();
             this.CateIndexInital();
             this.statTypeChoose();
+            // The radio items are added only once, before the stored mode is shown, so the
+            // matching item is selected and SeriesProInInitial reads it back.
+            BindRadioSource();
+            rdgSeriesPro.EditValue = m_CDrawingDataPara.SeriesProIn;
             this.SeriesProInInitial();
             SetByPie();
-            // The radio items are added only once, after the earlier steps. So on first load
-            // SeriesProInInitial finds no items and leaves SeriesProIn as stored.
-            BindRadioSource();
             // Pie charts relabel the two axis fields, because a pie has no real axes.
             if (m_CDrawingDataPara.ChartType == Convert.ToInt32(ChartEnum.Pie))
             {

@@ -209,7 +209,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
                 this.m_XYDiagram.AxisY.GridLines.Visible = m_CDrawingDataPara.IsShowYAixsGridLine;
                 this.m_XYDiagram.AxisY.GridLines.MinorVisible = m_CDrawingDataPara.IsShowYAixsMinorGridLine;
 
-                this.chartControl.Diagram = this.m_XYDiagram;
+                if (!(this.chartControl.Series[0].View is DevExpress.XtraCharts.PieSeriesView))
+                    this.chartControl.Diagram = this.m_XYDiagram;
 
 				iSupportInitialize1.EndInit();
 				iSupportInitialize.EndInit();

@@ -433,12 +433,18 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                 for (int _index = 0; _index < m_FieldList.Rows.Count; _index++)
                 {
                     // In orientation mode the flags are kept as they are, and Tag records the
-                    // preset field's index in m_FieldList.Rows, counted without the filter.
+                    // preset field's index in the filtered, sorted view _dv.
                     if (CDataQueryCommon.IsOrientation)
                     {
                         if (Convert.ToInt32(m_FieldList.Rows[_index]["TBID"]) == m_TBIDTOFIELD && Convert.ToInt32(m_FieldList.Rows[_index]["FLDID"]) == m_FLDNAMETOFIELD)
                         {
-                            this.Tag = _index;
+                            for (int _viewIndex = 0; _viewIndex < _dv.Count; _viewIndex++)
+                            {
+                                if (_dv[_viewIndex].Row == m_FieldList.Rows[_index])
+                                {
+                                    this.Tag = _viewIndex;
+                                }
+                            }
                         }
                     }
                     else

@@ -366,6 +366,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             {
                 configXml.SetTypeVaule(ClientConfigEnmu.Password, m_password);
             }
+            else
+            {
+                configXml.SetTypeVaule(ClientConfigEnmu.Password, string.Empty);
+            }
             return true;
         }
         /// <summary>

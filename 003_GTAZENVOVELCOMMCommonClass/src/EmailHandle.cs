@@ -27,10 +27,10 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
             send.DeliveryMethod = SmtpDeliveryMethod.Network;
             MailMessage msg = new MailMessage(strFrom, strto, strSubject, strBody);
             // CC addresses are split on ';' only, and each piece must be a valid address. An empty
-            // piece, such as one left by a trailing ';', is rejected by MailAddressCollection.Add.
+            // piece, such as one left by a trailing ';', is skipped.
             if (strCC != "" && strCC != string.Empty && strCC != null)
             {
-                foreach (string cc in strCC.Split(';'))
+                foreach (string cc in strCC.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     msg.CC.Add(cc);
                 }

@@ -41,7 +41,15 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse
             if (Item1.TokenValueType == typeof(System.String))
                 TokenValue = Item1.ChangeTokenToString().CompareTo(Item2.ChangeTokenToString()) > 0;
             else
-                TokenValue = Item1.ChangeTokenToString().Trim().CompareTo(Item2.ChangeTokenToString().Trim()) > 0;
+            {
+                string Value1 = Item1.ChangeTokenToString().Trim();
+                string Value2 = Item2.ChangeTokenToString().Trim();
+                double Number1, Number2;
+                if (double.TryParse(Value1, out Number1) && double.TryParse(Value2, out Number2))
+                    TokenValue = Number1 > Number2;
+                else
+                    TokenValue = Value1.CompareTo(Value2) > 0;
+            }
         }
     }
 }

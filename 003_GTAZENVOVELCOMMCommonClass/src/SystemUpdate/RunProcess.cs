@@ -17,6 +17,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.SystemUpdate
             p.StartInfo.RedirectStandardError = true;
             p.StartInfo.CreateNoWindow = true;
             p.Start();
+            p.BeginErrorReadLine();
 
             return p.StandardOutput.ReadToEnd();
         }

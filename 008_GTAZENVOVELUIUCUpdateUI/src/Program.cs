@@ -34,8 +34,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             //全局异常捕获 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // This handler only logs connection failures; other UI-thread exceptions are swallowed
-            // without a trace.
+            // This handler logs connection failures and every other UI-thread exception.
             Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
             Application.ApplicationExit += new EventHandler(Application_ApplicationExit);
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
@@ -68,7 +67,12 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
                 if (we.Status == WebExceptionStatus.ConnectFailure)
                 {
                     Log.TxtErrorWirte("Main", "Application_ApplicationExit", e.ToString(), "Can't Link Net", string.Empty);
+                    return;
                 }
+            }
+            if (e.Exception != null)
+            {
+                Log.TxtErrorWirte("Main", "Application_ThreadException", e.Exception.ToString(), "UI Thread Exception", string.Empty);
             }
         }
 

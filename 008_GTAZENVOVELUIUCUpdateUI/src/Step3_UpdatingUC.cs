@@ -269,14 +269,11 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
 
             try
             {
-                // When called from the worker, InvokeRequired is true and DownList runs on the UI
-                // thread. The downloads then block that thread until all files finish.
+                // When called from the worker, InvokeRequired is true and DownList downloads on
+                // the worker, marshalling only the item changes to the UI thread.
                 if (this.listUpdateFile.InvokeRequired)
                 {
-                    this.listUpdateFile.Invoke(new DownListDelegate(delegate()
-                   {
-                       DownList();
-                   }));
+                    DownList();
                 }
                 else
                 {
@@ -328,8 +325,8 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
         }
 
         /// <summary>
-        /// Re-invokes itself on the UI thread if needed and then downloads each listed file in
-        /// order, recording each outcome in the file's status column.
+        /// Downloads each listed file in order, recording each outcome in the file's status
+        /// column; off the UI thread only the item changes are marshalled.
         /// </summary>
         private void DownList()
         {
@@ -337,10 +334,20 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
 
             if (this.listUpdateFile.InvokeRequired)
             {
-                this.listUpdateFile.Invoke(new DownListDelegate(delegate()
+                foreach (ListViewItem item in GetListItems())
                 {
-                    DownList();
-                }));
+                    SetItemState(item, UCUpdateUI.Properties.Resources.Downloading, 1);
+                    m_result = m_UpdateHandle.DownFile(item.Text);
+                    if (string.IsNullOrEmpty(m_result))
+                    {
+                        SetItemState(item, UCUpdateUI.Properties.Resources.DownloadFail, 2);
+                    }
+                    else
+                    {
+                        SetItemState(item, UCUpdateUI.Properties.Resources.Downloaded, 2);
+                        m_UpdateMessage = m_UpdateMessage + item.SubItems[0].Text + UCUpdateUI.Properties.Resources.DownloadOK;
+                    }
+                }
             }
             else
             {
@@ -409,10 +416,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             {
                 if (this.listUpdateFile.InvokeRequired)
                 {
-                    this.listUpdateFile.Invoke(new DownListDelegate(delegate()
-                   {
-                       UpdateList();
-                   }));
+                    UpdateList();
                 }
                 else
                 {
@@ -467,10 +471,29 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             string _message;
             if (this.listUpdateFile.InvokeRequired)
             {
-                this.listUpdateFile.Invoke(new DownListDelegate(delegate()
+                ListViewItem[] _items = GetListItems();
+                foreach (ListViewItem item in _items)
                 {
-                    UpdateList();
-                }));
+                    SetItemState(item, UCUpdateUI.Properties.Resources.Updating, 3);
+                    if (m_UpdateHandle.UpdateFile(item.Text, item.Tag.ToString()))
+                    {
+                        SetItemState(item, UCUpdateUI.Properties.Resources.Updated, 4);
+                        m_UpdateMessage = m_UpdateMessage + item.SubItems[0].Text + UCUpdateUI.Properties.Resources.UpdateOK;
+                    }
+                    else
+                    {
+                        SetItemState(item, UCUpdateUI.Properties.Resources.UpdateFail, 4);
+                    }
+                }
+                if (_items.Length > 0)
+                {
+                    _message = System.IO.Path.Combine(System.IO.Path.Combine(UtilityClass.GetApplicationPath(2), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateSystemPath)), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateTempFile));
+                    if (System.IO.File.Exists(_message))
+                    {
+                        System.IO.File.SetAttributes(_message, System.IO.FileAttributes.Normal);
+                        System.IO.File.Delete(_message);
+                    }
+                }
                 
             }
             else
@@ -594,6 +617,32 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
         }
 
         #endregion
+
+        /// <summary>
+        /// Copies the list items on the UI thread.
+        /// </summary>
+        private ListViewItem[] GetListItems()
+        {
+            ListViewItem[] _items = null;
+            this.listUpdateFile.Invoke(new DownListDelegate(delegate()
+            {
+                _items = new ListViewItem[listUpdateFile.Items.Count];
+                listUpdateFile.Items.CopyTo(_items, 0);
+            }));
+            return _items;
+        }
+
+        /// <summary>
+        /// Sets an item's status text and image on the UI thread.
+        /// </summary>
+        private void SetItemState(ListViewItem _item, string _text, int _imageIndex)
+        {
+            this.listUpdateFile.Invoke(new DownListDelegate(delegate()
+            {
+                _item.SubItems[1].Text = _text;
+                _item.ImageIndex = _imageIndex;
+            }));
+        }
 
         /// <summary>
         /// 加载指示文字

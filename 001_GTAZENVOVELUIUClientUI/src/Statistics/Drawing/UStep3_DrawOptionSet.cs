@@ -109,12 +109,11 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
         {
             try
             {
-                // Index 2 is selected before BindRadioSource adds the legend items, so on first
-                // load it may point past the empty item list. LegendTabInitial then overwrites it
-                // whenever LegendLocation was stored.
+                // The legend items are added first, so index 2 and a stored LegendLocation,
+                // which LegendTabInitial selects, find their item.
+                BindRadioSource();
                 rdgLocation.SelectedIndex = 2;
                 DataInitial();
-                BindRadioSource();
             }
             catch (System.Exception eX)
             {

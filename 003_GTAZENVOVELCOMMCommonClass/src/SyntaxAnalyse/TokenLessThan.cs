@@ -30,7 +30,13 @@ namespace GTA.ZENVOVEL.COMM.CommonClass.SyntaxAnalyse
             }
             else
             {
-                this.TokenValue = _firstToken.ChangeTokenToString().Trim().CompareTo(_secondToken.ChangeTokenToString().Trim()) < 0;
+                string Value1 = _firstToken.ChangeTokenToString().Trim();
+                string Value2 = _secondToken.ChangeTokenToString().Trim();
+                double Number1, Number2;
+                if (double.TryParse(Value1, out Number1) && double.TryParse(Value2, out Number2))
+                    this.TokenValue = Number1 < Number2;
+                else
+                    this.TokenValue = Value1.CompareTo(Value2) < 0;
             }
 
         }

@@ -103,10 +103,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
                     _strshoworder = int.Parse(arrShoworder[n].ToString());
                     if (UCParameterSet._dtSelectDate.Rows.Count > 0)
                     {
-                        // Any earlier row with the same showorder, gc_id and dateorder is removed
-                        // first, so each of these combinations keeps at most one row and a
-                        // repeated click replaces it instead of adding a duplicate.
-                        string _strTemp = string.Format(@"gc_showorder={0} and gc_id='{1}' and gc_dateorder={2}", _strshoworder, UCConditionList._dtKeysType.Rows[_strshoworder]["gc_id"].ToString(), i);
+                        // Any earlier row with the same showorder and gc_id at this dateorder or a
+                        // later one is removed first, so a repeated click replaces it instead of
+                        // adding a duplicate.
+                        string _strTemp = string.Format(@"gc_showorder={0} and gc_id='{1}' and gc_dateorder>={2}", _strshoworder, UCConditionList._dtKeysType.Rows[_strshoworder]["gc_id"].ToString(), i);
                         DataRow[] rows = UCParameterSet._dtSelectDate.Select(_strTemp);
                         if (rows.Length > 0)
                         {

@@ -134,10 +134,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
 					this._strshoworder=int.Parse(this.arrShoworder[n].ToString());
 					if (UCParameterSet._dtSelectDate.Rows.Count>0)
 					{
-						// Only rows with the same indicator, show order and date slot are removed
-						// first, so choosing a year again replaces that slot instead of adding a
-						// duplicate.
-						string strSel = string.Format("gc_showorder={0} and gc_id='{1}' and gc_dateorder={2}", this._strshoworder,UCConditionList._dtKeysType.Rows[this._strshoworder]["gc_id"].ToString(),i);
+						// Rows with the same indicator and show order at this date slot or a later
+						// one are removed first, so choosing a year again replaces that slot instead
+						// of adding a duplicate.
+						string strSel = string.Format("gc_showorder={0} and gc_id='{1}' and gc_dateorder>={2}", this._strshoworder,UCConditionList._dtKeysType.Rows[this._strshoworder]["gc_id"].ToString(),i);
 						DataRow[] drToRemoveTmp = UCParameterSet._dtSelectDate.Select(strSel);
 						if (drToRemoveTmp.Length > 0)
 						{
@@ -188,6 +188,11 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
 			{
 				string StartDate = this.comboBox_YearStart.Text.Trim();
 				string EndDate = this.comboBox_YearEnd.Text.Trim();
+				if (StartDate == string.Empty)
+				{
+					MessageBoxService.ShowMessageBox("输入的格式不正确，请重新输入！");
+					return;
+				}
                 // Ordinal string comparison is used here, so it orders four-digit years correctly;
                 // a start of "2010" against an end of "2008" compares greater and shows the
                 // reversed-range message.

@@ -564,7 +564,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                 string strNo = "0";
                 if (maxno != null && maxno.ToString() != "")
                 {
-                    strNo = Convert.ToString(int.Parse(maxno.ToString()) + 1);
+                    strNo = Convert.ToString(GetMaxBlockNo(ds.Tables[BlockNameInfo]) + 1);
                 }
                 // The columns are set by position: number, name, then model type.
                 drNew[0] = strNo;

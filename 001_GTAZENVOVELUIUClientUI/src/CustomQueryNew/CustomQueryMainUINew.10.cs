@@ -550,9 +550,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                     {
                         string strTemp = ((DataRow)col.Tag)["gc_ParaValueExp"].ToString();
                         // This split uses the full-width colon '：', while the earlier check splits
-                        // on the full-width semicolon '；'. arrTemp[1] assumes a colon is present,
-                        // or an IndexOutOfRangeException is thrown.
-                        string[] arrTemp = strTemp.Split('：');
+                        // on the full-width semicolon '；'. Without a colon arrTemp[1] is empty.
+                        string[] arrTemp = (strTemp + "：").Split('：');
 
                         //查看该列是否已经存在
                         foreach (DataRow dr_temp in dt.Rows)

@@ -108,11 +108,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                         {
                             string strHeadCaption = ((System.Data.DataRow)objCol.Tag)["gc_ParaValueExp"].ToString();
 
-                            // Assumes gc_ParaValueExp holds a full-width colon '：' with the period
-                            // text after it. Without one, Split returns a single element,
-                            // remidInfoArr[1] throws IndexOutOfRangeException, and the catch below
-                            // logs it and abandons the switch.
-                            string[] remidInfoArr = strHeadCaption.Split('：');
+                            // gc_ParaValueExp holds a full-width colon '：' with the period text
+                            // after it. Without one, remidInfoArr[1] is empty.
+                            string[] remidInfoArr = (strHeadCaption + "：").Split('：');
 
                             // The name is reversed from its meaning: true means this period
                             // caption has not been seen yet. captionTB only deduplicates, so each
@@ -355,7 +353,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                                 band1.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 
                                 string capExp = ((System.Data.DataRow)objCol.Tag)["gc_ParaValueExp"].ToString();
-                                string[] capExpList = capExp.Split('：');
+                                string[] capExpList = (capExp + "：").Split('：');
 
                                 // The first child band is the period of the column that started
                                 // this indicator band. Later matches from the loop below become
@@ -420,7 +418,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                                             #endregion
 
                                             capExp = ((System.Data.DataRow)ucGridControl_code.DataGridView.VisibleColumns[i].Tag)["gc_ParaValueExp"].ToString();
-                                            capExpList = capExp.Split('：');
+                                            capExpList = (capExp + "：").Split('：');
 
                                             GridBand childBand1 = band1.Children.AddBand(capExpList[1]);
                                             childBand1.OptionsBand.AllowMove = false;

@@ -130,10 +130,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                             //分组列头
                             string group_name = ((DataRow)gcColumn.Tag)["gc_ParaValueExp"].ToString();
                             // Each gc_ParaValueExp is split on the full-width colon '：', not the
-                            // ASCII ':'. Index 1 is the group name, so a value with no full-width
-                            // colon leaves str with one element and str[1] throws; the catch below
-                            // then logs the failure and the view stays on the standard board.
-                            string[] str = group_name.Split(new char[] { '：' });
+                            // ASCII ':'. Index 1 is the group name, empty for a value with no
+                            // full-width colon.
+                            string[] str = (group_name + "：").Split(new char[] { '：' });
 
                             bool result = true;
                             // Linear scan of groups already emitted. A group name gets its parent
@@ -217,7 +216,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                                 for (int j = 2; j < ucGridControl_code.DataGridView.VisibleColumns.Count; j++)
                                 {
                                     string groupnametemp = ((DataRow)ucGridControl_code.DataGridView.VisibleColumns[j].Tag)["gc_ParaValueExp"].ToString();
-                                    string[] strtemp = groupnametemp.Split(new char[] { '：' });
+                                    string[] strtemp = (groupnametemp + "：").Split(new char[] { '：' });
 
                                     // Skips the column that opened the group (matched by gc_id)
                                     // and hidden columns (gc_show false). Later columns of this

@@ -39,8 +39,9 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
             }
             m_SigchCode.CustomOrNot = false;
             m_SigchCode.FieldTypeID = m_FieldTypeID;
-            // A handler is added on each menu click to the shared singleton, so repeated clicks
-            // attach OrientationSelectedField more than once unless the search window removes it.
+            // The handler is removed before it is added to the shared singleton, so repeated
+            // clicks attach OrientationSelectedField once.
+            m_SigchCode.OrientationEvent -= new Common.IndicatorsSearchUI.OrientationEnt(OrientationSelectedField);
             m_SigchCode.OrientationEvent += new Common.IndicatorsSearchUI.OrientationEnt(OrientationSelectedField);
             m_SigchCode.Show();
         }

@@ -480,7 +480,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                 // FILTERFIELDTABLE; deleted rows are committed before the table is copied.
                 foreach (DataRow RowField in dtAdvance.Rows)
                 {
-                    if (Convert.ToString(RowField["Fields"]) == m_uc.DataGridView.FocusedColumn.FieldName)
+                    if (m_uc.DataGridView.FocusedColumn != null && Convert.ToString(RowField["Fields"]) == m_uc.DataGridView.FocusedColumn.FieldName)
                     {
                         for (int i = CCommonMethod.FILTERFIELDTABLE.Rows.Count - 1; i >= 0; i--)
                         {

@@ -669,15 +669,15 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
                                 strDate = _ModelRowView[CDataQueryCommon.M_STATEDATEKEY].ToString();
                             }
 
-                            // The stored key is split on hyphens. The part before the last hyphen
-                            // gives the main index, and the part after the first hyphen gives the
+                            // The stored key is split at the first hyphen after position 0. The part
+                            // before it gives the main index, and the part after it gives the
                             // second index. For example, "3-2" gives 3 and 2. With no hyphen the
                             // whole key is the main index and the second index is 0.
-                            iIndex = strDate.LastIndexOf("-");
+                            iIndex = strDate.Length > 0 ? strDate.IndexOf("-", 1) : -1;
                             if (iIndex > 0)
                             {
-                                mStrI = strDate.Substring(0, strDate.LastIndexOf("-"));
-                                mStrJ = strDate.Substring(strDate.IndexOf("-") + 1, strDate.Length - strDate.IndexOf("-") - 1);
+                                mStrI = strDate.Substring(0, iIndex);
+                                mStrJ = strDate.Substring(iIndex + 1);
                             }
                             else
                             {

@@ -688,14 +688,14 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery.UserControls
             // The inverse of GetItemIndex. "2-5" splits into first "2" and second "5". With no "-"
             // after position 0 the whole string is the first part. A value that cannot be
             // converted throws here and is caught by UniteSettingFields.
-            int IsPeriod = _Index.LastIndexOf("-");
+            int IsPeriod = _Index.Length > 0 ? _Index.IndexOf("-", 1) : -1;
 
             string _firstIndex = string.Empty;
             string _secondIndex = string.Empty;
             if (IsPeriod > 0)
             {
-                _firstIndex = _Index.Substring(0, _Index.LastIndexOf("-"));
-                _secondIndex = _Index.Substring(_Index.IndexOf("-") + 1, _Index.Length - _Index.IndexOf("-") - 1);
+                _firstIndex = _Index.Substring(0, IsPeriod);
+                _secondIndex = _Index.Substring(IsPeriod + 1);
             }
             else
             {

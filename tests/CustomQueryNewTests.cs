@@ -582,13 +582,18 @@ namespace GTA.ZENVOVEL.Tests
         [Fact]
         public void CodeBlock_SavedUnderANewNameOnly()
         {
+            string[] last = null;
             string[] blocks = Run(c =>
             {
                 c.AddCodes("000001", "600000");
-                return c.SaveBlock("板块一");
+                string[] first = c.SaveBlock("板块一");
+                // the numbers go on past 9 (the file keeps them as text)
+                for (int i = 1; i < 12; i++) last = c.SaveBlock("板块" + i);
+                return first;
             });
             Assert.Equal(new[] { "0,板块一", "0,000001;0,600000" }, blocks.Take(2));
             Assert.Contains("已存在同名的板块！", blocks);
+            Assert.Equal("0,板块一;" + string.Join(";", Enumerable.Range(1, 11).Select(i => i + ",板块" + i)), last[0]);
         }
 
         [Fact]

@@ -179,7 +179,8 @@ namespace GTA.ZENVOVEL.Tests
                 {
                     DataGridView rows = (DataGridView)Find(filter, "dgv_Condition");
                     // the field as the drop-down cell of Mono's grid keeps it: its title
-                    ((DataTable)rows.DataSource).Rows.Add("每股收益", "大于", "1", true);
+                    // the first condition joins with 或 (IsNeed false): no joiner goes before it
+                    ((DataTable)rows.DataSource).Rows.Add("每股收益", "大于", "1", false);
                     Call(filter, "btn_OK_Click", null, EventArgs.Empty);
                 });
                 Call(ui, "menu_tool_advancedfilter_ItemClick", null, null);

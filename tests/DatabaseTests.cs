@@ -181,6 +181,7 @@ namespace GTA.ZENVOVEL.Tests
             var filter = new UpdateLogParameter { UPDATATYPEID = (int)EnumUpdateType.Client, LOGDATESTARTTIME = DateTime.Today, LOGDATEENDTIME = DateTime.Today, LIKECONDITION = m };
             Assert.Equal(login, dal.GetAllUpdateLogInfo(filter, 1, 10, out rowCount).Rows[0]["LOGINNAME"]);
             Assert.Equal(1, rowCount);
+            Assert.Equal(login, dal.GetUpdateLogAndDetailInfo(new UpdateLogParameter { LIKECONDITION = m }).Rows[0]["LOGINNAME"]);
             dal.GetAllUpdateLogInfo(new UpdateLogParameter(), 1, 1, out rowCount);
             Assert.True(rowCount >= 1);
         }

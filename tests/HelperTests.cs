@@ -335,7 +335,7 @@ namespace GTA.ZENVOVEL.Tests
             string subject = "Report " + Guid.NewGuid().ToString("N");
             string config = "<system.net><mailSettings><smtp><network host=\"127.0.0.1\" port=\"" + Environment.GetEnvironmentVariable("SMTP_PORT") + "\" /></smtp></mailSettings></system.net>";
             Assert.Equal("FormatException|sent", InProgram.Run(config, p => p.SendMail("zhang.gta-data.test", "", subject, "x") + "|"
-                + p.SendMail("zhang@gta-data.test", "li@gta-data.test;wang@gta-data.test", subject, "<b>报告</b>")));
+                + p.SendMail("zhang@gta-data.test", "li@gta-data.test;wang@gta-data.test;", subject, "<b>报告</b>")));
 
             string mail = Directory.GetFiles(Path.Combine(Environment.GetEnvironmentVariable("SMTP_MAILDIR"), "new")).Select(f => File.ReadAllText(f)).Single(m => m.Contains(subject));
             Assert.Contains("\nX-RcptTo: zhang@gta-data.test, li@gta-data.test, wang@gta-data.test\n", mail);

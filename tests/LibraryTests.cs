@@ -122,6 +122,8 @@ namespace GTA.ZENVOVEL.Tests
         public void LessThanComparesOrderNotEquality()
         {
             Assert.Equal(true, new SyntaxAnalyse().Analyse("'a' < 'b'"));
+            Assert.Equal(true, new SyntaxAnalyse().Analyse("9 < 10"));
+            Assert.Equal(true, new SyntaxAnalyse().Analyse("10 > 9"));
         }
     }
 }

@@ -266,7 +266,13 @@ namespace GTA.ZENVOVEL.Tests
             file = path;
             ((DevExpress.XtraEditors.SimpleButton)Field<Control>(codePage, "btn_ImportCodes")).PerformClick();
             Application.DoEvents();
-            return found + "|" + string.Join(",", ((DataView)Field<UCGridControl>(codePage, "ucGridControl2").DataSource).Cast<DataRowView>().Select(r => r["CODE"]));
+            string imported = string.Join(",", ((DataView)Field<UCGridControl>(codePage, "ucGridControl2").DataSource).Cast<DataRowView>().Select(r => r["CODE"]));
+            // then the found code is added by hand beside the imported ones
+            UCGridControl candidates = Field<UCGridControl>(codePage, "ucGridControl1");
+            candidates.DataGridView.ClearSelection();
+            candidates.DataGridView.SelectRow(0);
+            ((DevExpress.XtraEditors.SimpleButton)Field<Control>(codePage, "simpleButton1")).PerformClick();
+            return found + "|" + imported + "|" + string.Join(",", ((DataView)Field<UCGridControl>(codePage, "ucGridControl2").DataSource).Cast<DataRowView>().Select(r => r["CODE"]));
         }
 
         /// <summary>The cache sync FrmMain runs on loading (client types other than 19/21), on an empty cache: the files in
@@ -378,7 +384,7 @@ namespace GTA.ZENVOVEL.Tests
             File.WriteAllText(path, "代码 简称\r\n000002 万科A\r\n600000 浦发银行\r\n", System.Text.Encoding.Unicode);
             try
             {
-                Assert.Equal("600000|000002,600000", Run(c => { Open(c); return c.SearchAndImport("PFYH", path); }));
+                Assert.Equal("600000|000002,600000|000002,600000", Run(c => { Open(c); return c.SearchAndImport("PFYH", path); }));
             }
             finally
             {

@@ -1,7 +1,7 @@
 #!/bin/bash
 # Starts MariaDB (Debian mariadb-server; stands in for SQL Server) on 127.0.0.1:3306 with sql_mode=MSSQL and
 # lower_case_table_names=1, unless it already runs so; creates the databases and the user of tests/App.config, and
-# loads the schema that ships with 005 (005_GTAZENVOVELDALDDataQueryDAL/sql/). Idempotent. Run as root.
+# loads the schema that ships with 005 (GTA.ZENVOVEL.DAL.DDataQueryDAL/sql/). Idempotent. Run as root.
 #   databases: ZENVOVEL (ZenvovelData, the default database), ZENVOVEL_LOG (ZenvovelLog, the local log),
 #              GTA_LOG (ZenvovelGTALog, the central log), master (ZenvovelDataMaster)
 set -e
@@ -25,11 +25,11 @@ for db in ZENVOVEL ZENVOVEL_LOG GTA_LOG master; do
   $sql -e "CREATE DATABASE IF NOT EXISTS $db CHARACTER SET utf8mb4;
     GRANT ALL ON $db.* TO 'zenvovel'@'localhost'; GRANT ALL ON $db.* TO 'zenvovel'@'127.0.0.1';"
 done
-for db in ZENVOVEL ZENVOVEL_LOG GTA_LOG; do $sql $db < 005_GTAZENVOVELDALDDataQueryDAL/sql/getdate.sql; done
-for db in ZENVOVEL_LOG GTA_LOG; do $sql $db < 005_GTAZENVOVELDALDDataQueryDAL/sql/log-schema.sql; done
+for db in ZENVOVEL ZENVOVEL_LOG GTA_LOG; do $sql $db < GTA.ZENVOVEL.DAL.DDataQueryDAL/sql/getdate.sql; done
+for db in ZENVOVEL_LOG GTA_LOG; do $sql $db < GTA.ZENVOVEL.DAL.DDataQueryDAL/sql/log-schema.sql; done
 $sql master < stubs/Database/master.sql
 # the CONNECT engine (Debian mariadb-plugin-connect) writes the dBase files of p_exportdbf
 [ "$($sql -N -e "SELECT COUNT(*) FROM information_schema.ENGINES WHERE ENGINE='CONNECT'")" = 1 ] || \
   $sql -e "INSTALL SONAME 'ha_connect'" || echo "start-db.sh: no CONNECT engine (mariadb-plugin-connect): no dbf export" >&2
-for f in 005_GTAZENVOVELDALDDataQueryDAL/sql/data-schema.sql 005_GTAZENVOVELDALDDataQueryDAL/sql/export-procs.sql \
+for f in GTA.ZENVOVEL.DAL.DDataQueryDAL/sql/data-schema.sql GTA.ZENVOVEL.DAL.DDataQueryDAL/sql/export-procs.sql \
   stubs/Database/sample-data.sql; do $sql ZENVOVEL < $f; done

@@ -10,8 +10,8 @@ set -e
 here=$(cd "$(dirname "$0")" && pwd); main=$(cd "$here/../.." && pwd)
 root=$1; port=${2:-$(sed -n 's/.*key="Port" value="\([0-9]*\)".*/\1/p' "$here/App.config")}; version=${3:-1.0.0}; edition=${4:-3}
 rm -rf "$root"; mkdir -p "$root/GTA/Update" "$root/GTA/Client"
-cp -r "$main/008_GTAZENVOVELUIUCUpdateUI/bin/Release/." "$root/GTA/Update/"
-if [ -d "$main/001_GTAZENVOVELUIUClientUI/bin/Release" ]; then cp -r "$main/001_GTAZENVOVELUIUClientUI/bin/Release/." "$root/GTA/Client/"; fi
+cp -r "$main/GTA.ZENVOVEL.UI.UCUpdateUI/bin/Release/." "$root/GTA/Update/"
+if [ -d "$main/GTA.ZENVOVEL.UI.UClientUI/bin/Release" ]; then cp -r "$main/GTA.ZENVOVEL.UI.UClientUI/bin/Release/." "$root/GTA/Client/"; fi
 echo "GTA ZENVOVEL client 1.0.0" > "$root/GTA/Client/readme.txt"
 row() { printf '  <CONFIGINFO>\n    <Key>%s</Key>\n    <Value>%s</Value>\n    <Type>0</Type>\n    <Version>0</Version>\n    <Description />\n  </CONFIGINFO>\n' "$1" "$2"; }
 {

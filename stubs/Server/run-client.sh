@@ -7,7 +7,7 @@ set -e
 here=$(cd "$(dirname "$0")" && pwd); main=$(cd "$here/../.." && pwd)
 root=${1:-/tmp/gta-client-run}
 bash "$main/stubs/Database/start-db.sh"
-for p in 001_GTAZENVOVELUIUClientUI/GTA.ZENVOVEL.UI.UClientUI.csproj 008_GTAZENVOVELUIUCUpdateUI/GTA.ZENVOVEL.UI.UCUpdateUI.csproj stubs/Server/StubServer.csproj; do
+for p in GTA.ZENVOVEL.UI.UClientUI/GTA.ZENVOVEL.UI.UClientUI.csproj GTA.ZENVOVEL.UI.UCUpdateUI/GTA.ZENVOVEL.UI.UCUpdateUI.csproj stubs/Server/StubServer.csproj; do
   dotnet build "$main/$p" -c Release -nologo -v q
 done
 # a client laid out before keeps its settings (ROOT/ZenvovelConfig.xml: the login name, the day of the last expiry

@@ -9,7 +9,7 @@ here=$(cd "$(dirname "$0")" && pwd); main=$(cd "$here/../.." && pwd)
 [ "$1" = "--no-server" ] && { noserver=1; shift; }
 root=${1:-/tmp/gta-client}
 command -v xdotool >/dev/null || apt-get install -y xdotool >/dev/null
-dotnet build "$main/008_GTAZENVOVELUIUCUpdateUI/GTA.ZENVOVEL.UI.UCUpdateUI.csproj" -c Release -nologo -v q
+dotnet build "$main/GTA.ZENVOVEL.UI.UCUpdateUI/GTA.ZENVOVEL.UI.UCUpdateUI.csproj" -c Release -nologo -v q
 dotnet build "$here/StubServer.csproj" -c Release -nologo -v q
 [ -f "$root/ZenvovelConfig.xml" ] || bash "$here/layout-client.sh" "$root"
 if [ -z "$noserver" ]; then

@@ -9,7 +9,7 @@ namespace GTA.ZENVOVEL.SERVICE.RalleMex.GTAClientUpdateService {
     
     /// <remarks/>
     // The DsSoftSysUpdate that GetClientVersion returns is 007's file
-    // (007_GTAZENVOVELSERVICEOSSRalleMex/src/GTAClientUpdateService/DsSoftSysUpdate.cs), built into this assembly.
+    // (GTA.ZENVOVEL.SERVICE.OSSRalleMex/src/GTAClientUpdateService/DsSoftSysUpdate.cs), built into this assembly.
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

@@ -22,6 +22,7 @@ using DevExpress.XtraTab;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid;
+using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 #endregion
 
 namespace GTA.ZENVOVEL.UI.UClientUI
@@ -438,7 +439,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
         {
             int TempClientType = UserDataConfig.Instance.GetClientType();//客户端类型
             // Client types 21 and 19 load encoding info and use their own window title.
-            if (TempClientType == 21 || TempClientType == 19)
+            if (TempClientType == (int)FuncationType.OperationIntergrated || TempClientType == (int)FuncationType.PersonIntergrated)
             {
                 GetEncodingInfo();
                 this.Text = "综合查询";

@@ -15,6 +15,7 @@ using GTA.ZENVOVEL.UI.UClientUI.DataSearch;
 using GTA.ZENVOVEL.SERVICE.RalleMex;
 using GTA.ZENVOVEL.BLL.BLogWriteBLL;
 using GTA.ZENVOVEL.COMM.EntityClass.Log;
+using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 
 namespace GTA.ZENVOVEL.UI.UClientUI
 {
@@ -150,7 +151,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             int iClienttype = _UserDataConfig.GetClientType();
             // Client types 21 and 19 hide the first set of toolbar items and show the alternate
             // copies. Every other client type keeps the designer's visibility.
-            if (iClienttype == 21 || iClienttype == 19)
+            if (iClienttype == (int)FuncationType.OperationIntergrated || iClienttype == (int)FuncationType.PersonIntergrated)
             {
                 this.menu_operation_select.Visibility = BarItemVisibility.Never;
                 this.menu_operation_searchField.Visibility = BarItemVisibility.Never;

@@ -12,6 +12,7 @@ using GTA.ZENVOVEL.SERVICE.RalleMex.GTAClientUpdateService;
 using GTA.ZENVOVEL.COMM.CommonClass.ConfigManage;
 using System.Configuration;
 using EnumClass = GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
+using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 
 namespace GTA.ZENVOVEL.UI.UClientUI
 {
@@ -31,7 +32,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
         {
             InitializeComponent();
             int editionType = UserDataConfig.Instance.GetClientType();
-            if (editionType == 21 || editionType == 19)
+            if (editionType == (int)FuncationType.OperationIntergrated || editionType == (int)FuncationType.PersonIntergrated)
             {
                 this.pictureBox1.Image = GTA.ZENVOVEL.UI.UClientUI.Properties.Resources.login_client5;
             }
@@ -187,7 +188,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                     AddServerList();
 
                 clientEdition = UserDataConfig.Instance.GetClientType();
-                if (clientEdition == 21 || clientEdition == 19)
+                if (clientEdition == (int)FuncationType.OperationIntergrated || clientEdition == (int)FuncationType.PersonIntergrated)
                 {
                     this.pictureBox1.Image = GTA.ZENVOVEL.UI.UClientUI.Properties.Resources.login_client5;
                 }

@@ -143,7 +143,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
         private void SetSkinCheck(DevExpress.XtraBars.BarButtonItem bi)
         {
             int clientType = UserDataConfig.Instance.GetClientType();
-            if (clientType == 21 || clientType == 19)
+            if (clientType == (int)FuncationType.OperationIntergrated || clientType == (int)FuncationType.PersonIntergrated)
             {
                 // The cast assumes every link in the menu is a BarButtonItem; any other item type
                 // throws InvalidCastException.
@@ -168,7 +168,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
         private void SetSkinCheck(string skinName)
         {
             int clientType = UserDataConfig.Instance.GetClientType();
-            if (clientType == 21 || clientType == 19)
+            if (clientType == (int)FuncationType.OperationIntergrated || clientType == (int)FuncationType.PersonIntergrated)
             {
                 foreach (LinkPersistInfo info in this.menu_tool_UIStyle1.LinksPersistInfo)
                 {
@@ -221,7 +221,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             if (this.defaultLookAndFeel1 != null)
             {
                 int clientType = UserDataConfig.Instance.GetClientType();
-                if (clientType == 21 || clientType == 19)
+                if (clientType == (int)FuncationType.OperationIntergrated || clientType == (int)FuncationType.PersonIntergrated)
                 {
                     foreach (BarItemLink link in this.menu_tool_UIStyle1.ItemLinks)
                     {
@@ -280,7 +280,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             int clientdata = UserDataConfig.Instance.GetClientType();
             // For client types 21 and 19, the standard menus are hidden and the alternate ones,
             // with suffix 1, are shown.
-            if (clientdata == 21 || clientdata == 19)
+            if (clientdata == (int)FuncationType.OperationIntergrated || clientdata == (int)FuncationType.PersonIntergrated)
             {
                 this.menu_selection_single1.Caption = "综合查询";
                 this.menu_Help_IntroduceManage.Caption = "数据字典";
@@ -564,7 +564,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
         {
             this.defaultLookAndFeel1 = lookAndFeel;
             int clientType = UserDataConfig.Instance.GetClientType();
-            if (clientType == 21 || clientType == 19)
+            if (clientType == (int)FuncationType.OperationIntergrated || clientType == (int)FuncationType.PersonIntergrated)
             {
                 this.menu_tool_UIStyle1.Visibility = lookAndFeel != null ? BarItemVisibility.Always : BarItemVisibility.Never;
             }
@@ -808,7 +808,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                         customQueryButton.MenuPictureName = dvTable[i]["ICONSTR"].ToString();
                         btn.Tag = customQueryButton;
                         int clientdata = UserDataConfig.Instance.GetClientType();
-                        if (clientdata == 21 || clientdata == 19)
+                        if (clientdata == (int)FuncationType.OperationIntergrated || clientdata == (int)FuncationType.PersonIntergrated)
                         {
                             btn.PaintStyle = BarItemPaintStyle.CaptionGlyph;
                         }
@@ -853,7 +853,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                     if (rowMenu != null)
                     {
                         int clientdata = UserDataConfig.Instance.GetClientType();
-                        if (clientdata == 21 || clientdata == 19)
+                        if (clientdata == (int)FuncationType.OperationIntergrated || clientdata == (int)FuncationType.PersonIntergrated)
                         {
                             // Client types 21 and 19 get CustomQueryMainUINew; all others get
                             // CustomQueryMainUI. The two form types are looked up separately.
@@ -989,7 +989,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
         {
             //是否是供应商版本
             int clientdata = UserDataConfig.Instance.GetClientType();
-            if (clientdata == 21 || clientdata == 19)
+            if (clientdata == (int)FuncationType.OperationIntergrated || clientdata == (int)FuncationType.PersonIntergrated)
             {
                 WaitMessage.Wait.ProcessMessage(Resources.FrmMain_CheckFiles);
                 bool isHasDeleteFile = false;
@@ -1073,7 +1073,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             {
                 f = new GTA.ZENVOVEL.UI.UClientUI.IntroduceManage.IntroduceBrowseUI();
                 int clientdata = UserDataConfig.Instance.GetClientType();
-                if (clientdata == 21 || clientdata == 19)
+                if (clientdata == (int)FuncationType.OperationIntergrated || clientdata == (int)FuncationType.PersonIntergrated)
                 {
                     f.Text = "数据字典";
                 }

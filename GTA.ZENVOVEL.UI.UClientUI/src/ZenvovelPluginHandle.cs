@@ -9,6 +9,7 @@ using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew;
 
 
 using GTA.ZENVOVEL.UI.UClientUI.Common;
+using GTA.ZENVOVEL.COMM.CommonClass.EnumClass;
 
 namespace GTA.ZENVOVEL.UI.UClientUI
 {
@@ -444,7 +445,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
             int clienttype = UserDataConfig.Instance.GetClientType();
             // Client types 21 and 19 use the grouped cache, checked and downloaded as a pair; all
             // other types use the full directory tree and table cache versions.
-            if (clienttype == 21 || clienttype == 19)
+            if (clienttype == (int)FuncationType.OperationIntergrated || clienttype == (int)FuncationType.PersonIntergrated)
             {
                 bool _isHasNewCache = false;
                 bool _isHasNewCacheCustom = false;
@@ -573,7 +574,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                         int clienttype = UserDataConfig.Instance.GetClientType();
                         // Types 21 and 19 open the new custom query window and all others open the
                         // older one; the same split is used in Cachehandle.
-                        if (clienttype == 21 || clienttype == 19)
+                        if (clienttype == (int)FuncationType.OperationIntergrated || clienttype == (int)FuncationType.PersonIntergrated)
                         {
                             // The title is looked up by the MLANGVALUE key in the resources; a key
                             // with no resource gives a null title.

@@ -495,22 +495,22 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect
                                 if (this.repositoryItemComboBox2.Items[0].ToString() != TempStr)
                                 {
                                     this.repositoryItemComboBox2.Items.Clear();
-                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(1, TempStr));
-                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(1000, TempStr));
-                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(10000, TempStr));
-                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(1000000, TempStr));
-                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(100000000, TempStr));
-                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(1000000000, TempStr));
+                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_Unit, TempStr));
+                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_Thousand, TempStr));
+                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_TenThousand, TempStr));
+                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_Million, TempStr));
+                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_AHundredMillion, TempStr));
+                                    this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_Billion, TempStr));
                                 }
                             }
                             else
                             {
-                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(1, TempStr));
-                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(1000, TempStr));
-                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(10000, TempStr));
-                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(1000000, TempStr));
-                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(100000000, TempStr));
-                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(1000000000, TempStr));
+                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_Unit, TempStr));
+                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_Thousand, TempStr));
+                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_TenThousand, TempStr));
+                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_Million, TempStr));
+                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_AHundredMillion, TempStr));
+                                this.repositoryItemComboBox2.Items.Add(GetDefaultItem(Common.CDataQueryCommon.m_Billion, TempStr));
                             }
                         }
                         else
@@ -540,22 +540,22 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect
             }
             switch (_Number)
             {
-                case 1:
+                case Common.CDataQueryCommon.m_Unit:
                     ResStr = _Title;
                     break;
-                case 1000:
+                case Common.CDataQueryCommon.m_Thousand:
                     ResStr = Properties.Resources.Thousand + " " + _Title;
                     break;
-                case 10000:
+                case Common.CDataQueryCommon.m_TenThousand:
                     ResStr = Properties.Resources.TenThousand + " " + _Title;
                     break;
-                case 1000000:
+                case Common.CDataQueryCommon.m_Million:
                     ResStr = Properties.Resources.Million + " " + _Title;
                     break;
-                case 100000000:
+                case Common.CDataQueryCommon.m_AHundredMillion:
                     ResStr = Properties.Resources.AHundredMillion + " " + _Title;
                     break;
-                case 1000000000:
+                case Common.CDataQueryCommon.m_Billion:
                     ResStr = Properties.Resources.Billion + " " + _Title;
                     break;
                 default:

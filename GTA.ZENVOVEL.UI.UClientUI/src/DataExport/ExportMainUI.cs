@@ -294,7 +294,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataExport
                     }
                 }
                 captions.Add(caption);
-                data.Columns.Add(column.FieldName.Length > 10 && setUp.DataType == 4 ? column.FieldName.Substring(0, 10) + data.Columns.Count : column.FieldName, typeof(string));
+                data.Columns.Add(column.FieldName.Length > 10 && setUp.DataType == (int)Common.DATAEXPORTTYPEENUM.DBFDATATYPE ? column.FieldName.Substring(0, 10) + data.Columns.Count : column.FieldName, typeof(string));
             }
             foreach (DataRowView rowView in view)
             {
@@ -305,7 +305,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataExport
                 }
                 data.Rows.Add(row);
             }
-            if (setUp.DataType == 3)
+            if (setUp.DataType == (int)Common.DATAEXPORTTYPEENUM.EXCELDATATYPE)
             {
                 List<string[]> rows = new List<string[]>();
                 rows.Add(captions.ToArray());
@@ -315,7 +315,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataExport
                 }
                 WriteXls(setUp.FilePath, rows);
             }
-            else if (setUp.DataType == 4)
+            else if (setUp.DataType == (int)Common.DATAEXPORTTYPEENUM.DBFDATATYPE)
             {
                 // 字段宽度：该列最长的值
                 foreach (DataColumn column in data.Columns)

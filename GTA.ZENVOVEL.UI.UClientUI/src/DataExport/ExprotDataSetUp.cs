@@ -9,7 +9,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataExport
         /// <summary>
         /// DataType starts as 1, matching no other field's default.
         /// </summary>
-        private int m_DataType = 1;
+        private int m_DataType = (int)Common.DATAEXPORTTYPEENUM.TXTDATATYPE;
         private string m_FilePath = string.Empty;
         private string m_RowSet = string.Empty;
         private string m_CellSet = string.Empty;

@@ -58,7 +58,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
             }
             else
             {
-                if (ExportMainUI.CreateDataSetUpEntity.DataType == 3)
+                if (ExportMainUI.CreateDataSetUpEntity.DataType == (int)DATAEXPORTTYPEENUM.EXCELDATATYPE)
                 {
                     ExportMainUI.CreateDataSetUpEntity.ExprotDescription = ck_ExprotDescription.Checked;
                     ExportMainUI.CreateDataSetUpEntity.CombinationDescription = check_combination.Checked;
@@ -78,7 +78,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
         /// </summary>
         private void UCExcelSelect_Load(object sender, EventArgs e)
         {
-            if (ExportMainUI.CreateDataSetUpEntity.DataType == 3)
+            if (ExportMainUI.CreateDataSetUpEntity.DataType == (int)DATAEXPORTTYPEENUM.EXCELDATATYPE)
             {
                 ck_ExprotDescription.Checked = ExportMainUI.CreateDataSetUpEntity.ExprotDescription;
                 check_combination.Checked = ExportMainUI.CreateDataSetUpEntity.CombinationDescription;

@@ -37,7 +37,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
         /// </summary>
         private void UCFoxproSelect_Load(object sender, EventArgs e)
         {
-            if (ExportMainUI.CreateDataSetUpEntity.DataType == 4)
+            if (ExportMainUI.CreateDataSetUpEntity.DataType == (int)DATAEXPORTTYPEENUM.DBFDATATYPE)
             {
                 FilePath.Text = ExportMainUI.CreateDataSetUpEntity.FilePath;
             }

@@ -149,7 +149,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
 			}
 			// Description flag and path are stored only for data type 2, matching the Load handler
 			// that restores them.
-			if (ExportMainUI.CreateDataSetUpEntity.DataType == 2)
+			if (ExportMainUI.CreateDataSetUpEntity.DataType == (int)DATAEXPORTTYPEENUM.CSVDATATYPE)
 			{
 				ExportMainUI.CreateDataSetUpEntity.ExprotDescription = this.ck_ExprotDescription.Checked;
 				ExportMainUI.CreateDataSetUpEntity.FilePath = this.FilePath.Text;
@@ -243,7 +243,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
 		{
 			// Items are rebuilt only for data type 2; other types keep the designer items and no
 			// default selection.
-			if (ExportMainUI.CreateDataSetUpEntity.DataType == 2)
+			if (ExportMainUI.CreateDataSetUpEntity.DataType == (int)DATAEXPORTTYPEENUM.CSVDATATYPE)
 			{
 				this.ck_ExprotDescription.Checked = ExportMainUI.CreateDataSetUpEntity.ExprotDescription;
 				this.FilePath.Text = ExportMainUI.CreateDataSetUpEntity.FilePath;

@@ -64,7 +64,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
 
             // The description flag and path are stored only for DataType 1, matching Load.
             // Encoding, separators and quoting are always stored.
-            if (ExportMainUI.CreateDataSetUpEntity.DataType == 1)
+            if (ExportMainUI.CreateDataSetUpEntity.DataType == (int)DATAEXPORTTYPEENUM.TXTDATATYPE)
             {
                 ExportMainUI.CreateDataSetUpEntity.ExprotDescription = ck_ExprotDescription.Checked;
                 ExportMainUI.CreateDataSetUpEntity.FilePath = FilePath.Text;
@@ -79,7 +79,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common.DataExprot
 
         private void UCTxtSelect_Load(object sender, EventArgs e)
         {
-            if (ExportMainUI.CreateDataSetUpEntity.DataType == 1)
+            if (ExportMainUI.CreateDataSetUpEntity.DataType == (int)DATAEXPORTTYPEENUM.TXTDATATYPE)
             {
                 ck_ExprotDescription.Checked = ExportMainUI.CreateDataSetUpEntity.ExprotDescription;
                 FilePath.Text = ExportMainUI.CreateDataSetUpEntity.FilePath;

@@ -1,5 +1,5 @@
 -- The data database (ZenvovelData: ZENVOVEL), for MariaDB in sql_mode=MSSQL, plainest form: the tables and views that
--- the given SQL of 005 reads for the sign-in (UserLoginDAL, ClientUserManageDAL) and for the data service's start-up
+-- the SQL of 005 reads for the sign-in (UserLoginDAL, ClientUserManageDAL) and for the data service's start-up
 -- calls (DataBaseTreeBAL: GetTCM_UIMENU, GetTreeData, GetTableView, GetTSM_DBS, GetConfigTable), with the columns its
 -- callers read; the views are plain tables under the view's name. TBCUSTOMERDATA holds the databases a user bought
 -- (004 UserManage/CustomerData), which the user-rights service reads. TSM_CLIENTCUSTOMER also holds the user's fields

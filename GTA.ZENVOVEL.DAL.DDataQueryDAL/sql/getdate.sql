@@ -1,2 +1,2 @@
--- getdate(): the SQL Server function that the given SQL calls, for MariaDB (loaded into every database).
+-- getdate(): the SQL Server function that the SQL of 005 calls, for MariaDB (loaded into every database).
 CREATE OR REPLACE FUNCTION getdate() RETURNS DATETIME RETURN NOW();

@@ -83,7 +83,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                     FieldList = CDataQueryCommon.MODELFILEDT;
                     // When GetTableDataList returns false, conditions are not restored and the tab
                     // control stays disabled.
-                    if (GetTableDataList(Convert.ToInt32(Convert.ToInt32(BACKView["CONCID"]))))
+                    if (GetTableDataList(Convert.ToInt32(BACKView["CONCID"])))
                     {
                         DataTable _Condition = ds.Tables["ConditionList"];//获取数据
                         uConditionSelect1.Condition = new DataTable();

@@ -267,7 +267,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI
                         this.uConditionSelect1.Condition = null;
                         this.uConditionSelect1.DataSource = null;
                         CDataQueryCommon.MODELFILEDT = null;
-                        if (!this.GetTableDataList(Convert.ToInt32(Convert.ToInt32(this.BACKView["CONCID"]))))
+                        if (!this.GetTableDataList(Convert.ToInt32(this.BACKView["CONCID"])))
                         {
                             // The tab control is disabled on failure. The click handler enables it
                             // again only after a later node loads successfully.

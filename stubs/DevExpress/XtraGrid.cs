@@ -768,8 +768,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool panelHeightSet;
         public GridView()
         {
-            Action changed = ApplyOptions;
-            OptionsBehavior.Changed = OptionsCustomization.Changed = OptionsView.Changed = OptionsSelection.Changed = changed;
+            OptionsBehavior.Changed = OptionsCustomization.Changed = OptionsView.Changed = OptionsSelection.Changed = ApplyOptions;
         }
         public GridView(GridControl grid) : this() { GridControl = grid; }
 

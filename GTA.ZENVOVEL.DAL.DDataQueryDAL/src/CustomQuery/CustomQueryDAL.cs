@@ -27,7 +27,7 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.CustomQuery
             DataSet result = new DataSet();
             if (fields == null || fields.Tables.Count == 0 || codes == null || codes.Length == 0)
                 return result;
-            Database db = DatabaseFactory.CreateDatabase(EnumClass.ZenvovelSystemEnum.ZenvovelData.ToString());
+            Database db = DatabaseFactory.CreateDatabase(EnumClass.ZenvovelSystemEnum.ZenvovelData);
             int index = 0;
             foreach (DataRow row in fields.Tables[0].Rows)
             {

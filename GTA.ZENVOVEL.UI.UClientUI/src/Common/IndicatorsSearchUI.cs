@@ -254,7 +254,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Common
 
 
                 //搜索结果
-                _SearchText = txt_IndicatorsSearch.Text.ToString().Trim().Replace("'",string.Empty);
+                _SearchText = txt_IndicatorsSearch.Text.Trim().Replace("'",string.Empty);
                 //加载前显示第1页的数据和分页控件总页数1页
 
                 ucPageNavigation1.PageIndexChanged -= new PageIndexChangedCallBack(ucPageNavigation1_PageIndexChanged);

@@ -79,7 +79,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQuery
             string strModelName = string.Empty;
             // Only leading and trailing spaces are removed, so a name with inner spaces is kept as
             // typed and compared as typed.
-            strModelName = txt_ModelName.Text.ToString().Trim();
+            strModelName = txt_ModelName.Text.Trim();
             // These nine characters are the ones Windows forbids in file names; if any is present
             // the dialog stays open and no result is set.
             if (strModelName.Contains("?") || strModelName.Contains(@"\") ||

@@ -212,7 +212,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                         {
                             keyNames.Add(CodekeyCodeFldname);
                         }
-                        m_DataColumnSingle = new DataColumn();
                         // Assumes some returned table has the code key column; if none does,
                         // m_DataColumnSingle is null and the next line throws, which the
                         // catch turns into a null result.

@@ -210,7 +210,6 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics
         public static DataColumn GetSelectIndexDt(DsStatData.TSM_STATFLDSINFORow _Srow)
         {
             DataColumn myDataColumn = new DataColumn();
-            myDataColumn = new DataColumn();
             myDataColumn.ColumnName = _Srow.COLNAME;
             myDataColumn.Caption = _Srow.TITLE;
             if (!_Srow.IsDATATYPENull() && _Srow.DATATYPE != null &&

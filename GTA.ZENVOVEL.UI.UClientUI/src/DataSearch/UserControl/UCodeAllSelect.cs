@@ -1457,7 +1457,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
                 }
                 P_ID = ((int.Parse(k.ToString())) + 1).ToString();
 
-                object o2 = m_BlockData.Rows.Count == 0 ? (object)"0" : m_BlockData.Compute("max(ShowOrder)", null);
+                object o2 = m_BlockData.Rows.Count == 0 ? "0" : m_BlockData.Compute("max(ShowOrder)", null);
 
 
                 DataRow dm = m_BlockData.NewRow();

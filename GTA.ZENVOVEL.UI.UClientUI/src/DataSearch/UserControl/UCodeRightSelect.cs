@@ -631,8 +631,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
             if (_AvailabilityCodesStr != null && _AvailabilityCodesStr != string.Empty)
             {
                 DataView dv = (DataView)ucGridControl1.DataSource;
-                DataTable dt = new DataTable();
-                DataView dvStandBy = dt.DefaultView;
+                DataView dvStandBy = new DataTable().DefaultView;
 
                 if (dv != null && dv.Count > 0)
                 {

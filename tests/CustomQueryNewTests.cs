@@ -517,7 +517,7 @@ namespace GTA.ZENVOVEL.Tests
             {
                 c.SaveCustomIndicator("EPS加收盘价", "每股收益", "收盘价", "2025-12-31"),
                 c.ReopenAndAddCustomIndicator("EPS加收盘价"),
-                Do(() => c.AddCodes("000001", "600000")),
+                NoAnswer(() => c.AddCodes("000001", "600000")),
                 c.Extract()
             });
             Assert.Equal(new[] { "#1|每股收益", "#2|收盘价", "语法检测成功！;保存成功！" }, answers[0]);
@@ -532,14 +532,14 @@ namespace GTA.ZENVOVEL.Tests
             {
                 c.SaveCustomIndicator("EPS加收盘价", "每股收益", "收盘价", "2025-12-31"),
                 c.ExportImportAndAddCustomIndicator("EPS加收盘价"),
-                Do(() => c.AddCodes("000001", "600000")),
+                NoAnswer(() => c.AddCodes("000001", "600000")),
                 c.Extract()
             });
             Assert.Equal(new[] { "#1|EPS加收盘价|||" }, answers[1]);
             Assert.Equal(new[] { "STKCD|TITLE|CLSPRC_0_1|EPS_0_1|EPS加收盘价_1", "000001|000001|11.7|2.31|14.01", "600000|600000|10.2|1.84|12.04" }, answers[3]);
         }
 
-        private static string[] Do(Action job)
+        private static string[] NoAnswer(Action job)
         {
             job();
             return new string[0];

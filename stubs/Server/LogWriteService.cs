@@ -27,23 +27,23 @@ namespace StubServer
     {
         public bool CreateErrorLog(string modeCode, string functionCode, string logTypeId, string level, string errorMessage, string errorCode, string logMessage, string context)
         {
-            LogManage manage = Manage();
+            LogManage manage = DbLogManage();
             return manage.Wirte(manage.CreateErrorLog(modeCode, functionCode, LogType(logTypeId), Level(level), errorMessage, errorCode, logMessage, context));
         }
 
         public bool CreateOperationLog(string modeCode, string functionCode, string logTypeId, string logMessage, string context)
         {
-            LogManage manage = Manage();
+            LogManage manage = DbLogManage();
             return manage.Wirte(manage.CreateOperationLog(modeCode, functionCode, LogType(logTypeId), logMessage, context));
         }
 
         public bool CreateCapabilityLog(string modeCode, string functionCode, string logTypeId, string context, DateTime startTime, DateTime endTime)
         {
-            LogManage manage = Manage();
+            LogManage manage = DbLogManage();
             return manage.Wirte(manage.CreateCapabilityLog(modeCode, functionCode, LogType(logTypeId), context, startTime, endTime));
         }
 
-        private static LogManage Manage()
+        private static LogManage DbLogManage()
         {
             LogManage manage = new LogManage();
             manage.m_logger.AttachTraceListen(new DbTraceListen());

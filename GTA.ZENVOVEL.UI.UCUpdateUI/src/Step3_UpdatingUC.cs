@@ -468,7 +468,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
 
         private void UpdateList()
         {
-            string _message;
+            string _tempFilePath;
             if (this.listUpdateFile.InvokeRequired)
             {
                 ListViewItem[] _items = GetListItems();
@@ -487,11 +487,11 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
                 }
                 if (_items.Length > 0)
                 {
-                    _message = System.IO.Path.Combine(System.IO.Path.Combine(UtilityClass.GetApplicationPath(2), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateSystemPath)), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateTempFile));
-                    if (System.IO.File.Exists(_message))
+                    _tempFilePath = System.IO.Path.Combine(System.IO.Path.Combine(UtilityClass.GetApplicationPath(2), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateSystemPath)), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateTempFile));
+                    if (System.IO.File.Exists(_tempFilePath))
                     {
-                        System.IO.File.SetAttributes(_message, System.IO.FileAttributes.Normal);
-                        System.IO.File.Delete(_message);
+                        System.IO.File.SetAttributes(_tempFilePath, System.IO.FileAttributes.Normal);
+                        System.IO.File.Delete(_tempFilePath);
                     }
                 }
                 
@@ -518,11 +518,11 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
 
                     // The temporary update file is deleted only when at least one item was listed.
                     // SetAttributes clears read-only so Delete does not fail.
-                    _message = System.IO.Path.Combine(System.IO.Path.Combine(UtilityClass.GetApplicationPath(2), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateSystemPath)), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateTempFile));
-                    if (System.IO.File.Exists(_message))
+                    _tempFilePath = System.IO.Path.Combine(System.IO.Path.Combine(UtilityClass.GetApplicationPath(2), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateSystemPath)), m_UpdateHandle.ReadConfig(EnumClass.ClientConfigEnmu.ClientUpdateTempFile));
+                    if (System.IO.File.Exists(_tempFilePath))
                     {
-                        System.IO.File.SetAttributes(_message, System.IO.FileAttributes.Normal);
-                        System.IO.File.Delete(_message);
+                        System.IO.File.SetAttributes(_tempFilePath, System.IO.FileAttributes.Normal);
+                        System.IO.File.Delete(_tempFilePath);
                     }
                 }
             }

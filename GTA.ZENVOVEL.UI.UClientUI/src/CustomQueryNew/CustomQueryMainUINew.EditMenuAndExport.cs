@@ -484,19 +484,19 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
         /// <param name="e"></param>
         private void barSubItem_DataBoard_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ElidePic frmEidePic = new ElidePic(this);
+            ElidePic frmElidePic = new ElidePic(this);
 
             // Tag true means the template picture can be chosen; the checks below set it to false
             // and put the reason in the tooltip.
-            frmEidePic.pictureEdit1.Tag = true;
-            frmEidePic.pictureEdit2.Tag = true;
-            frmEidePic.pictureEdit3.Tag = true;
-            frmEidePic.pictureEdit4.Tag = true;
+            frmElidePic.pictureEdit1.Tag = true;
+            frmElidePic.pictureEdit2.Tag = true;
+            frmElidePic.pictureEdit3.Tag = true;
+            frmElidePic.pictureEdit4.Tag = true;
 
-            frmEidePic.pictureEdit1.ToolTip = "通用模板适用于各种数据组合";
-            frmEidePic.pictureEdit2.ToolTip = "复合表格形式，横坐标为指标名称，纵轴以时间为主轴，代码为子轴";
-            frmEidePic.pictureEdit3.ToolTip = "复合表格形式，横坐标为代码及代码名称，纵轴以指标名称为主轴，时间为子轴";
-            frmEidePic.pictureEdit4.ToolTip = "复合表格形式，横坐标为代码及代码名称，纵轴以时间为主轴，指标名称为子轴";
+            frmElidePic.pictureEdit1.ToolTip = "通用模板适用于各种数据组合";
+            frmElidePic.pictureEdit2.ToolTip = "复合表格形式，横坐标为指标名称，纵轴以时间为主轴，代码为子轴";
+            frmElidePic.pictureEdit3.ToolTip = "复合表格形式，横坐标为代码及代码名称，纵轴以指标名称为主轴，时间为子轴";
+            frmElidePic.pictureEdit4.ToolTip = "复合表格形式，横坐标为代码及代码名称，纵轴以时间为主轴，指标名称为子轴";
 
             bool boolIsNumAndChar = true;
             bool boolOnlyNeedTime = true;
@@ -581,44 +581,44 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
                 // 90 rows give 270, which blocks template one.
                 if (dt.Rows.Count * ((DataTable)ucGridControl_code.DataSource).Rows.Count > 254)
                 {
-                    frmEidePic.pictureEdit2.Tag = false;
-                    frmEidePic.pictureEdit2.ToolTip = "复合列个数超限，不能切换模板一";
+                    frmElidePic.pictureEdit2.Tag = false;
+                    frmElidePic.pictureEdit2.ToolTip = "复合列个数超限，不能切换模板一";
                 }
 
                 else if (!boolIsNumAndChar)
                 {
-                    frmEidePic.pictureEdit2.Tag = false;
-                    frmEidePic.pictureEdit2.ToolTip = "存在图像指标，不能切换模板一";
+                    frmElidePic.pictureEdit2.Tag = false;
+                    frmElidePic.pictureEdit2.ToolTip = "存在图像指标，不能切换模板一";
                 }
             }
             else
             {
-                frmEidePic.pictureEdit2.Tag = false;
-                frmEidePic.pictureEdit3.Tag = false;
-                frmEidePic.pictureEdit4.Tag = false;
+                frmElidePic.pictureEdit2.Tag = false;
+                frmElidePic.pictureEdit3.Tag = false;
+                frmElidePic.pictureEdit4.Tag = false;
 
-                frmEidePic.pictureEdit2.ToolTip = "并非所有指标都只有时间关键字，不能切换复合模板";
-                frmEidePic.pictureEdit3.ToolTip = "并非所有指标都只有时间关键字，不能切换复合模板";
-                frmEidePic.pictureEdit4.ToolTip = "并非所有指标都只有时间关键字，不能切换复合模板";
+                frmElidePic.pictureEdit2.ToolTip = "并非所有指标都只有时间关键字，不能切换复合模板";
+                frmElidePic.pictureEdit3.ToolTip = "并非所有指标都只有时间关键字，不能切换复合模板";
+                frmElidePic.pictureEdit4.ToolTip = "并非所有指标都只有时间关键字，不能切换复合模板";
             }
             #endregion
 
             // Fixed size of the template picker in pixels.
-            frmEidePic.Height = 375;
-            frmEidePic.Width = 307;
+            frmElidePic.Height = 375;
+            frmElidePic.Width = 307;
 
             // Opened from the "操作(&P)" submenu, the picker sits 2 pixels right of the menu item;
             // opened elsewhere, it sits just below it.
             if (e.Link.OwnerItem != null && e.Link.OwnerItem.Caption == "操作(&P)")
             {
-                frmEidePic.Location = new System.Drawing.Point(e.Link.ScreenBounds.Location.X + e.Link.ScreenBounds.Width + 2, e.Link.ScreenBounds.Location.Y);
+                frmElidePic.Location = new System.Drawing.Point(e.Link.ScreenBounds.Location.X + e.Link.ScreenBounds.Width + 2, e.Link.ScreenBounds.Location.Y);
             }
             else
             {
-                frmEidePic.Location = new System.Drawing.Point(e.Link.ScreenBounds.Location.X, e.Link.ScreenBounds.Location.Y + e.Link.ScreenBounds.Height);
+                frmElidePic.Location = new System.Drawing.Point(e.Link.ScreenBounds.Location.X, e.Link.ScreenBounds.Location.Y + e.Link.ScreenBounds.Height);
             }
 
-            frmEidePic.Show();
+            frmElidePic.Show();
             
         }
         #endregion

@@ -930,10 +930,10 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
             {
                 for (int i = 0; i < RelationByName.Rows.Count; i++)
                 {
-                    string m_Candidate = FIDNAME.IndexOf("]") != -1
+                    string candidate = FIDNAME.IndexOf("]") != -1
                         ? FIDNAME.Substring(0, FIDNAME.Length - 1) + "_" + i + "]"
                         : FIDNAME + "_" + i;
-                    DataRow[] drs = RelationByName.Select("BYNAME='" + m_Candidate + "'");
+                    DataRow[] drs = RelationByName.Select("BYNAME='" + candidate + "'");
                     if (drs.Length == 0)
                     {
                         if (FIDNAME.IndexOf("]") != -1)
@@ -958,13 +958,13 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
             ByNameTable = ds1.Tables["ByName"];
             for (int i = 0; i < ByNameTable.Rows.Count + RelationByName.Rows.Count; i++)
             {
-                string m_Candidate = FIDNAME.IndexOf("]") != -1
+                string candidate = FIDNAME.IndexOf("]") != -1
                     ? FIDNAME.Substring(0, FIDNAME.Length - 1) + "_" + i + "]"
                     : FIDNAME + "_" + i;
-                DataRow[] drs = ByNameTable.Select("BYNAME='" + m_Candidate + "'");
+                DataRow[] drs = ByNameTable.Select("BYNAME='" + candidate + "'");
                 if (drs.Length == 0)
                 {
-                    DataRow[] drs1 = RelationByName.Select("BYNAME='" + m_Candidate + "'");
+                    DataRow[] drs1 = RelationByName.Select("BYNAME='" + candidate + "'");
                     if (drs1.Length == 0)
                     {
                         if (FIDNAME.IndexOf("]") != -1)

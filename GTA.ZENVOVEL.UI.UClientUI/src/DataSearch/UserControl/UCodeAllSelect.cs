@@ -1507,28 +1507,28 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
             return m_BlockData;
         }
         //给基金类别添加树形结构
-        DataTable AddFundNode(DataTable m_Dource)
+        DataTable AddFundNode(DataTable m_Source)
         {
             DataTable DtFund = new GTA.ZENVOVEL.UI.UClientUI.Common.CGetService().GetTSM_FUNDCONCTREE().Tables[0];
             DataSet DsPlate = new GTA.ZENVOVEL.UI.UClientUI.Common.CGetService().Get_TSM_FUNDCONCEPTPLATE();
-            if (m_Dource != null)
+            if (m_Source != null)
             {
                 if (DtFund == null)
                 {
-                    return m_Dource;
+                    return m_Source;
                 }
                 // Each fund tree row becomes a node under 1458. NODEID "1" rows get Flag 5 and use
                 // the MCONME table for their children. All others get Flag 6 and use DEPNAME.
                 foreach (DataRow i in DtFund.Rows)
                 {
-                    object k = m_Dource.Compute("max(NODEID)", null);
+                    object k = m_Source.Compute("max(NODEID)", null);
                     // P_ID is reassigned for each fund category, so the children added below
                     // attach to the category just inserted.
                     P_ID = ((int.Parse(k.ToString())) + 1).ToString();
 
-                    object sw = m_Dource.Compute("max(ShowOrder)", null);
+                    object sw = m_Source.Compute("max(ShowOrder)", null);
 
-                    DataRow dm = m_Dource.NewRow();
+                    DataRow dm = m_Source.NewRow();
                     dm["NODEID"] = P_ID;
                     dm["NODETYPE"] = "1";
                     dm["PID"] = "1458";
@@ -1544,7 +1544,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
                     {
                         dm["Flag"] = 6;
                     }
-                    m_Dource.Rows.Add(dm);
+                    m_Source.Rows.Add(dm);
 
                     if (DsPlate != null)
                     {
@@ -1569,12 +1569,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
                             {
                                 foreach (DataRow n in dt.Rows)
                                 {
-                                    k = m_Dource.Compute("max(NODEID)", null);
-                                    string ok = (int.Parse(k.ToString()) + 1).ToString();
+                                    k = m_Source.Compute("max(NODEID)", null);
+                                    string nodeId = (int.Parse(k.ToString()) + 1).ToString();
 
-                                    sw = m_Dource.Compute("max(ShowOrder)", null);
-                                    dm = m_Dource.NewRow();
-                                    dm["NODEID"] = ok;
+                                    sw = m_Source.Compute("max(ShowOrder)", null);
+                                    dm = m_Source.NewRow();
+                                    dm["NODEID"] = nodeId;
                                     dm["NODETYPE"] = "1";
                                     dm["PID"] = P_ID;
                                     dm["MID"] = "1";
@@ -1582,7 +1582,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
                                     dm["ShowOrder"] = (int.Parse(sw.ToString()) + 1).ToString();
                                     dm["TITLE"] = n[0].ToString();
                                     dm["Flag"] = Flag;
-                                    m_Dource.Rows.Add(dm);
+                                    m_Source.Rows.Add(dm);
                                 }
                             }
 
@@ -1590,7 +1590,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.DataSearch.UserControl
                     }
                 }
             }
-            return m_Dource;
+            return m_Source;
         }
         /// <summary>
         /// 加载自定义板块数据

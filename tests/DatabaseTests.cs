@@ -198,6 +198,7 @@ namespace GTA.ZENVOVEL.Tests
             Assert.Single(dal.GetLogUpdateInfo(filter, 2, 1, out rowCount).Rows);   // one row per detail
             Assert.Equal(2, rowCount);
             Assert.Equal(2, dal.GetLogUpdateInfo(filter).Rows.Count);             // same instance, unpaged overload
+            Assert.Equal(2, dal.GetLogUpdateInfo(new LogUpdateParameter { LIKECONDITION = m, LOGDATEENDTIME = DateTime.Now.AddDays(1) }).Rows.Count);   // only the end date
             dal.GetLogUpdateInfo(new LogUpdateParameter(), 1, 1, out rowCount);
             Assert.True(rowCount >= 2);
         }

@@ -147,11 +147,18 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.LanLogManage
             {
                 SQL_SELECT_LOGUPDATEANDDETAIL += @" OR OLDVERSION LIKE @LIKECONDITION)";
             }
-            // BETWEEN is used as soon as either bound is set, and both parameters are then sent as
-            // given.
-            if (logUpdateParameter.LOGDATESTARTTIME !=AppGlobalVariable.INIT_DATETIME || logUpdateParameter.LOGDATEENDTIME!=AppGlobalVariable.INIT_DATETIME)
+            // BETWEEN is used when both bounds are set, a single comparison when only one is set.
+            if (logUpdateParameter.LOGDATESTARTTIME !=AppGlobalVariable.INIT_DATETIME && logUpdateParameter.LOGDATEENDTIME!=AppGlobalVariable.INIT_DATETIME)
             {
                 SQL_SELECT_LOGUPDATEANDDETAIL += @" AND (LOGDATETIME BETWEEN  @LOGDATESTARTTIME and  @LOGDATEENDTIME)";
+            }
+            else if (logUpdateParameter.LOGDATESTARTTIME != AppGlobalVariable.INIT_DATETIME)
+            {
+                SQL_SELECT_LOGUPDATEANDDETAIL += @" AND (LOGDATETIME >= @LOGDATESTARTTIME)";
+            }
+            else if (logUpdateParameter.LOGDATEENDTIME != AppGlobalVariable.INIT_DATETIME)
+            {
+                SQL_SELECT_LOGUPDATEANDDETAIL += @" AND (LOGDATETIME <= @LOGDATEENDTIME)";
             }
 
             Database database = DatabaseFactory.CreateDatabase(ZenvovelSystemEnum.ZenvovelLog);
@@ -161,9 +168,12 @@ namespace GTA.ZENVOVEL.DAL.DDataQueryDAL.LanLogManage
             {
                 database.AddInParameter(dbCommand, "LIKECONDITION", DbType.String, "%" + logUpdateParameter.LIKECONDITION + "%");
             }
-            if (logUpdateParameter.LOGDATESTARTTIME != AppGlobalVariable.INIT_DATETIME || logUpdateParameter.LOGDATEENDTIME != AppGlobalVariable.INIT_DATETIME)
+            if (logUpdateParameter.LOGDATESTARTTIME != AppGlobalVariable.INIT_DATETIME)
             {
                 database.AddInParameter(dbCommand, "LOGDATESTARTTIME", DbType.DateTime, logUpdateParameter.LOGDATESTARTTIME);
+            }
+            if (logUpdateParameter.LOGDATEENDTIME != AppGlobalVariable.INIT_DATETIME)
+            {
                 // Unlike the paged query, the end date is not moved forward a day, so it is
                 // compared exactly as passed.
                 database.AddInParameter(dbCommand, "LOGDATEENDTIME", DbType.DateTime, logUpdateParameter.LOGDATEENDTIME);

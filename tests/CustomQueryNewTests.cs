@@ -206,8 +206,9 @@ namespace GTA.ZENVOVEL.Tests
         }
 
         /// <summary>自定义指标: a new indicator of 2 decimals; double-clicks on the two fields list them as its items #1, #2;
-        /// their key parameters set to a constant in 参数设置; "#1 + #2" is checked and saved: the items and the messages shown.</summary>
-        public string[] SaveCustomIndicator(string name, string first, string second, string constant)
+        /// their key parameters set to a constant in 参数设置; the expression ("#1 + #2" unless given) is checked and saved: the
+        /// items and the messages shown.</summary>
+        public string[] SaveCustomIndicator(string name, string first, string second, string constant, string expression = "#1 + #2")
         {
             ConstantToType = constant;
             return Dismissing(() =>
@@ -234,7 +235,7 @@ namespace GTA.ZENVOVEL.Tests
                     object grid = Get(form, "userDataGrid1");
                     DataView rows = (DataView)((DevExpress.XtraGrid.Views.Grid.GridView)grid.GetType().GetProperty("GridViewataObject").GetValue(grid)).DataSource;
                     answers.AddRange(rows.Cast<DataRowView>().Select(r => r[1] + "|" + r[2]));
-                    ((Control)Get(form, "MeExpression")).Text = "#1 + #2"; // typed (a double-click on a row inserts its number at the caret)
+                    ((Control)Get(form, "MeExpression")).Text = expression; // typed (a double-click on a row inserts its number at the caret)
                     Messages.Clear();
                     Call(form, "ButtonParaters_Click", null, EventArgs.Empty);
                     Call(form, "ButtonAnalyzer_Click", null, EventArgs.Empty);
@@ -518,9 +519,11 @@ namespace GTA.ZENVOVEL.Tests
                 c.SaveCustomIndicator("EPS加收盘价", "每股收益", "收盘价", "2025-12-31"),
                 c.ReopenAndAddCustomIndicator("EPS加收盘价"),
                 NoAnswer(() => c.AddCodes("000001", "600000")),
-                c.Extract()
+                c.Extract(),
+                c.SaveCustomIndicator("两组括号", "每股收益", "收盘价", "2025-12-31", "(#1 + #2) * (#2 - #1)")
             });
             Assert.Equal(new[] { "#1|每股收益", "#2|收盘价", "语法检测成功！;保存成功！" }, answers[0]);
+            Assert.Equal("语法检测成功！;保存成功！", answers[4][2]);
             Assert.Equal(new[] { "#1|EPS加收盘价|||" }, answers[1]);
             Assert.Equal(new[] { "STKCD|TITLE|CLSPRC_0_1|EPS_0_1|EPS加收盘价_1", "000001|000001|11.7|2.31|14.01", "600000|600000|10.2|1.84|12.04" }, answers[3]);
         }

@@ -2546,13 +2546,13 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
             }
 
             bool isSuccess = true;
-            // Strips the outermost bracket pair one at a time, from the first "(" to the last ")".
-            // Each inner text is checked by ExecExp before the brackets are removed, so an error
-            // inside brackets is reported first.
-            while (MeExpression.IndexOf('(') != -1 && MeExpression.LastIndexOf(')') != -1)
+            // Strips one matched bracket pair at a time, innermost first: the first ")" and the
+            // nearest "(" before it. Each inner text is checked by ExecExp before the brackets are
+            // removed, so an error inside brackets is reported first.
+            while (MeExpression.IndexOf(')') != -1 && MeExpression.LastIndexOf('(', MeExpression.IndexOf(')')) != -1)
             {
-                int left = MeExpression.IndexOf('(');
-                int right = MeExpression.LastIndexOf(')');
+                int left = MeExpression.LastIndexOf('(', MeExpression.IndexOf(')'));
+                int right = MeExpression.IndexOf(')');
                 string inner = MeExpression.Substring(left + 1, right - left - 1);
                 inner = inner.Replace("#", " ");
                 ArrayList innerResult = ExecExp(inner, flag, result, ref isSuccess);

@@ -293,6 +293,28 @@ namespace GTA.ZENVOVEL.Tests
             return ReopenAndAddCustomIndicator(name);
         }
 
+        /// <summary>导入指标 of a file of this text on the tree's root: the messages shown.</summary>
+        public string ImportIndicators(string xml)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "cqnew-import-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, xml);
+            Messages.Clear();
+            Dismissing(() =>
+            {
+                using (var form = new GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators.CustomIndicators(ui, 1))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    TreeView custom = (TreeView)Get(form, "CustomTreeView");
+                    custom.SelectedNode = custom.Nodes[0];
+                    Call(form, "ImportCustomIndicators", file);
+                }
+                return 0;
+            });
+            File.Delete(file);
+            return string.Join(";", Messages);
+        }
+
         /// <summary>保存方案 under a name typed into its name dialog; the window closed and opened again from the menu; the
         /// project clicked in 我的方案: the conditions, the expression and the codes before and after.</summary>
         public string[] SaveAndOpenProject(string name)
@@ -536,8 +558,10 @@ namespace GTA.ZENVOVEL.Tests
                 c.SaveCustomIndicator("EPS加收盘价", "每股收益", "收盘价", "2025-12-31"),
                 c.ExportImportAndAddCustomIndicator("EPS加收盘价"),
                 NoAnswer(() => c.AddCodes("000001", "600000")),
-                c.Extract()
+                c.Extract(),
+                new[] { c.ImportIndicators("<NewDataSet><Other><A>1</A></Other></NewDataSet>") }
             });
+            Assert.Equal(new[] { "数据无效！" }, answers[4]);
             Assert.Equal(new[] { "#1|EPS加收盘价|||" }, answers[1]);
             Assert.Equal(new[] { "STKCD|TITLE|CLSPRC_0_1|EPS_0_1|EPS加收盘价_1", "000001|000001|11.7|2.31|14.01", "600000|600000|10.2|1.84|12.04" }, answers[3]);
         }

@@ -1360,12 +1360,15 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
                 return;
             }
             // A valid import file must have BaseInfo with 9 columns and ParatersInfo with 10. A
-            // file missing either table throws on the column lookup.
-            if (importDs.Tables.Count == 0 || importDs.Tables["BaseInfo"].Columns.Count != 9 || importDs.Tables["ParatersInfo"].Columns.Count != 10)
+            // file missing either table is refused as invalid data.
+            if (importDs.Tables.Count == 0 || importDs.Tables["BaseInfo"] == null || importDs.Tables["ParatersInfo"] == null || importDs.Tables["BaseInfo"].Columns.Count != 9 || importDs.Tables["ParatersInfo"].Columns.Count != 10)
             {
                 MessageBox.Show("数据无效！", System_Error);
                 return;
             }
+            // An export leaves out the tables it had no rows for, such as ParameterData of an
+            // indicator whose fields have no keys; they are added empty.
+            CreateDataSet(importDs);
             // Only files with at least one indicator of the current model type are accepted.
             DataRow[] rows = importDs.Tables["BaseInfo"].Select("CustomType='" + m_ModelTypeID + "'");
             if (rows.Length == 0)

@@ -137,19 +137,33 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
             Customindicators.m_ParameterDt = dv_new;
 
             Customindicators.RelationByName = RelationByName;
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
         /// <summary>
         /// This also runs when SimBtReturn calls Close. By then the rows it copies already carry
-        /// the swap made in the click handler. RelationByName is handed over only when it is
-        /// non-empty, so a build that produced no aliases leaves the caller's table unchanged.
+        /// the swap made in the click handler; a dialog closed otherwise swaps them back here.
+        /// RelationByName is handed over only when it is non-empty, so a build that produced no
+        /// aliases leaves the caller's table unchanged.
         /// </summary>
         void ParameterSetting_FormClosing(object sender, FormClosingEventArgs e)
         {
             DataView dv = paremeterGrid1.GridViewataObject.DataSource as DataView;
             if (dv != null)
             {
+                if (this.DialogResult != DialogResult.OK)
+                {
+                    foreach (DataRowView drv in dv)
+                    {
+                        if (drv["KeyValue"].ToString().Trim() != "" && drv["Constant"].ToString().Trim() != "")
+                        {
+                            object m_OldConstant = drv["Constant"];
+                            drv["Constant"] = drv["KeyValue"];
+                            drv["KeyValue"] = m_OldConstant;
+                        }
+                    }
+                }
                 Customindicators.m_ParameterDt = dv.ToTable();
             }
             if (RelationByName.Rows.Count > 0)

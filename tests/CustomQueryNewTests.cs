@@ -207,7 +207,7 @@ namespace GTA.ZENVOVEL.Tests
 
         /// <summary>自定义指标: a new indicator of 2 decimals; double-clicks on the two fields list them as its items #1, #2;
         /// their key parameters set to a constant in 参数设置; the expression ("#1 + #2" unless given) is checked and saved: the
-        /// items and the messages shown.</summary>
+        /// items (one of a custom indicator with its Field) and the messages shown.</summary>
         public string[] SaveCustomIndicator(string name, string first, string second, string constant, string expression = "#1 + #2")
         {
             ConstantToType = constant;
@@ -234,7 +234,7 @@ namespace GTA.ZENVOVEL.Tests
                     Call(form, "ucOverrideTreeView1_OnNodeMouseDoubleClickEvent");
                     object grid = Get(form, "userDataGrid1");
                     DataView rows = (DataView)((DevExpress.XtraGrid.Views.Grid.GridView)grid.GetType().GetProperty("GridViewataObject").GetValue(grid)).DataSource;
-                    answers.AddRange(rows.Cast<DataRowView>().Select(r => r[1] + "|" + r[2]));
+                    answers.AddRange(rows.Cast<DataRowView>().Select(r => r[1] + "|" + r[2] + (r[8].ToString() == "" ? "" : "|" + r[7])));
                     ((Control)Get(form, "MeExpression")).Text = expression; // typed (a double-click on a row inserts its number at the caret)
                     Messages.Clear();
                     Call(form, "ButtonParaters_Click", null, EventArgs.Empty);
@@ -542,8 +542,10 @@ namespace GTA.ZENVOVEL.Tests
                 c.ReopenAndAddCustomIndicator("EPS加收盘价"),
                 NoAnswer(() => c.AddCodes("000001", "600000")),
                 c.Extract(),
-                c.SaveCustomIndicator("两组括号", "每股收益", "收盘价", "2025-12-31", "(#1 + #2) * (#2 - #1)")
+                c.SaveCustomIndicator("两组括号", "每股收益", "收盘价", "2025-12-31", "(#1 + #2) * (#2 - #1)"),
+                c.SaveCustomIndicator("复合", "EPS加收盘价", "收盘价", "2025-12-31")
             });
+            Assert.Equal(new[] { "#1|EPS加收盘价|~EPS_0~ + ~CLSPRC_0~", "#2|收盘价", "语法检测成功！;保存成功！" }, answers[5]);
             Assert.Equal(new[] { "#1|每股收益", "#2|收盘价", "语法检测成功！;保存成功！" }, answers[0]);
             Assert.Equal("语法检测成功！;保存成功！", answers[4][2]);
             Assert.Equal(new[] { "#1|EPS加收盘价|||" }, answers[1]);

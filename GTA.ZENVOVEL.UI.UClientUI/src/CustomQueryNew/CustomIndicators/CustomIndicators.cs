@@ -1700,7 +1700,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators
                         value = isField ? GetFLDID(selRow[6].ToString()) : "";
                         break;
                     case 7:
-                        value = isField ? GetTBFLDName(selRow[6].ToString())[0] : GetComplexExpression(customTag[0], ds);
+                        value = isField ? GetTBFLDName(selRow[6].ToString())[0] : GetComplexExpression(selRow[0].ToString(), ds);
                         break;
                     case 8:
                         value = isField ? "" : selRow[0].ToString();

@@ -120,7 +120,13 @@ namespace GTA.ZENVOVEL.Tests
                 WhenShown<UStep1_DrawTypeSet>(step => Find<Button>(step, "sbtnOk").PerformClick());
                 Find<ComboBox>(frm, "cbeChartTypeChoose").SelectedIndex = (int)ChartEnum.Pie;
                 Series pie = Find<ChartControl>(frm.XUCPie, "chartControl").Series.Cast<Series>().Single(s => s.Points.Count > 0);
-                return sums + "|" + shown + "|" + (line.View is LineSeriesView) + line.Points.Count + "|" + (pie.View is PieSeriesView) + pie.Points.Count;
+                // 画图选项 opened on stored options and closed with OK keeps them
+                CDrawingDataPara para = frm.CDrawingDataPara;
+                para.IsDefaultYAxisRange = false; para.YAxisMaxValue = 30; para.YAxisMinValue = 2;
+                WhenShown<UStep3_DrawOptionSet>(step => Find<Button>(step, "sbtnOk").PerformClick());
+                Find<Button>(frm, "sbtnDrawOption").PerformClick();
+                string options = string.Join(" ", para.IsDefaultYAxisRange, para.YAxisMaxValue, para.YAxisMinValue);
+                return sums + "|" + shown + "|" + (line.View is LineSeriesView) + line.Points.Count + "|" + (pie.View is PieSeriesView) + pie.Points.Count + "|" + options;
             }
         }
 
@@ -168,7 +174,7 @@ namespace GTA.ZENVOVEL.Tests
             Directory.CreateDirectory(folder);
             try
             {
-                Assert.Equal("地产=14;能源=4.5;银行=22.5|True 787x478|True 787x478|True3|True3", InClient(c => c.Draw(folder)));
+                Assert.Equal("地产=14;能源=4.5;银行=22.5|True 787x478|True 787x478|True3|True3|False 30 2", InClient(c => c.Draw(folder)));
             }
             finally
             {

@@ -469,11 +469,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
         {
             if (m_CDrawingDataPara != null)
             {
-                // Each Checked change runs AxisTabCollect, which reads both boxes: take the values first.
-                bool isShowXAxis = m_CDrawingDataPara.IsShowXAxis, isShowYAxis = m_CDrawingDataPara.IsShowYAxis;
+                // Each Checked or Value change runs AxisTabCollect, which reads all these boxes: take the values first.
+                bool isShowXAxis = m_CDrawingDataPara.IsShowXAxis, isShowYAxis = m_CDrawingDataPara.IsShowYAxis, isDefaultYAxisRange = m_CDrawingDataPara.IsDefaultYAxisRange;
+                decimal yAxisMaxValue = m_CDrawingDataPara.YAxisMaxValue, yAxisMinValue = m_CDrawingDataPara.YAxisMinValue;
                 chkXAxis.Checked = isShowXAxis;
                 chkYAxis.Checked = isShowYAxis;
-                if (m_CDrawingDataPara.IsDefaultYAxisRange)
+                if (isDefaultYAxisRange)
                 {
                     chkYAxisDefaultRange.Checked = true;
                     chkYAxisCustomerRange.Checked = false;
@@ -495,24 +496,24 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
                 // YAxisMaxValue == -1 means no custom maximum has been stored, so the spin edit
                 // starts at the real data maximum (RealYMaxValue). A real custom maximum of
                 // exactly -1 is read the same way and is replaced by the data maximum.
-                if (m_CDrawingDataPara.YAxisMaxValue == -1)
+                if (yAxisMaxValue == -1)
                 {
                     sedMaxValue.Value = m_CDrawingDataPara.RealYMaxValue;
                 }
                 else
                 {
-                    sedMaxValue.Value = m_CDrawingDataPara.YAxisMaxValue;
+                    sedMaxValue.Value = yAxisMaxValue;
                 }
 
                 // Same -1 rule for the minimum. A stored custom minimum of -1 cannot be told apart
                 // from "unset" and shows RealYMinValue.
-                if (m_CDrawingDataPara.YAxisMinValue == -1)
+                if (yAxisMinValue == -1)
                 {
                     sedMinValue.Value = m_CDrawingDataPara.RealYMinValue;
                 }
                 else
                 {
-                    sedMinValue.Value = m_CDrawingDataPara.YAxisMinValue;
+                    sedMinValue.Value = yAxisMinValue;
                 }
                 XYAixsChartPreview();
             }

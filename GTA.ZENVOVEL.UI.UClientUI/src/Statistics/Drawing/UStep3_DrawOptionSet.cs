@@ -404,19 +404,21 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
         {
             if (m_CDrawingDataPara != null)
             {
+                // Each Text change runs TitleTabCollect, which reads all three boxes: take the axis titles first.
+                string xAixsTitle = m_CDrawingDataPara.XAixsTitle, yAixsTitle = m_CDrawingDataPara.YAixsTitle;
                 if (m_CDrawingDataPara.ChartTitle != null)
                 {
                     this.txtChartTitle.Text = m_CDrawingDataPara.ChartTitle;
                 }
 
-                if (m_CDrawingDataPara.XAixsTitle != null)
+                if (xAixsTitle != null)
                 {
-                    this.txtXAxisTitle.Text = m_CDrawingDataPara.XAixsTitle;
+                    this.txtXAxisTitle.Text = xAixsTitle;
                 }
 
-                if (m_CDrawingDataPara.YAixsTitle != null)
+                if (yAixsTitle != null)
                 {
-                    this.txtYAxisTitle.Text = m_CDrawingDataPara.YAixsTitle;
+                    this.txtYAxisTitle.Text = yAixsTitle;
                 }
 
                 // The text boxes' EditValueChanged handler has already collected and redrawn once.

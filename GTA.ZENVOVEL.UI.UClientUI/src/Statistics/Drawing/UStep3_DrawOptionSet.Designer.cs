@@ -359,6 +359,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             0,
             0,
             0});
+            this.sedHeightSize.ValueChanged += new System.EventHandler(this.chkCustomerSize_CheckedChanged);
             // 
             // sedWidthSize
             // 
@@ -395,6 +396,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             0,
             0,
             0});
+            this.sedWidthSize.ValueChanged += new System.EventHandler(this.chkCustomerSize_CheckedChanged);
             // 
             // lblHeightSize
             // 

@@ -277,6 +277,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
                 this.chkCustomerSize.Checked = false;
                 this.sedWidthSize.Enabled = false;
                 this.sedHeightSize.Enabled = false;
+                CollectChartSize();
             }
         }
         /// <summary>
@@ -290,6 +291,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
                 this.chkDefaultSize.Checked = false;
                 this.sedWidthSize.Enabled = true;
                 this.sedHeightSize.Enabled = true;
+                CollectChartSize();
             }
         }
 
@@ -449,6 +451,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
                 }
                 else
                 {
+                    // Each size box change runs CollectChartSize, which reads both spin edits: take the size first.
+                    int widthSize = m_CDrawingDataPara.WidthSize, heightSize = m_CDrawingDataPara.HeightSize;
                     this.chkDefaultSize.Checked = m_CDrawingDataPara.IsDefaultSize;
                     this.chkCustomerSize.Checked = true;
                     this.lblHeightSize.Enabled = true;
@@ -457,8 +461,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
                     this.sedHeightSize.Enabled = true;
                     // This assigns the stored size straight into the spin edits. A stored size
                     // outside their min/max limits is handled by the editor, not by this code.
-                    this.sedWidthSize.Value = System.Convert.ToDecimal(m_CDrawingDataPara.WidthSize);
-                    this.sedHeightSize.Value = System.Convert.ToDecimal(m_CDrawingDataPara.HeightSize);
+                    this.sedWidthSize.Value = System.Convert.ToDecimal(widthSize);
+                    this.sedHeightSize.Value = System.Convert.ToDecimal(heightSize);
                 }
             }
         }

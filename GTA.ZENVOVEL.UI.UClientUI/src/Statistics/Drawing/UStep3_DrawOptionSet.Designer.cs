@@ -850,6 +850,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             this.chkCateSign.Properties.AccessibleName = null;
             this.chkCateSign.Properties.AutoHeight = ((bool)(resources.GetObject("chkCateSign.Properties.AutoHeight")));
             this.chkCateSign.Properties.Caption = resources.GetString("chkCateSign.Properties.Caption");
+            this.chkCateSign.CheckedChanged += new System.EventHandler(this.chkSeriesSign_CheckedChanged);
             // 
             // chkSeriesSign
             // 
@@ -860,6 +861,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             this.chkSeriesSign.Properties.AccessibleName = null;
             this.chkSeriesSign.Properties.AutoHeight = ((bool)(resources.GetObject("chkSeriesSign.Properties.AutoHeight")));
             this.chkSeriesSign.Properties.Caption = resources.GetString("chkSeriesSign.Properties.Caption");
+            this.chkSeriesSign.CheckedChanged += new System.EventHandler(this.chkSeriesSign_CheckedChanged);
             // 
             // chkValueSign
             // 

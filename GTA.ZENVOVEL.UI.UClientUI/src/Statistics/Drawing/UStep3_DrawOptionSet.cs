@@ -379,6 +379,15 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             }
             ShowChartValue();
         }
+
+
+        /// <summary>
+        /// 系列名称与类别名称
+        /// </summary>
+        private void chkSeriesSign_CheckedChanged(object sender, EventArgs e)
+        {
+            ShowChartValue();
+        }
         #endregion
 
         #endregion
@@ -577,9 +586,13 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
         {
             if (m_CDrawingDataPara != null)
             {
+                // Each Checked change runs DatasignTabCollect, which reads all four boxes: take the values first.
+                bool[] signs = { m_CDrawingDataPara.IsSeriesTitle, m_CDrawingDataPara.IsCateIndexTitle, m_CDrawingDataPara.IsShowValue, m_CDrawingDataPara.IsPercent };
+                chkSeriesSign.Checked = signs[0];
+                chkCateSign.Checked = signs[1];
                 //是否显示值
-                chkValueSign.Checked = m_CDrawingDataPara.IsShowValue;
-                chkPercentSign.Checked = m_CDrawingDataPara.IsPercent;
+                chkValueSign.Checked = signs[2];
+                chkPercentSign.Checked = signs[3];
 
                 //值选择初始化
                 if (m_CDrawingDataPara.Separator != null)

@@ -122,7 +122,7 @@ namespace GTA.ZENVOVEL.Tests
                 Series pie = Find<ChartControl>(frm.XUCPie, "chartControl").Series.Cast<Series>().Single(s => s.Points.Count > 0);
                 // 画图选项 opened on stored options and closed with OK keeps them, and a width typed on 图表大小 stays when the tab is left and opened again
                 CDrawingDataPara para = frm.CDrawingDataPara;
-                para.ChartTitle = "价格合计"; para.XAixsTitle = "行业"; para.YAixsTitle = "价格"; para.IsDefaultYAxisRange = false; para.YAxisMaxValue = 30; para.YAxisMinValue = 2; para.IsCateIndexTitle = false;
+                para.ChartTitle = "价格合计"; para.XAixsTitle = "行业"; para.YAixsTitle = "价格"; para.IsDefaultYAxisRange = false; para.YAxisMaxValue = 30; para.YAxisMinValue = 2; para.IsCateIndexTitle = false; para.LegendLocation = 0;
                 WhenShown<UStep3_DrawOptionSet>(step =>
                 {
                     var tabs = Find<DevExpress.XtraTab.XtraTabControl>(step, "xtraTabControl");
@@ -134,7 +134,7 @@ namespace GTA.ZENVOVEL.Tests
                     Find<Button>(step, "sbtnOk").PerformClick();
                 });
                 Find<Button>(frm, "sbtnDrawOption").PerformClick();
-                string options = string.Join(" ", para.ChartTitle, para.XAixsTitle, para.YAixsTitle, para.IsDefaultYAxisRange, para.YAxisMaxValue, para.YAxisMinValue, para.WidthSize, para.IsSeriesTitle, para.IsCateIndexTitle);
+                string options = string.Join(" ", para.ChartTitle, para.XAixsTitle, para.YAixsTitle, para.IsDefaultYAxisRange, para.YAxisMaxValue, para.YAxisMinValue, para.WidthSize, para.IsSeriesTitle, para.IsCateIndexTitle, para.IsShowLegend, para.LegendLocation);
                 return sums + "|" + shown + "|" + (line.View is LineSeriesView) + line.Points.Count + "|" + (pie.View is PieSeriesView) + pie.Points.Count + "|" + options;
             }
         }
@@ -183,7 +183,7 @@ namespace GTA.ZENVOVEL.Tests
             Directory.CreateDirectory(folder);
             try
             {
-                Assert.Equal("地产=14;能源=4.5;银行=22.5|True 787x478|True 787x478|True3|True3|价格合计 行业 价格 False 30 2 1000 True False", InClient(c => c.Draw(folder)));
+                Assert.Equal("地产=14;能源=4.5;银行=22.5|True 787x478|True 787x478|True3|True3|价格合计 行业 价格 False 30 2 1000 True False True 0", InClient(c => c.Draw(folder)));
             }
             finally
             {

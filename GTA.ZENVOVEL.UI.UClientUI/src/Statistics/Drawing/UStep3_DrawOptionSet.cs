@@ -109,10 +109,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
         {
             try
             {
-                // The legend items are added first, so index 2 and a stored LegendLocation,
-                // which LegendTabInitial selects, find their item.
+                // The legend items are added first, so the stored LegendLocation (index 2 when none
+                // is stored) finds its item. Selecting it runs LegendTabCollect, which also reads
+                // the legend box: that box is set first.
                 BindRadioSource();
-                rdgLocation.SelectedIndex = 2;
+                chkIsShowLengend.Checked = m_CDrawingDataPara.IsShowLegend;
+                rdgLocation.SelectedIndex = m_CDrawingDataPara.LegendLocation != int.MaxValue ? m_CDrawingDataPara.LegendLocation : 2;
                 DataInitial();
             }
             catch (System.Exception eX)

@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using GTA.ZENVOVEL.UI.UCUpdateUI;
 using Xunit;
 using DsSoftSysUpdate = GTA.ZENVOVEL.COMM.EntityClass.SoftUpdateTypeDataSet.DsSoftSysUpdate;
@@ -40,6 +43,24 @@ namespace GTA.ZENVOVEL.Tests
         public int LocalListCount()
         {
             return new UpdateHandle().GetLoacalFileList().Count;
+        }
+
+        /// <summary>The wizard closed on step 2 and the question answered Cancel: whether it stays open.</summary>
+        public string Wizard()
+        {
+            BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
+            SoftUpdateUI form = new SoftUpdateUI();
+            form.Show();
+            typeof(SoftUpdateUI).GetField("m_Step", own).SetValue(form, 2);
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) box.DialogResult = DialogResult.Cancel; };
+            answer.Start();
+            form.Close();
+            answer.Stop();
+            string result = form.Visible ? "open" : "closed";
+            form.Hide();
+            form.Dispose();
+            return result;
         }
     }
 
@@ -131,6 +152,13 @@ namespace GTA.ZENVOVEL.Tests
                 "<DsSoftSysUpdate xmlns=\"http://tempuri.org/DsSoftSysUpdate.xsd\"><CLIENTVERSION><CLIENTVERSIONCODE>1.0.1</CLIENTVERSIONCODE></CLIENTVERSION>"
                 + "<CLIENTVERSION><CLIENTVERSIONCODE>1.0.2</CLIENTVERSIONCODE><CLIENTFILEURL>ClientPatch/1.0.2.zip</CLIENTFILEURL></CLIENTVERSION></DsSoftSysUpdate>");
             Assert.Equal(1, Run(root, u => u.LocalListCount()));
+        }
+
+        [Fact]
+        public void TheWizardOnAStepThatIsClosedStoppedOrFails()
+        {
+            string root = LayOut();
+            Assert.Equal("open", Run(root, u => u.Wizard()));
         }
     }
 }

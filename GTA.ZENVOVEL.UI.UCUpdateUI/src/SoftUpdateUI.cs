@@ -248,7 +248,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
         
         /// <summary>
         /// Closing goes through the same Cancel logic, so a running step 2 or 3 still asks before
-        /// stopping. The close itself is never cancelled here.
+        /// stopping. The close is cancelled when the user declines to stop it.
         /// </summary>
         private void SoftUpdateUI_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -257,6 +257,8 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
                 // ExitApp hides the form before Application.Exit; a hidden form is already leaving.
                 if (this.Visible)
                     Cancel();
+                // Still shown on step 2 or 3: the user declined, so the step runs on and the form stays.
+                e.Cancel = this.Visible && (m_Step == 2 || m_Step == 3);
             }
             catch (System.Exception _ex)
             {

@@ -45,7 +45,10 @@ namespace GTA.ZENVOVEL.Tests
             return new UpdateHandle().GetLoacalFileList().Count;
         }
 
-        /// <summary>The wizard closed on step 2 and the question answered Cancel: whether it stays open.</summary>
+        /// <summary>
+        /// The wizard closed on step 2 and the question answered Cancel: whether it stays open; a stop on step 2
+        /// that reports failure: how the abort dialog ends (Cancel: still open after 5 s).
+        /// </summary>
         public string Wizard()
         {
             BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
@@ -58,6 +61,18 @@ namespace GTA.ZENVOVEL.Tests
             form.Close();
             answer.Stop();
             string result = form.Visible ? "open" : "closed";
+            form.Hide();
+            form.Dispose();
+
+            form = new SoftUpdateUI();
+            form.Show();
+            Form abort = (Form)typeof(SoftUpdateUI).GetField("m_AbortUI", own).GetValue(form);
+            abort.Shown += delegate { new System.Threading.Thread(() => typeof(SoftUpdateUI).GetMethod("m_Step2_GetListUC_AbortEnt", own).Invoke(form, new object[] { false })).Start(); };
+            System.Windows.Forms.Timer stuck = new System.Windows.Forms.Timer { Interval = 5000 };
+            stuck.Tick += delegate { abort.DialogResult = DialogResult.Cancel; };
+            stuck.Start();
+            result += "|" + abort.ShowDialog(form);
+            stuck.Stop();
             form.Hide();
             form.Dispose();
             return result;
@@ -158,7 +173,7 @@ namespace GTA.ZENVOVEL.Tests
         public void TheWizardOnAStepThatIsClosedStoppedOrFails()
         {
             string root = LayOut();
-            Assert.Equal("open", Run(root, u => u.Wizard()));
+            Assert.Equal("open|OK", Run(root, u => u.Wizard()));
         }
     }
 }

@@ -711,8 +711,8 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
         }
 
         /// <summary>
-        /// A confirmed stop (true) closes the abort dialog and exits. Otherwise the wizard moves to
-        /// the failure page, step 6.
+        /// Either way the abort dialog is closed. A confirmed stop (true) exits. Otherwise the wizard
+        /// moves to the failure page, step 6.
         /// </summary>
         private void m_Step2_GetListUC_AbortEnt(bool _IsSuccess)
         {
@@ -723,6 +723,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             }
             else
             {
+                m_AbortUI.DialogResult = DialogResult.OK;
                 m_Step = 6;
                 this.BeginInvoke(new System.EventHandler(Step2ReturnUI), new object[] { this, System.EventArgs.Empty });
             }
@@ -754,6 +755,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             }
             else
             {
+                m_AbortUI.DialogResult = DialogResult.OK;
                 m_Step = 6;
                 this.BeginInvoke(new System.EventHandler(Step3ReturnUI), new object[] { this, System.EventArgs.Empty });
             }        

@@ -47,7 +47,7 @@ namespace GTA.ZENVOVEL.Tests
 
         /// <summary>
         /// The wizard closed on step 2 and the question answered Cancel: whether it stays open; a stop on step 2
-        /// that reports failure: how the abort dialog ends (Cancel: still open after 5 s).
+        /// that reports failure: how the abort dialog ends (Cancel: still open after 5 s); a failed download: the page shown.
         /// </summary>
         public string Wizard()
         {
@@ -73,6 +73,15 @@ namespace GTA.ZENVOVEL.Tests
             stuck.Start();
             result += "|" + abort.ShowDialog(form);
             stuck.Stop();
+            form.Hide();
+            form.Dispose();
+
+            form = new SoftUpdateUI();
+            form.Show();
+            typeof(SoftUpdateUI).GetField("m_Step", own).SetValue(form, 3);
+            typeof(SoftUpdateUI).GetMethod("m_Step3_UpdatingUC_UpdateingEnt", own).Invoke(form, new object[] { false });
+            Application.DoEvents();
+            result += "|" + ((Control)typeof(SoftUpdateUI).GetField("pnlMain", own).GetValue(form)).Controls[0].GetType().Name;
             form.Hide();
             form.Dispose();
             return result;
@@ -173,7 +182,7 @@ namespace GTA.ZENVOVEL.Tests
         public void TheWizardOnAStepThatIsClosedStoppedOrFails()
         {
             string root = LayOut();
-            Assert.Equal("open|OK", Run(root, u => u.Wizard()));
+            Assert.Equal("open|OK|Step6_FailUC", Run(root, u => u.Wizard()));
         }
     }
 }

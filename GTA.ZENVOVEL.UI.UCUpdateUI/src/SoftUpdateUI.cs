@@ -741,7 +741,7 @@ namespace GTA.ZENVOVEL.UI.UCUpdateUI
             }
             else
             {
-                m_Step = 5;
+                m_Step = 6;
             }
             this.BeginInvoke(new System.EventHandler(Step3ReturnUI), new object[] { this, System.EventArgs.Empty });
         }

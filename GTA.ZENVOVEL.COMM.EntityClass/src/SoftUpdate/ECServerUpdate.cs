@@ -28,7 +28,7 @@ namespace GTA.ZENVOVEL.COMM.EntityClass.SoftUpdate
 		/// <summary>
 		/// 服务端的系统版本的文件路径。同时也可以有更新的文件定位，如果该类别包含了数据版本更新 则该字段同时为包含数据版本更新的文件地址 。
 		/// </summary>
-		public int SERVERFILEURL = int.MaxValue;
+		public string SERVERFILEURL;
 
 		/// <summary>
 		/// 服务端补丁数据版本ID

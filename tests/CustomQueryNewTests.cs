@@ -316,7 +316,8 @@ namespace GTA.ZENVOVEL.Tests
         }
 
         /// <summary>保存方案 under a name typed into its name dialog; the window closed and opened again from the menu; the
-        /// project clicked in 我的方案: the conditions, the expression and the codes before and after.</summary>
+        /// project clicked in 我的方案: the conditions, the expression and the codes before and after; 保存方案 again: the
+        /// projects in 我的方案.</summary>
         public string[] SaveAndOpenProject(string name)
         {
             Func<string> state = () =>
@@ -338,7 +339,9 @@ namespace GTA.ZENVOVEL.Tests
             nodes = c => c.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
             TreeNode node = nodes(projects.Nodes).First(n => n.Text == name);
             Dismissing(() => Call(ui, "MyProjectTreeView_NodeMouseClick", projects, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0)));
-            return new[] { before, empty, state() };
+            string opened = state();
+            Dismissing(() => Call(ui, "menu_tool_saveasproject_ItemClick", null, null));
+            return new[] { before, empty, opened, string.Join(",", projects.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text)) };
         }
 
         /// <summary>方案另存为 under a name; renamed in 我的方案 (重命名方案, the label typed), exported to a file, deleted, the
@@ -591,6 +594,7 @@ namespace GTA.ZENVOVEL.Tests
             Assert.EndsWith("|#1 and (#2 or not #3)|000001,600000", states[0]);
             Assert.Equal("||", states[1]);
             Assert.Equal(states[0], states[2]);
+            Assert.Equal("方案一", states[3]); // saved again over itself, with no node of 我的方案 selected
         }
 
         [Fact]

@@ -543,16 +543,17 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew
            
             ((BarItem)this.menu_tool_saveasproject).Enabled= false;
             // With a scheme already selected (P_ID not 0), saving replaces it: the old entry is
-            // deleted and the data re-read before saving under the tree node's name. Otherwise the
+            // deleted and the data re-read before saving under that scheme's own name. Otherwise the
             // user names a new scheme in the dialog.
             DataSet customProjectDs = ReadCustomProjectInfo();
             if (P_ID != 0)
             {
+                DataRow[] oldProject = customProjectDs.Tables[ProjectNameInfo].Select("No='" + P_ID + "'");
                 DeleteMyProject(P_ID.ToString());
                 customProjectDs = ReadCustomProjectInfo();
-                if (MyProjectTreeView.SelectedNode != null)
+                if (oldProject.Length > 0)
                 {
-                    SaveProjectCode(MyProjectTreeView.SelectedNode.Text, customProjectDs);
+                    SaveProjectCode(oldProject[0][1].ToString(), customProjectDs);
                 }
             }
             else

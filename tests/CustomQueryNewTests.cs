@@ -12,6 +12,8 @@ using DevExpress.XtraEditors;
 using GTA.ZENVOVEL.UI.UClientUI;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew;
 using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicators;
+using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomIndicatorsSelect;
+using GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Xunit;
 
@@ -152,6 +154,25 @@ namespace GTA.ZENVOVEL.Tests
         {
             return CustomQueryMainUINew.m_GetIndicatorsData.Rows.Cast<DataRow>()
                 .Select(r => r["gc_id"] + "|" + r["gc_name"] + "|" + r["gc_parameter"] + "|" + r["gc_operator"] + "|" + r["gc_data"]).ToArray();
+        }
+
+        /// <summary>The trade-year key (key type 10) of a parameter set to 2020 before, loaded in a window: the rows it
+        /// records (value, time type).</summary>
+        public string TradeYearKey()
+        {
+            UCConditionList._dtKeysType = UCCustomMakeTable.MakeParameterTemp();
+            UCConditionList._dtKeysType.Rows.Add("#1", "年度", "YEAR", "", "10", "0", "0", "0", "1", 0, "YEAR", "", 1, "2020", "", "1");
+            UCParameterSet._dtSelectDate = UCCustomMakeTable.MakeParameterTemp();
+            UCParaTradeYearKeys key = new UCParaTradeYearKeys(1) { _strNewTile = "2020" };
+            key.arrShoworder.Add(0);
+            Func<string> rows = () => string.Join(";", UCParameterSet._dtSelectDate.Rows.Cast<DataRow>().Select(r => r["gc_ParamValue"] + "," + r["gc_TimeType"]));
+            using (Form form = new Form())
+            {
+                form.Controls.Add(key);
+                form.Show();
+                Application.DoEvents();
+                return rows();
+            }
         }
 
         /// <summary>Picks the operator of a row in its drop-down and types its value, as the condition grid's editors do.</summary>
@@ -514,8 +535,10 @@ namespace GTA.ZENVOVEL.Tests
         [Fact]
         public void Conditions_FromTheIndicatorTreeWithTheirKeyParameters()
         {
-            string[] rows = Run(c => c.AddIndicators("每股收益", "收盘价"));
+            string year = null;
+            string[] rows = Run(c => { string[] added = c.AddIndicators("每股收益", "收盘价"); year = c.TradeYearKey(); return added; });
             Assert.Equal(new[] { "#1|每股收益|会计期间：最新一期(MRQ)||", "#2|收盘价|交易日期：" + DateTime.Today.ToString("yyyy-MM-dd") + "||" }, rows);
+            Assert.Equal("2020,0", year);
         }
 
         [Fact]

@@ -85,8 +85,8 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
 				this.comboBox_YearEnd.Properties.Items.Add(i.ToString());
 				this.comboBox_YearStart.Properties.Items.Add(i.ToString());
 			}
-			//----------------添加当前年
-			this.AddDateData(DateTime.Now.Year.ToString(), 0,_boTimeType);
+			//----------------添加所选年
+			this.AddDateData(this.comboBox_Year.Text.Trim(), 0,_boTimeType);
 		}
 
 		/// <summary>

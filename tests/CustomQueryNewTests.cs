@@ -156,9 +156,9 @@ namespace GTA.ZENVOVEL.Tests
                 .Select(r => r["gc_id"] + "|" + r["gc_name"] + "|" + r["gc_parameter"] + "|" + r["gc_operator"] + "|" + r["gc_data"]).ToArray();
         }
 
-        /// <summary>The trade-year key (key type 10) of a parameter set to 2020 before, loaded in a window: the rows it
-        /// records (value, time type).</summary>
-        public string TradeYearKey()
+        /// <summary>The trade-year key (key type 10) of a parameter set to 2020 before, loaded in a window; the range 2018 to
+        /// 2019 picked; the single year picked again: the rows it records each time (value, time type).</summary>
+        public string[] TradeYearKey()
         {
             UCConditionList._dtKeysType = UCCustomMakeTable.MakeParameterTemp();
             UCConditionList._dtKeysType.Rows.Add("#1", "年度", "YEAR", "", "10", "0", "0", "0", "1", 0, "YEAR", "", 1, "2020", "", "1");
@@ -171,7 +171,13 @@ namespace GTA.ZENVOVEL.Tests
                 form.Controls.Add(key);
                 form.Show();
                 Application.DoEvents();
-                return rows();
+                string loaded = rows();
+                ((RadioGroup)Get(key, "rBtn_Intev")).SelectedIndex = 0;
+                ((ComboBoxEdit)Get(key, "comboBox_YearStart")).EditValue = "2018";
+                ((ComboBoxEdit)Get(key, "comboBox_YearEnd")).EditValue = "2019";
+                string range = rows();
+                ((RadioGroup)Get(key, "rBtn_YearPoint")).SelectedIndex = 0;
+                return new[] { loaded, range, rows() };
             }
         }
 
@@ -535,10 +541,10 @@ namespace GTA.ZENVOVEL.Tests
         [Fact]
         public void Conditions_FromTheIndicatorTreeWithTheirKeyParameters()
         {
-            string year = null;
+            string[] year = null;
             string[] rows = Run(c => { string[] added = c.AddIndicators("每股收益", "收盘价"); year = c.TradeYearKey(); return added; });
             Assert.Equal(new[] { "#1|每股收益|会计期间：最新一期(MRQ)||", "#2|收盘价|交易日期：" + DateTime.Today.ToString("yyyy-MM-dd") + "||" }, rows);
-            Assert.Equal("2020,0", year);
+            Assert.Equal(new[] { "2020,0", "2018,1;2019,1", "2020,0" }, year);
         }
 
         [Fact]

@@ -182,13 +182,14 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
 
         /// <summary>
         /// Each radio group has one item, so the pair acts as one choice: picking one group clears
-        /// the other.
+        /// the other and records the months its boxes show in place of the other group's.
         /// </summary>
         private void rBtn_DatePoint_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (rBtn_DatePoint.SelectedIndex == 0)
             {
                 rBtn_MonthStart.SelectedIndex = -1;
+                comboBox_Year_SelectedValueChanged(null, null);
             }
         }
 
@@ -197,6 +198,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
             if (rBtn_MonthStart.SelectedIndex == 0)
             {
                 rBtn_DatePoint.SelectedIndex = -1;
+                comboBox_YearStart_SelectedValueChanged(null, null);
             }
         }
 

@@ -91,7 +91,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
 
 		/// <summary>
 		/// The two radio groups each hold one item; picking one clears the other, so only one mode
-		/// is active at a time.
+		/// is active at a time, and records the years its boxes show in place of the other mode's.
 		/// </summary>
 		private void rBtn_YearPoint_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -99,6 +99,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
 			{
 				this._boTimeType = false;
 				this.rBtn_Intev.SelectedIndex = -1;
+				this.comboBox_Year_SelectedValueChanged(null, null);
 			}
 
 		}
@@ -117,6 +118,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
 			{
 				this._boTimeType = true;
 				this.rBtn_YearPoint.SelectedIndex = -1;
+				this.comboBox_YearStart_SelectedIndexChanged(null, null);
 			}
 		}
 		/// <summary>

@@ -156,16 +156,17 @@ namespace GTA.ZENVOVEL.Tests
                 .Select(r => r["gc_id"] + "|" + r["gc_name"] + "|" + r["gc_parameter"] + "|" + r["gc_operator"] + "|" + r["gc_data"]).ToArray();
         }
 
-        /// <summary>The trade-year key (key type 10) of a parameter set to 2020 before, loaded in a window; the range 2018 to
-        /// 2019 picked; the single year picked again: the rows it records each time (value, time type).</summary>
-        public string[] TradeYearKey()
+        /// <summary>The trade-year key (key type 10, made with this flag) of a parameter set to 2020 before, loaded in a
+        /// window; the range 2018 to 2019 picked; the single year picked again: the rows it records each time (value, time
+        /// type, flag).</summary>
+        public string[] TradeYearKey(int flag)
         {
             UCConditionList._dtKeysType = UCCustomMakeTable.MakeParameterTemp();
             UCConditionList._dtKeysType.Rows.Add("#1", "年度", "YEAR", "", "10", "0", "0", "0", "1", 0, "YEAR", "", 1, "2020", "", "1");
             UCParameterSet._dtSelectDate = UCCustomMakeTable.MakeParameterTemp();
-            UCParaTradeYearKeys key = new UCParaTradeYearKeys(1) { _strNewTile = "2020" };
+            UCParaTradeYearKeys key = new UCParaTradeYearKeys(flag) { _strNewTile = "2020" };
             key.arrShoworder.Add(0);
-            Func<string> rows = () => string.Join(";", UCParameterSet._dtSelectDate.Rows.Cast<DataRow>().Select(r => r["gc_ParamValue"] + "," + r["gc_TimeType"]));
+            Func<string> rows = () => string.Join(";", UCParameterSet._dtSelectDate.Rows.Cast<DataRow>().Select(r => r["gc_ParamValue"] + "," + r["gc_TimeType"] + "," + r["gc_flag"]));
             using (Form form = new Form())
             {
                 form.Controls.Add(key);
@@ -542,9 +543,11 @@ namespace GTA.ZENVOVEL.Tests
         public void Conditions_FromTheIndicatorTreeWithTheirKeyParameters()
         {
             string[] year = null;
-            string[] rows = Run(c => { string[] added = c.AddIndicators("每股收益", "收盘价"); year = c.TradeYearKey(); return added; });
+            string single = null;
+            string[] rows = Run(c => { string[] added = c.AddIndicators("每股收益", "收盘价"); year = c.TradeYearKey(1); single = c.TradeYearKey(0)[0]; return added; });
             Assert.Equal(new[] { "#1|每股收益|会计期间：最新一期(MRQ)||", "#2|收盘价|交易日期：" + DateTime.Today.ToString("yyyy-MM-dd") + "||" }, rows);
-            Assert.Equal(new[] { "2020,0", "2018,1;2019,1", "2020,0" }, year);
+            Assert.Equal(new[] { "2020,0,1", "2018,1,1;2019,1,1", "2020,0,1" }, year);
+            Assert.Equal("2020,0,0", single); // made with flag 0 (the single year alone)
         }
 
         [Fact]

@@ -25,6 +25,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
             : base()
         {
             InitializeComponent();
+            _Flag = _flag;
             // Flag 0 hides the year-range panel and shrinks the control to the preset section plus
             // an 8-pixel margin. Any other value shows both sections.
             if (_flag == 0)

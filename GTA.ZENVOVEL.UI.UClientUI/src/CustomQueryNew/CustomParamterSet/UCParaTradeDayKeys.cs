@@ -31,6 +31,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
         public UCParaTradeDayKeys(int _Flag)
         {
             InitializeComponent();
+            this._Flag = _Flag;
             if (_Flag == 0)
             {
                 this.Height = panelControl5.Height + 8;
@@ -126,8 +127,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
                     _dr["gc_showorder"] = _strshoworder;//记录点击位置
                     _dr["gc_dateorder"] = i;
                     _dr["gc_TradeDay"] = t;
-                    // This is the field, which the int constructor does not set because its
-                    // parameter of the same name hides it.
+                    // This is the field, which the int constructor sets from its flag.
                     _dr["gc_flag"] = _Flag;
                     // A date range is stored as 1, while presets and a single date are stored as
                     // 0.

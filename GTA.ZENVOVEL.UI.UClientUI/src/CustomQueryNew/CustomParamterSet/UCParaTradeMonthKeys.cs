@@ -53,8 +53,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
         public UCParaTradeMonthKeys(int _Flag)
         {
             InitializeComponent();
-            // The parameter shadows the _Flag field, so the field keeps its default of 1 whatever
-            // is passed here.
+            this._Flag = _Flag;
             if (_Flag == 0)
             {
                 this.Height = this.panelControl5.Height + 8;

@@ -45,6 +45,7 @@ namespace GTA.ZENVOVEL.UI.UClientUI.CustomQueryNew.CustomParamterSet
 		public UCParaTradeYearKeys(int _Flag)
 		{
 			InitializeComponent();
+			this._Flag = _Flag;
 			// A flag of 0 hides the range panel and shrinks the control to the single-year row
 			// alone.
 			if (_Flag==0)

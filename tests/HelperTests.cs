@@ -230,13 +230,14 @@ namespace GTA.ZENVOVEL.Tests
             Process second = null;
             try
             {
-                Assert.True(UtilityClass.MainProcessRunning(exe, dir));
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => UtilityClass.MainProcessRunning(exe, dir), 5000));   // once the started program runs
                 Assert.False(UtilityClass.MainProcessRunning(exe, TempDir()));
                 Assert.True(UtilityClass.KillMainProcessRunning(exe, dir));
                 Assert.True(first.WaitForExit(5000));
                 Assert.False(UtilityClass.MainProcessRunning(exe, dir));
 
                 second = Process.Start(new ProcessStartInfo(path, "60") { UseShellExecute = false });
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => UtilityClass.MainProcessRunning(exe, dir), 5000));
                 IO.StopProcess(Path.GetFileNameWithoutExtension(exe));
                 Assert.True(second.WaitForExit(5000));
             }

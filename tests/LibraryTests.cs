@@ -109,6 +109,11 @@ namespace GTA.ZENVOVEL.Tests
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal("股票市场", dt.Rows[0]["NODENAME"]);
             Assert.Equal(new DateTime(2010, 1, 5), dt.Rows[1]["UPDATETIME"]);
+
+            // an answer of another type is refused before it is made
+            MemoryStream other = new MemoryStream();
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(other, new StringBuilder("x"));
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => new WebSerializatior().UnSerialDataSetWithRemotingBinary<DataSet>(other.ToArray()));
         }
 
         [Fact]

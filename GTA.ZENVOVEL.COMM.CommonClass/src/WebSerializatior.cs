@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Binary;
 using ICSharpCode.SharpZipLib;
@@ -44,6 +45,7 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
         {
             MemoryStream ms = new MemoryStream(dataSetBytes);
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new DataSetBinder();
             object obj = formatter.Deserialize(ms);
             T ds = (T)obj;
             return ds;
@@ -85,5 +87,22 @@ namespace GTA.ZENVOVEL.COMM.CommonClass
         }
         #endregion
 
+        /// <summary>
+        /// 只读取二进制DataSet所含的类型(System.Data的类型与其集合、版本)，其他类型拒绝
+        /// </summary>
+        private class DataSetBinder : SerializationBinder
+        {
+            private static readonly Type[] m_Types = { typeof(System.Collections.ArrayList), typeof(System.Collections.BitArray), typeof(System.Collections.Hashtable), typeof(Version), typeof(Guid) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type != null && (type.Assembly == typeof(DataSet).Assembly || Array.IndexOf(m_Types, type) >= 0))
+                {
+                    return type;
+                }
+                throw new SerializationException(typeName);
+            }
+        }
     }
 }

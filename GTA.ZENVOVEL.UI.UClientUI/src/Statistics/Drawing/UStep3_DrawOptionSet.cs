@@ -589,12 +589,12 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
             if (m_CDrawingDataPara != null)
             {
                 // Each Checked change runs DatasignTabCollect, which reads all four boxes: take the values first.
-                bool[] signs = { m_CDrawingDataPara.IsSeriesTitle, m_CDrawingDataPara.IsCateIndexTitle, m_CDrawingDataPara.IsShowValue, m_CDrawingDataPara.IsPercent };
-                chkSeriesSign.Checked = signs[0];
-                chkCateSign.Checked = signs[1];
+                bool isSeriesTitle = m_CDrawingDataPara.IsSeriesTitle, isCateIndexTitle = m_CDrawingDataPara.IsCateIndexTitle, isShowValue = m_CDrawingDataPara.IsShowValue, isPercent = m_CDrawingDataPara.IsPercent;
+                chkSeriesSign.Checked = isSeriesTitle;
+                chkCateSign.Checked = isCateIndexTitle;
                 //是否显示值
-                chkValueSign.Checked = signs[2];
-                chkPercentSign.Checked = signs[3];
+                chkValueSign.Checked = isShowValue;
+                chkPercentSign.Checked = isPercent;
 
                 //值选择初始化
                 if (m_CDrawingDataPara.Separator != null)

@@ -120,8 +120,12 @@ namespace GTA.ZENVOVEL.Tests
                 WhenShown<UStep1_DrawTypeSet>(step => Find<Button>(step, "sbtnOk").PerformClick());
                 Find<ComboBox>(frm, "cbeChartTypeChoose").SelectedIndex = (int)ChartEnum.Pie;
                 Series pie = Find<ChartControl>(frm.XUCPie, "chartControl").Series.Cast<Series>().Single(s => s.Points.Count > 0);
-                // 画图选项 opened on stored options and closed with OK keeps them, and a width typed on 图表大小 stays when the tab is left and opened again
+                // 画图选项 opened on stored options and closed with OK keeps them, and a width typed on 图表大小 stays when the tab is left and opened again;
+                // the grid of the hidden 数据表 tab shows the drawn table's columns, each once and bound to its field, each time 画图选项 opens
                 CDrawingDataPara para = frm.CDrawingDataPara;
+                string source = "";
+                Action<Form> sourceColumns = step => source += string.Join(",", Find<DataGridView>(Find<DevExpress.XtraTab.XtraTabControl>(step, "xtraTabControl").TabPages.Cast<Control>().Single(p => p.Name == "PageSourceData"), "gridSourceData")
+                    .Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText + ":" + c.DataPropertyName)) + "|";
                 para.ChartTitle = "价格合计"; para.XAixsTitle = "行业"; para.YAixsTitle = "价格"; para.IsDefaultYAxisRange = false; para.YAxisMaxValue = 30; para.YAxisMinValue = 2; para.IsCateIndexTitle = false; para.LegendLocation = 0;
                 WhenShown<UStep3_DrawOptionSet>(step =>
                 {
@@ -131,11 +135,14 @@ namespace GTA.ZENVOVEL.Tests
                     Find<NumericUpDown>(step, "sedWidthSize").Value = 1000;
                     tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Find<Control>(step, "PageTitle");
                     tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Find<Control>(step, "PageChartSet");
+                    sourceColumns(step);
                     Find<Button>(step, "sbtnOk").PerformClick();
                 });
                 Find<Button>(frm, "sbtnDrawOption").PerformClick();
                 string options = string.Join(" ", para.ChartTitle, para.XAixsTitle, para.YAixsTitle, para.IsDefaultYAxisRange, para.YAxisMaxValue, para.YAxisMinValue, para.WidthSize, para.IsSeriesTitle, para.IsCateIndexTitle, para.IsShowLegend, para.LegendLocation);
-                return sums + "|" + shown + "|" + (line.View is LineSeriesView) + line.Points.Count + "|" + (pie.View is PieSeriesView) + pie.Points.Count + "|" + options;
+                WhenShown<UStep3_DrawOptionSet>(step => { sourceColumns(step); Find<Button>(step, "sbtnOk").PerformClick(); });
+                Find<Button>(frm, "sbtnDrawOption").PerformClick();
+                return sums + "|" + shown + "|" + (line.View is LineSeriesView) + line.Points.Count + "|" + (pie.View is PieSeriesView) + pie.Points.Count + "|" + options + "|" + source;
             }
         }
 
@@ -183,7 +190,7 @@ namespace GTA.ZENVOVEL.Tests
             Directory.CreateDirectory(folder);
             try
             {
-                Assert.Equal("地产=14;能源=4.5;银行=22.5|True 787x478|True 787x478|True3|True3|价格合计 行业 价格 False 30 2 1000 True False True 0", InClient(c => c.Draw(folder)));
+                Assert.Equal("地产=14;能源=4.5;银行=22.5|True 787x478|True 787x478|True3|True3|价格合计 行业 价格 False 30 2 1000 True False True 0|INDUSTRY:INDUSTRY,PRICE:PRICE|INDUSTRY:INDUSTRY,PRICE:PRICE|", InClient(c => c.Draw(folder)));
             }
             finally
             {

@@ -649,10 +649,11 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
         /// </summary>
         private void GridStyleIntial()
         {
-            // Columns are added on every call with no clearing first, so initialising the
-            // source-data tab again adds duplicate columns to ViewSourceData.
+            // The columns of an earlier call are cleared first, so initialising the source-data
+            // tab again shows each column once.
             if (m_SourDt != null && m_SourDt.Rows.Count > 0)
             {
+                this.ViewSourceData.Columns.Clear();
                 // This first GridColumn is never added to the view, because the loop replaces it
                 // before use.
                 DevExpress.XtraGrid.Columns.GridColumn _column = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -660,9 +661,11 @@ namespace GTA.ZENVOVEL.UI.UClientUI.Statistics.Drawing
                 {
                     _column = new DevExpress.XtraGrid.Columns.GridColumn();
                     _column.Name = dc.ColumnName;
+                    _column.FieldName = dc.ColumnName;
                     _column.Caption = dc.Caption;
                     _column.BestFit();
                     this.ViewSourceData.Columns.Add(_column);
+                    _column.Visible = true;
                 }
             }
         }
